@@ -83,32 +83,32 @@ namespace PelbeTor.dm {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.f != null)) {
-                    this.f(this, new UpcProdInvRowChangeEvent(((UpcProdInvRow)(e.Row)), e.Action));
+                if ((this.UpcProdInvRowChanged != null)) {
+                    this.UpcProdInvRowChanged(this, new UpcProdInvRowChangeEvent(((UpcProdInvRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.d != null)) {
-                    this.d(this, new UpcProdInvRowChangeEvent(((UpcProdInvRow)(e.Row)), e.Action));
+                if ((this.UpcProdInvRowChanging != null)) {
+                    this.UpcProdInvRowChanging(this, new UpcProdInvRowChangeEvent(((UpcProdInvRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.h != null)) {
-                    this.h(this, new UpcProdInvRowChangeEvent(((UpcProdInvRow)(e.Row)), e.Action));
+                if ((this.UpcProdInvRowDeleted != null)) {
+                    this.UpcProdInvRowDeleted(this, new UpcProdInvRowChangeEvent(((UpcProdInvRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.g != null)) {
-                    this.g(this, new UpcProdInvRowChangeEvent(((UpcProdInvRow)(e.Row)), e.Action));
+                if ((this.UpcProdInvRowDeleting != null)) {
+                    this.UpcProdInvRowDeleting(this, new UpcProdInvRowChangeEvent(((UpcProdInvRow)(e.Row)), e.Action));
                 }
             }
             

@@ -4,9 +4,6 @@ namespace PelbeTor.dm {
     /// <summary>
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedDataSetSchema")]
-    [global::System.Xml.Serialization.XmlRootAttribute("dmScan")]
     public partial class dmScan : global::System.Data.DataSet {
 
 
