@@ -4,8 +4,6 @@ using System.Xml;
 using BC_treeViewUtils;
 using System.Windows.Forms;
 using System.Data;
-using BC_XmlTransitiontoFile;
-using PelbeTor.dm.dmScanTableAdapters;
 using PelbeTor;
 using PelbeTor.dm;
 

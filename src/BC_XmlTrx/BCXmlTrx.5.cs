@@ -6,20 +6,6 @@ namespace BC_XmlTrx
   public partial class BCXmlTrx
   {
     /// <summary>
-    /// Escapes only &amp;, &lt; and &gt;, which is enough for text placed between element tags;
-    /// every caller uses it that way, never inside an attribute. A null value becomes an empty
-    /// string, so the element is still written, just empty.
-    /// </summary>
-    private static string EscapeXmlText(string pValue)
-    {
-      if (pValue == null)
-      {
-        return "";
-      }
-      return pValue.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
-    }
-
-    /// <summary>
     /// Builds the GET_SCAN_ITEM lookup for one scanned barcode. Returns null, not an empty list,
     /// when pUpc is null or empty, so callers must null-check before sending.
     /// </summary>

@@ -122,19 +122,6 @@ namespace BC_XmlTrx
       }
     }
 
-    // Escapes a value for use as xml element text.
-    private static string XmlText(string pValue)
-    {
-      // A null value is written as an empty element instead of throwing.
-      if (pValue == null)
-      {
-        return "";
-      }
-      // "&" must be replaced first, or the "&" inside "&lt;" and "&gt;" would be escaped a second
-      // time. Quotes are left alone because the text is never placed in an attribute.
-      return pValue.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
-    }
-
     // Replaces special xml chars in each line of the list.
     private void ReplaceSpecialChars(List<string> pXml)
     {

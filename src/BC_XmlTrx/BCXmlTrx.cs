@@ -5,8 +5,6 @@ using System.Data;
 using System.Xml;
 
 using PelbeTor;
-using PelbeTor.cls;
-using PelbeTor.frm;
 
 namespace BC_XmlTrx
 {
@@ -14,7 +12,6 @@ namespace BC_XmlTrx
     using System.Xml;
     using System.Collections.Generic;
     using PelbeTor.dm;
-    using PelbeTor.dm.dmScanTableAdapters;
     using BC_frmScanMain;
     using System.Data;
     using System.Data.SqlClient;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Xml;
 using PelbeTor.dm;
-using PelbeTor.Utility;
 
 namespace BC_XmlTrx
 {

@@ -8,11 +8,9 @@ using System.Windows.Forms;
 using Symbol.Audio;
 using Symbol.StandardForms;
 
-using BC_AGENT;
 
 //Barcode communication assembly
 using BC_Communication;
-using BC_Constants;
 
 using BC_frmShowMessage;
 

@@ -3,12 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using PelbeTor.dm.dmScan;
-using PelbeTor.dal.dalScan;
 using BC_XmlTrx;
 using BC_frmShowMessage;
-using BC_mdMainScan;
-using BC_GlobalConst;
 using BC_treeViewUtils;
 
 namespace BC_frmScanMain

@@ -3,10 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using BC_frmScanMain;
-using BC_frmScanGun;
-using BC_frmScanCam;
-using PelbeTor.dm.dmScan;
-using BC_DataControlUtils;
 using BC_treeViewUtils;
 
 namespace BC_frmScanMain

@@ -5,12 +5,10 @@ using System.Data;
 
 using Microsoft.WindowsCE.Forms;
 using PelbeTor.dm;
-using OpenNETCF.Net.NetworkInformation;
 using BC_Communication;
 using System.Linq;
 using System.Threading;
 using PelbeTor;
-using BC_XmlHoldData;
 
 
 namespace BC_frmScanMain
@@ -29,10 +27,10 @@ namespace BC_frmScanMain
             string lstSorting = "";
             switch (FPickingListSorting)
             {
-                case PelbeTor.PickingListSorting.ByLocalisation:
+                case PickingListSorting.ByLocalisation:
                     lstSorting = "BIN1, BIN2, BIN3, LINE_CODE, ITEM_CODE";
                     break;
-                case PelbeTor.PickingListSorting.ByProduct:
+                case PickingListSorting.ByProduct:
                     lstSorting = "LINE_CODE, ITEM_CODE";
                     break;
                 default:
@@ -81,7 +79,7 @@ namespace BC_frmScanMain
         }
 
         /// <summary>
-        /// Closes the picking batch according to GetPickingType(). A type other than 1, 2 or 3
+        /// Closes the picking batch according to GetPickingType(). A type other than an order, a return or a transfer
         /// sends nothing, but still clears the detail table and goes to page 2, because lRet stays
         /// true.
         /// </summary>
@@ -91,7 +89,7 @@ namespace BC_frmScanMain
             Int32 lDoCreateInvoice;
             switch (GetPickingType())
             {
-                case 1:     // Vente directement avec BO
+                case (int)BatchType.btCreatePickingList:     // Vente directement avec BO
                     {
                         // Nothing picked at all: the user may cancel the batch, and declining
                         // leaves the batch open and the screen unchanged.
@@ -157,12 +155,12 @@ namespace BC_frmScanMain
                         }
                         break;
                     }
-                case 2:     // Retour vers la réception
+                case (int)BatchType.btReturnProduct:     // Retour vers la réception
                     {
                         SendXmlTrx(BC_XmlTrx.BCXmlTrx.PickSendRet(FBatchNo, FGunNo, FUserName));
                         break;
                     }
-                case 3:     // Retour vers l’inventaire
+                case (int)BatchType.btTransfert:     // Retour vers l’inventaire
                     {
                         bool lProdNotFullyPicked = false;
                         foreach (DataRow r in PickDetailTable.Rows)
@@ -435,16 +433,16 @@ namespace BC_frmScanMain
                     // active batch list is requested.
                     lstXml = BC_XmlTrx.BCXmlTrx.GetUpdateBatchItemsInfo(FBatchNo, FGunNo, FUserName);
                     SendXmlTrx(lstXml);
-                    DisplayScanSection(PelbeTor.DisplaySectionEnum.SecInv);
+                    DisplayScanSection(DisplaySectionEnum.SecInv);
                 }
             }
             else if (FTypeNo == BatchType.btReturnProduct)
             {
-                DisplayScanSection(PelbeTor.DisplaySectionEnum.SecReturn);
+                DisplayScanSection(DisplaySectionEnum.SecReturn);
             }
             else
             {
-                DisplayScanSection(PelbeTor.DisplaySectionEnum.SecDefault);
+                DisplayScanSection(DisplaySectionEnum.SecDefault);
             }
 
             if (lRet)

@@ -6,15 +6,10 @@ using System.Windows.Forms;
 using Symbol.Audio;
 using Symbol.Barcode;
 using Microsoft.WindowsCE.Forms;
-using OpenNETCF.Net;
 using PelbeTor.dm;
 using BC_frmWaitingProcess;
 using BC_frmShowMessage;
 using BC_treeViewUtils;
-using BC_interface;
-using symbolBC;
-using BC_Connection;
-using BC_configClasses;
 using BC_XmlTrx;
 
 namespace BC_frmScanMain

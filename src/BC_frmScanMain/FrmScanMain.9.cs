@@ -9,18 +9,11 @@ namespace BC_frmScanMain
 	using Symbol.Barcode;
 	using Microsoft.WindowsCE.Forms;
 	using Symbol.Audio;
-	using QUAMERAFunctions0;
 	using System.Data;
 	using Symbol.StandardForms;
 	using BC_treeViewUtils;
-	using BC_utils;
-	using BC_ClassBatchDetail;
 	using BC_XmlTrx;
-	using BC_threadWatchReceptionOrder;
-	using BC_ComboBoxType;
-	using BC_threadRunningShowInfo;
 	using BC_frmShowMessage;
-	using BC_XmlTags;
 	using BC_PowerMonitoring;
 
 	public partial class FrmScanMain : System.Windows.Forms.Form

@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 using PelbeTor.dm;
 using BC_DeviceSocket;
 using dmScan = PelbeTor.dm.dmScan;
-using OpenNETCF.Net;
 using DataColumn = System.Data.DataColumn;
 
 namespace BC_frmScanMain

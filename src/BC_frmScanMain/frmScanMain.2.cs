@@ -11,21 +11,14 @@ using System.Net;
 using System.Net.Sockets;
 using Symbol.Barcode;
 using Symbol.Audio;
-using OpenNETCF.Net.NetworkInformation;
-using System.Data.SQLite;
-using Symbol.Generic;
 using System.Xml;
-using SQLiteHandler;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Data.OleDb;
 using BC_XmlTrx;
-using BC_frmAddNewProd;
 using BC_frmShowMessage;
 using PelbeTor.dm;
 using BC_treeViewUtils;
-using Utils;
-using UX.Controls;
 
 namespace BC_frmScanMain
 {
@@ -355,9 +348,9 @@ namespace BC_frmScanMain
             // rescales with bSkipMaxLen set.
             if (ScreenBound.Width > System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height) //we are in landscape mode
             {
-                if (this.bPortrait)
+                if (bPortrait)
                 {
-                    this.bPortrait = false;
+                    bPortrait = false;
                     this.bInitialScale = true;
                     Scale(this);
                 }
@@ -370,9 +363,9 @@ namespace BC_frmScanMain
 
             else //we are in portrait mode
             {
-                if (!this.bPortrait)
+                if (!bPortrait)
                 {
-                    this.bPortrait = true;
+                    bPortrait = true;
                     this.bInitialScale = true;
                     Scale(this);
                 }
@@ -462,11 +455,11 @@ namespace BC_frmScanMain
                 {
                     // Find needs the table's primary key to be (batch number, sequence number) in
                     // that order.
-                    row = this.PickDetailTable.Rows.Find(afindValues);
+                    row = PickDetailTable.Rows.Find(afindValues);
                 }
                 else
                 {
-                    row = this.BatchDetailTable.Rows.Find(afindValues);
+                    row = BatchDetailTable.Rows.Find(afindValues);
                 }
 
                 if (row != null)
@@ -486,7 +479,7 @@ namespace BC_frmScanMain
                         {
                             ShowMessage("You Need to Close Current Item Before Selecting a New One", "", MessageTypeEnum.MsgWarning);
                             FocusLastItem();
-                            row = this.BatchDetailTable.Rows[BatchDetailTable.Rows.Count - 1];
+                            row = BatchDetailTable.Rows[BatchDetailTable.Rows.Count - 1];
                             setInvQtyCumul(row);
                             RestartRead();
                             return;
@@ -760,7 +753,7 @@ namespace BC_frmScanMain
             try
             {
                 // A missing or unparsable PORT falls back to 4242.
-                FPort = Utils.Utils.StrToInt32Def(root.SelectSingleNode("PORT").InnerText, 4242);
+                FPort = Utils.StrToInt32Def(root.SelectSingleNode("PORT").InnerText, 4242);
             }
             catch
             {
@@ -842,7 +835,7 @@ namespace BC_frmScanMain
                     DbDataVal[1] = System.Convert.ToString(node.SelectSingleNode("NAME").InnerText);
                     DbDataVal[2] = System.Convert.ToString(node.SelectSingleNode("IP").InnerText);
                     DbDataVal[3] = System.Convert.ToInt16(node.SelectSingleNode("PORT").InnerText);
-                    this.DbListTable.Rows.Add(DbDataVal);
+                    DbListTable.Rows.Add(DbDataVal);
                 }
             }
             catch
@@ -853,7 +846,7 @@ namespace BC_frmScanMain
                 DbDataVal[1] = "Default Database";
                 DbDataVal[2] = FHost;
                 DbDataVal[3] = FPort;
-                this.DbListTable.Rows.Add(DbDataVal);
+                DbListTable.Rows.Add(DbDataVal);
             }
 
 
@@ -864,7 +857,7 @@ namespace BC_frmScanMain
                 DbDataVal[1] = "Default Database";
                 DbDataVal[2] = FHost;
                 DbDataVal[3] = FPort;
-                this.DbListTable.Rows.Add(DbDataVal);
+                DbListTable.Rows.Add(DbDataVal);
             }
             // LAST_DB_SEL is 1-based, so a stored 2 selects the second database in the list.
             this.cmBoxDB.SelectedIndex = FLastSessionDb - 1;
@@ -954,7 +947,7 @@ namespace BC_frmScanMain
             this.btnRefresh.Visible = false;
             this.labInvQtyScan.Visible = false;
             this.labProdSearchMsg.Text = "";
-            this.MultiProdSearchTable.Rows.Clear();
+            MultiProdSearchTable.Rows.Clear();
             this.labUpc.Text = "";
             this.SetPageForm(PAGE_SEARCH_PROD);
             this.panProdOpt.Visible = true;
@@ -1003,9 +996,9 @@ namespace BC_frmScanMain
                     {
                         // A count batch with no rows does nothing on refresh. Refreshing is
                         // refused while the last item is open, so its pending count is not lost.
-                        if (this.BatchDetailTable.Rows.Count > 0)
+                        if (BatchDetailTable.Rows.Count > 0)
                         {
-                            DataRow lastTreeItemRow = this.BatchDetailTable.Rows[this.BatchDetailTable.Rows.Count - 1];
+                            DataRow lastTreeItemRow = BatchDetailTable.Rows[BatchDetailTable.Rows.Count - 1];
                             if (Convert.ToInt32(lastTreeItemRow["STATUS_NO"]) != -1)
                             {
                                 DownloadTreeView(this.tViewParts);

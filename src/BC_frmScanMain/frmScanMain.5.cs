@@ -6,14 +6,13 @@ using System.Threading;
 using System.IO;
 using System.Xml;
 using System.Windows.Forms;
-using OpenNETCF.Net;
 
 using Symbol.Barcode;
 using Symbol.Audio;
 
 namespace BC_frmScanMain
 {
-    public class FrmScanMain : System.Windows.Forms.Form
+    public partial class FrmScanMain : System.Windows.Forms.Form
     {
         // *** Traitement des messages en reception ***
         private void AnalyseXmlTransaction(string pXmlReceived)

@@ -6,10 +6,7 @@ using System.Windows.Forms;
 
 using System.Xml;
 
-using OpenNETCF.Net;
-using OpenNETCF.Net.NetworkInformation;
 
-using PelbeTor.dm.dmScan;
 
 using Symbol.StandardForms;
 using BC_XmlTrx;

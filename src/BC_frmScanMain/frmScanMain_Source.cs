@@ -313,17 +313,17 @@ namespace BC_frmScanMain
       // Any other picking type keeps the previous labels.
       switch (pickingType)
       {
-        case 1:           // Order
+        case (int)BatchType.btCreatePickingList:           // Order
           this.labPDOrder.Text = "Order";
           this.labPDOrder.ForeColor = System.Drawing.Color.Black;
           this.labPDOrd.Text = "Ord";
           break;
-        case 2:           // Return
+        case (int)BatchType.btReturnProduct:           // Return
           this.labPDOrder.Text = "Return";
           this.labPDOrder.ForeColor = System.Drawing.Color.Red;
           this.labPDOrd.Text = "Ret";
           break;
-        case 3:           // Transfer
+        case (int)BatchType.btTransfert:           // Transfer
           this.labPDOrder.Text = "Transfer";
           this.labPDOrder.ForeColor = System.Drawing.Color.Green;
           this.labPDOrd.Text = "Trx";

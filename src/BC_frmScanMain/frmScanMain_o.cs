@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BC_XmlTrx;
 using BC_Utilities;
 using BC_Sound;
-using PelbeTor.dm.dmScanTableAdapters;
 using BC_UserModuleAccess;
 
 namespace BC_frmScanMain
@@ -63,6 +62,9 @@ namespace BC_frmScanMain
         public FrmScanMain()
         {
             InitializeComponent();
+            // The replies are handed to the UI thread with Invoke, which needs the window handle;
+            // the first request goes out below, before the form is shown.
+            CreateHandle();
 
             PowerMon = new BC_PowerMonitoring.PowerMonitoring();
             // The handler is attached before notifications are enabled, so no power event can
@@ -506,9 +508,9 @@ namespace BC_frmScanMain
             dataGridStockDet.TableStyles.Clear();
             dataGridStockDet.TableStyles.Add(DataTableGridStyleStockItems);
 
-            // On the Compact Framework CodeBase is a plain file path, so GetDirectoryName gives
-            // the folder of the running executable. The settings file is looked for next to it.
-            FConfigFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase),"LandavelScan.xml");
+            // CodeBase is a file: URI on the desktop; its local path gives the folder of the running
+            // executable. The settings file is looked for, and saved, next to it.
+            FConfigFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath),"LandavelScan.xml");
 
             LoadIniFile();
 

@@ -1,0 +1,96 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Symbol.Barcode;
+using BC_frmShowMessage;
+
+namespace BC_frmScanMain
+{
+	/// <summary>
+	/// Messages, scaling and the barcode reader plumbing of the main form.
+	/// </summary>
+	public partial class FrmScanMain
+	{
+		private SizeF FAppliedScale = new SizeF(1F, 1F);
+
+		/// <summary>
+		/// Shows an information message with an OK button. Also the target of UpdateUIDelegate.
+		/// </summary>
+		private void ShowMessage(string pMessage, string pHeader)
+		{
+			ShowMessage(pMessage, pHeader, MessageTypeEnum.MsgInformation);
+		}
+
+		/// <summary>
+		/// Shows a message and returns the button chosen: Yes or No for a question, else OK.
+		/// </summary>
+		private mrResult ShowMessage(string pMessage, string pHeader, MessageTypeEnum pType)
+		{
+			mrResult lButtons = pType == MessageTypeEnum.MsgQuestion ? (mrResult.mrYes | mrResult.mrNo) : mrResult.mrOk;
+			using (frmShowMessage lFrmMessage = new frmShowMessage(pHeader, pMessage == null ? "" : pMessage, pType, lButtons))
+			{
+				lFrmMessage.ShowDialog(this);
+				return lFrmMessage.FSelectResult;
+			}
+		}
+
+		/// <summary>
+		/// The pages are laid out for resWidthReference x resHeightReference. Rescales the children of
+		/// pControl to its present client size and ends the initial-scale state.
+		/// </summary>
+		private void Scale(Control pControl)
+		{
+			SizeF lScale = new SizeF((float)pControl.ClientSize.Width / resWidthReference, (float)pControl.ClientSize.Height / resHeightReference);
+			if (lScale.Width > 0 && lScale.Height > 0 && lScale != FAppliedScale)
+			{
+				SizeF lFactor = new SizeF(lScale.Width / FAppliedScale.Width, lScale.Height / FAppliedScale.Height);
+				foreach (Control lChild in pControl.Controls)
+					lChild.Scale(lFactor);
+				FAppliedScale = lScale;
+			}
+			bSkipMaxLen = false;
+			bInitialScale = false;
+		}
+
+		/// <summary>
+		/// Creates the reader and its data once, and attaches the read notification.
+		/// </summary>
+		private void InitReader()
+		{
+			if (MyReader != null)
+				return;
+			MyReader = new Reader();
+			MyReaderData = new ReaderData();
+			MyEventHandler = new EventHandler(MyReader_ReadNotify);
+			MyReader.ReadNotify += MyEventHandler;
+			IsReadNotificationAttached = true;
+		}
+
+		private void StopRead()
+		{
+			if (MyReader != null)
+				MyReader.CancelRead();
+		}
+
+		/// <summary>
+		/// Arms one read while scanning is enabled.
+		/// </summary>
+		private void RestartRead()
+		{
+			if (!FScanEnabled)
+				return;
+			InitReader();
+			MyReader.Read(MyReaderData);
+		}
+
+		/// <summary>
+		/// Comes on the reader's thread; the barcode is handled on the UI thread.
+		/// </summary>
+		private void MyReader_ReadNotify(object sender, EventArgs e)
+		{
+			ReaderData lData = MyReader.GetNextReaderData();
+			if (lData != null && !IsDisposed)
+				BeginInvoke(new Action<ReaderData>(HandleData), lData);
+		}
+	}
+}
