@@ -31,16 +31,21 @@ namespace LandavelScan.Tests
 
 		public FormHarness(bool pWithServer = true, string pExtraSettings = "")
 		{
+			// The settings keep a database's port as an Int16, so the port is taken below 32768.
 			if (pWithServer)
 			{
 				Server = BackOffice.Server.FromFile(null, TextWriter.Null);
-				Port = Server.Start(0);
+				Port = FreePort(Server);
 			}
 			else
-				Port = FreePort();
-			WriteSettings("<GUN_NO>1</GUN_NO><USER_NAME>MARC</USER_NAME><HOST>127.0.0.1</HOST><PORT>" + Port + "</PORT>"
+				Port = FreePort(null);
+			// A key of pExtraSettings comes first, so it wins over the default of the same name.
+			WriteSettings(pExtraSettings + "<GUN_NO>1</GUN_NO><USER_NAME>MARC</USER_NAME><HOST>127.0.0.1</HOST><PORT>" + Port + "</PORT>"
 				+ "<PLAY_SOUND>0</PLAY_SOUND><LAST_STORE_SEL>1</LAST_STORE_SEL><LAST_DB_SEL>1</LAST_DB_SEL>"
-				+ "<HOST_DB><NO>1</NO><NAME>Test office</NAME><IP>127.0.0.1</IP><PORT>" + Port + "</PORT></HOST_DB>" + pExtraSettings);
+				+ "<HOST_DB><NO>1</NO><NAME>Test office</NAME><IP>127.0.0.1</IP><PORT>" + Port + "</PORT></HOST_DB>");
+			// Each harness is a fresh start of the program: the link and the mode are static.
+			FrmScanMain.FScanMode = ScanMode.smNothing;
+			FrmScanMain.FCurrentBinAction = BinActionsEnum.BinMain;
 			Console.SetIn(FScans);
 			FDialogTimer.Interval = 50;
 			FDialogTimer.Tick += AnswerDialogs;
@@ -60,13 +65,26 @@ namespace LandavelScan.Tests
 			File.WriteAllText(SettingsFile, "<?xml version=\"1.0\" encoding=\"utf-8\"?><LandavelScan>" + pBody + "</LandavelScan>");
 		}
 
-		static int FreePort()
+		static readonly Random FRandom = new Random();
+
+		static int FreePort(BackOffice.Server pServer)
 		{
-			var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-			l.Start();
-			int p = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			return p;
+			for (;;)
+			{
+				int lPort = FRandom.Next(20000, 32000);
+				try
+				{
+					if (pServer != null)
+						return pServer.Start(lPort);
+					var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, lPort);
+					l.Start();
+					l.Stop();
+					return lPort;
+				}
+				catch (System.Net.Sockets.SocketException)
+				{
+				}
+			}
 		}
 
 		/// <summary>Runs a test body on an STA thread and rethrows what it threw.</summary>
@@ -119,6 +137,14 @@ namespace LandavelScan.Tests
 			ParameterInfo[] lParams = m.GetParameters();
 			object lArgs = lParams.Length > 1 && lParams[1].ParameterType == typeof(ToolBarButtonClickEventArgs) ? null : (object)EventArgs.Empty;
 			m.Invoke(Form, lParams.Length == 0 ? new object[0] : new object[] { pSender, lArgs });
+		}
+
+		/// <summary>Calls a method of the form by name with the given arguments.</summary>
+		public object Call(string pMethod, params object[] pArgs)
+		{
+			MethodInfo m = typeof(FrmScanMain).GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+				.First(x => x.Name == pMethod && x.GetParameters().Length == pArgs.Length);
+			return m.Invoke(Form, pArgs);
 		}
 
 		/// <summary>Clicks button pIndex of a toolbar through its ButtonClick handler.</summary>
@@ -181,6 +207,12 @@ namespace LandavelScan.Tests
 		public void Dispose()
 		{
 			FDialogTimer.Stop();
+			if (FrmScanMain.BcCommSock != null)
+			{
+				FrmScanMain.BcCommSock.Notify -= new BC_Communication.Communication.NotifyEventHandler(Form.Comm_Notify);
+				FrmScanMain.BcCommSock.Close();
+				FrmScanMain.BcCommSock = null;
+			}
 			Form.Hide();
 			Form.Dispose();
 			if (Server != null)

@@ -6,7 +6,7 @@ cd "$(dirname "$0")/.."
 dotnet build tests/LandavelScan.Tests.csproj -c Release -nologo -v q || exit 1
 runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp)
-MONO_IOMAP=all xvfb-run -a mono "$runner" tests/bin/Release/net48/LandavelScan.Tests.dll -noappdomain -parallel none 2>&1 | tee "$out"
+MONO_IOMAP=all xvfb-run -a mono --debug "$runner" tests/bin/Release/net48/LandavelScan.Tests.dll -noappdomain -parallel none 2>&1 | tee "$out"
 status=${PIPESTATUS[0]}
 total=$(grep -oP 'Total: \K[0-9]+' "$out" | tail -1)
 failed=$(grep -oP 'Failed: \K[0-9]+' "$out" | tail -1)
