@@ -258,12 +258,12 @@ namespace BC_frmScanMain
         {
             // Transactions are joined with "\n\r", LF then CR, in that order. Changing it changes
             // what the server receives.
-            return SendXmlTrx(String.Join("\n\r", pLstXmlTrx.ToArray()), true);
+            return SendXmlTrx(pLstXmlTrx == null ? null : String.Join("\n\r", pLstXmlTrx.ToArray()), true);
         }
 
         public Boolean SendXmlTrx(List<String> pLstXmlTrx, bool wait)
         {
-            return SendXmlTrx(String.Join("\n\r", pLstXmlTrx.ToArray()), wait);
+            return SendXmlTrx(pLstXmlTrx == null ? null : String.Join("\n\r", pLstXmlTrx.ToArray()), wait);
         }
 
         public Boolean SendXmlTrx(String pLstXmlTrx)

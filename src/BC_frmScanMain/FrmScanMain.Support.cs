@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Symbol.Barcode;
@@ -50,6 +51,33 @@ namespace BC_frmScanMain
 			}
 			bSkipMaxLen = false;
 			bInitialScale = false;
+		}
+
+		/// <summary>
+		/// Mono's DataGrid fails when the empty table it shows gets its first row: it throws inside the
+		/// table's change notice (the DataView drops the exception), keeps no row for it, and from then
+		/// on ignores every change of its current row (a click, Select, CurrentRowIndex). The grid is
+		/// unbound while that first row comes and bound again once it is in.
+		/// </summary>
+		private static void UnbindWhileFirstRowComes(DataGrid pGrid, DataTable pTable)
+		{
+			object lSource = null;
+			pTable.RowChanging += delegate(object sender, DataRowChangeEventArgs e)
+			{
+				if (e.Action == DataRowAction.Add && pTable.Rows.Count == 0 && pGrid.DataSource != null)
+				{
+					lSource = pGrid.DataSource;
+					pGrid.DataSource = null;
+				}
+			};
+			pTable.RowChanged += delegate(object sender, DataRowChangeEventArgs e)
+			{
+				if (lSource != null)
+				{
+					pGrid.DataSource = lSource;
+					lSource = null;
+				}
+			};
 		}
 
 		/// <summary>

@@ -334,6 +334,10 @@ namespace BC_frmScanMain
             BindingSource bsVendorSelect = new System.Windows.Forms.BindingSource();
             bsVendorSelect.DataSource = SupplierSelectTable;
             dbGridSupSel.DataSource = bsVendorSelect;
+            UnbindWhileFirstRowComes(dbGridBatch, ActiveBatchTable);
+            UnbindWhileFirstRowComes(dbGridSupSel, SupplierSelectTable);
+            UnbindWhileFirstRowComes(dbGridMultiOrderSelect, MultiOrderSelectTable);
+            UnbindWhileFirstRowComes(dbGridOrderSelect, OrderSelectTable);
             DataGridTableStyle DataTableGridStyleVendorSelect = new DataGridTableStyle ();
             DataGridTextBoxColumn GridVendorSelectCol; 
             foreach (System.Data.DataColumn column in SupplierSelectTable.Columns)
