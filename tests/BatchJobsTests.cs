@@ -259,6 +259,7 @@ namespace LandavelScan.Tests
 					h.Click("menuShowOrders_Click");
 					Assert.True(h.Pump(() => lShown is BC_frmShowOrders.frmShowOrders));
 					Assert.Equal(2, h.Get<DataTable>("ShowOrdersTable").Rows.Count);
+					Assert.Equal("Packing Slip PS-77", ((Label)lShown.GetType().GetField("labDelSlip", Any).GetValue(lShown)).Text);
 
 					h.ToolBar("toolBarTreeVOpt_ButtonClick", "toolBarTreeVOpt", 3);
 					Assert.True(h.Pump(() => h.Page == 2 && !b.IsOpen));

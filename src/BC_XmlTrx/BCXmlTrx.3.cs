@@ -53,7 +53,7 @@ namespace BC_XmlTrx
                 XmlNode vNodeResult = vDocElem.SelectSingleNode("Result");
                 vBatchNo = Convert.ToInt32(vNodeResult.SelectSingleNode("BATCH_NO").InnerText);
                 // Receiving batches carry the server's PROFORMA_REF as the reference column.
-                object[] vVal = new object[] { "REC", vNodeResult.SelectSingleNode("PROFORMA_REF").InnerText, "", 0, 0, pLogName };
+                object[] vVal = new object[] { "REC", "", vNodeResult.SelectSingleNode("PROFORMA_REF").InnerText, 0, 0, pLogName };
                 BatchTable.Rows.Add(vBatchNo, vVal[0],vVal[1],vVal[2],vVal[3],vVal[4],vVal[5]);
             }
             catch (Exception err)
