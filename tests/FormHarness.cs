@@ -95,7 +95,11 @@ namespace LandavelScan.Tests
 			t.SetApartmentState(ApartmentState.STA);
 			t.Start();
 			if (!t.Join(120000))
+			{
+				// Mono prints every thread's stack on SIGQUIT: that shows where the form is stuck.
+				System.Diagnostics.Process.Start("kill", "-QUIT " + System.Diagnostics.Process.GetCurrentProcess().Id).WaitForExit();
 				throw new TimeoutException("the form test did not end");
+			}
 			if (lError != null)
 				throw new Exception(lError.Message, lError);
 		}
@@ -206,17 +210,21 @@ namespace LandavelScan.Tests
 
 		public void Dispose()
 		{
-			FDialogTimer.Stop();
+			// The link is let go first, and the notices already on their way are let in, so that
+			// none reaches a disposed form.
 			if (FrmScanMain.BcCommSock != null)
 			{
 				FrmScanMain.BcCommSock.Notify -= new BC_Communication.Communication.NotifyEventHandler(Form.Comm_Notify);
+				Settle();
 				FrmScanMain.BcCommSock.Close();
 				FrmScanMain.BcCommSock = null;
 			}
-			Form.Hide();
-			Form.Dispose();
 			if (Server != null)
 				Server.Stop();
+			Settle();
+			FDialogTimer.Stop();
+			Form.Hide();
+			Form.Dispose();
 		}
 
 		/// <summary>Standard input of the scanner stand-in: one barcode a line, blocking until one comes.</summary>
