@@ -771,12 +771,11 @@ namespace BC_frmScanMain
 			switch (ltToolBar.Buttons.IndexOf(e.Button))
 			{
 				case 0: //List suppliers
-					// Listing suppliers needs at least 2 characters in textBoxSupNo, whichever
-					// toolbar was used.
-					if (textBoxSupNo.Text.Length >= 2)
+					// Listing suppliers needs at least 2 characters in the toolbar's own box.
+					if (ltTextBox.Text.Length >= 2)
 					{
 						edSearchSup.Text = ltTextBox.Text.Trim();
-						xml = BCXmlTrx.GetSupXml(textBoxSupNo.Text, FLng, FUserName, FGunNo, FStoreSelected, true);
+						xml = BCXmlTrx.GetSupXml(ltTextBox.Text, FLng, FUserName, FGunNo, FStoreSelected, true);
 						this.SendXmlTrx(xml);
 						textBoxSupNo.Focus();
 						toolBarButtonSearchForSuppCancel.Visible = textBoxSupNo.Text == "" ? false : true;

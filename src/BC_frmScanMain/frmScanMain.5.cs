@@ -1121,10 +1121,10 @@ namespace BC_frmScanMain
                                 {
                                     LSupNoOut2 = 0;
                                 }
-                                // On the create return page, a non-empty supplier name means
-                                // valid. On the reception page, a positive return value means
-                                // valid.
-                                if (tabCtrlMain.SelectedIndex == PAGE_CREATE_RETURN) // Return selection
+                                // On the create return and return search pages, a non-empty supplier
+                                // name means valid. On the reception page, a positive return value
+                                // means valid.
+                                if (tabCtrlMain.SelectedIndex == PAGE_CREATE_RETURN || tabCtrlMain.SelectedIndex == PAGE_RETURN_SEARCH) // Return selection
                                 {
                                     String LSupName = "";
                                     BC_XmlTrx.BCXmlTrx.ReceiveValidSupXml(LxdMyDocument, out LSupName, out lMessage);

@@ -286,7 +286,7 @@ namespace BC_frmScanMain
           textBoxSuppReturnBatchesSearch.Text = "";
           textBoxRGAReturnSearch.Text = "";
           textBoxReturnBatch.Text = "";
-          comboBoxReturnSearchType.SelectedIndex = 0;
+          comboBoxReturnSearchType.SelectedIndex = -1;
           // The handler is called directly so the list loads with the filters just cleared.
           buttonExistingReturnSearch_Click(tabPageSearchReturn, null);
           break;
