@@ -103,6 +103,11 @@ namespace BC_frmScanMain
             // BindingSource, so they always show the same rows.
             dataGridReturns.DataSource = ReturnBatchDataTable;
             dbGridSearchReturn.DataSource = ReturnBatchDataTable;
+            // Both follow the table's one position, and a DataGrid without its window refuses a position
+            // change: the search grid's window is made now, before its page is first shown.
+            dbGridSearchReturn.Handle.ToString();
+            UnbindWhileFirstRowComes(dataGridReturns, ReturnBatchDataTable);
+            UnbindWhileFirstRowComes(dbGridSearchReturn, ReturnBatchDataTable);
             DataGridTableStyle DataTableGridStyle = new DataGridTableStyle ();
             DataGridTextBoxColumn GridCol; 
             int ColWidth = this.dbGridBatch.Width / 4;
