@@ -90,10 +90,12 @@ namespace LandavelScan.Tests
 
 					h.Click("buttonReturnStandby_Click");
 					Assert.True(h.Pump(() => Rows(h) == 2));
-					h.Get<DataGrid>("dataGridReturns").CurrentRowIndex = 0;
+					h.Get<DataGrid>("dataGridReturns").CurrentRowIndex = 1;
 					h.Click("buttonSelectReturnBatch_Click");
 					Assert.True(h.Pump(() => h.Page == 3 && !h.Get<bool>("FLoadFullTree")));
-					Assert.Equal("Return " + lCore.BatchNo + " (Sup: 100)", h.Get<Label>("labTvBatchStore").Text);
+					Assert.Equal("Return " + lProduct.BatchNo + " (Sup: 200)", h.Get<Label>("labTvBatchStore").Text);
+					Assert.Empty(h.Messages);
+					h.Settle();
 				}
 			});
 		}
@@ -139,6 +141,7 @@ namespace LandavelScan.Tests
 					h.Click("buttonSelectExistingReturnBatch_Click");
 					Assert.True(h.Pump(() => h.Page == 3 && !h.Get<bool>("FLoadFullTree")));
 					Assert.Equal("RGA : A1 (Core)", h.Get<Label>("labTvDateUser").Text);
+					h.Settle();
 				}
 			});
 		}
@@ -162,6 +165,7 @@ namespace LandavelScan.Tests
 					h.ToolBar("toolBarSearchForSupp_ButtonClick", "toolbarSearchForSuppliersExistingBatch", 1);
 					Assert.True(h.Pump(() => h.Messages.Count == 1));
 					Assert.Equal("Invalid Supplier", h.Messages[0]);
+					h.Settle();
 				}
 			});
 		}
@@ -193,6 +197,7 @@ namespace LandavelScan.Tests
 					Assert.True(h.Pump(() => !lBatch.IsOpen && h.Page == 14));
 					Assert.Equal(7, h.Server.Data.Product(1001).QtyStock(1));
 					Assert.True(h.Pump(() => Rows(h) == 0));
+					h.Settle();
 				}
 			});
 		}
@@ -223,6 +228,7 @@ namespace LandavelScan.Tests
 					h.ToolBar("toolBarSearchReturnBatches_ButtonClick", "toolBarSearchReturnBatches", 0);
 					Assert.True(h.Pump(() => lHeader != null));
 					Assert.Equal("RT-D " + lBatch.BatchNo, lHeader);
+					h.Settle();
 				}
 			});
 		}
