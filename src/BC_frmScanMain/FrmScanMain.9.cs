@@ -853,6 +853,8 @@ namespace BC_frmScanMain
 			{
 				if (((TextBox)sender).Text.Trim() != "")
 				{
+					// An edited supplier number is no longer the checked one: its name goes until OK.
+					labelSupName.Text = "";
 					GenTextBoxToUpper(sender, e);
 					toolBarButtonSearchForSuppCancel.Visible = true;
 					toolBarButtonSearchForSupplier.Visible = true;
