@@ -84,6 +84,16 @@ namespace LandavelScan.Tests
 
 					h.Click("buttonReturnStandby_Click");
 					Assert.Equal(14, h.Page);
+					// A supplier number edited after its check needs OK again before Create.
+					h.Click("buttonNewReturn_Click");
+					h.Get<TextBox>("textBoxSupNo").Text = "300";
+					h.ToolBar("toolBarSearchForSupp_ButtonClick", "toolBarSearchForSupp", 1);
+					Assert.True(h.Pump(() => h.Get<Label>("labelSupName").Text == "Gates Canada"));
+					h.Get<TextBox>("textBoxRGA").Text = "X";
+					Assert.True(h.Get<Button>("buttonCreateReturn").Enabled);
+					h.Get<TextBox>("textBoxSupNo").Text = "300x";
+					Assert.False(h.Get<Button>("buttonCreateReturn").Enabled);
+					h.Click("buttonCancel_Click");
 					Batch lProduct = Create(h, "Day", true, "R-2", 0);
 					Assert.Equal(7, lProduct.Type);
 					Assert.Equal(200, lProduct.SupNo);
