@@ -214,7 +214,12 @@ namespace LandavelScan.Tests
 			// none reaches a disposed form.
 			if (FrmScanMain.BcCommSock != null)
 			{
-				FrmScanMain.BcCommSock.Notify -= new BC_Communication.Communication.NotifyEventHandler(Form.Comm_Notify);
+				// The link's remove takes its lock, which a notice on its way holds while it waits
+				// for this thread: the handler is removed from another thread while this one pumps.
+				BC_Communication.Communication lLink = FrmScanMain.BcCommSock;
+				Thread lRemove = new Thread(() => lLink.Notify -= new BC_Communication.Communication.NotifyEventHandler(Form.Comm_Notify));
+				lRemove.Start();
+				Pump(() => !lRemove.IsAlive);
 				Settle();
 				FrmScanMain.BcCommSock.Close();
 				FrmScanMain.BcCommSock = null;
