@@ -147,8 +147,9 @@ namespace LandavelScan.Tests
 					h.Settle();
 					Assert.Equal(1, h.Server.ConnectionCount);
 					h.Server.Stop();
+					Assert.True(h.Pump(() => h.Server.ConnectionCount == 0));
 					h.Server.Start(h.Port);
-					Assert.Equal(0, h.Server.ConnectionCount);
+					h.Settle();
 					h.ToolBar("toolBarBatchOpt_ButtonClick", "toolBarBatchOpt", 1);
 					Assert.True(h.Pump(() => h.Server.ConnectionCount == 1));
 
