@@ -201,12 +201,14 @@ namespace BC_frmScanMain
                     else
                     {
                         // An over-quantity entry sends nothing. Focus returns to the quantity box,
-                        // and that box is still cleared below.
+                        // that box is still cleared below, and the reader is armed again.
                         if (qty > Convert.ToInt32(current["QTY"])) // User cannot enter more then we ordered
                         {
                             chkPDDone.Checked = false;
                             txtPDQty.Focus();
                             BcSound.PlayConflictSound();
+                            ToggleScanMode(true);
+                            RestartRead();
                         }
                         else
                         {
@@ -242,8 +244,7 @@ namespace BC_frmScanMain
                 }
                 else
                 {
-                    // Only this branch restarts the reader. A matched scan leaves reading stopped
-                    // after sending.
+                    // A matched scan that sends leaves reading stopped until the reply.
                     BcSound.PlayNotFoundInOrderSound();
                     ToggleScanMode(true);
                     RestartRead();
@@ -254,11 +255,13 @@ namespace BC_frmScanMain
         /// <summary>
         /// Reads a shipping reference barcode laid out as a two-digit type prefix, a numeric body
         /// and one check digit. It returns "" when the prefix is not one of the two accepted
-        /// values, the check digit fails, or the body is not an Int32. The input must be at least 3
-        /// characters, because the Substring calls run before any try.
+        /// values, the check digit fails, the body is not an Int32, or the code is shorter than 3
+        /// characters.
         /// </summary>
         private string ExtractShipping(string pUPC)
         {
+            if (pUPC.Length < 3)
+                return "";
             string barType = pUPC.Substring(0, 2);
             int barTypeInt = 0;
             // Drops the 2-character prefix and the final check digit. "12004207" gives "00420".

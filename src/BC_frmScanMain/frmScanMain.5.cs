@@ -695,6 +695,7 @@ namespace BC_frmScanMain
                                         this.Enabled = true;
                                         HideWaitingMessage();
                                         SetPageForm(2); // Header Page
+                                        this.edBatchRefPick.Focus();
                                         break;
                                     default:
                                         break;
@@ -1354,6 +1355,7 @@ namespace BC_frmScanMain
                                 if (BC_XmlTrx.BCXmlTrx.ReceiveAjustIvInvStockXml(LxdMyDocument, out lMessage) != 0)
                                 {
                                     ShowMessage(lMessage, "Inventory Adjustments", BC_frmShowMessage.MessageTypeEnum.MsgError);
+                                    lMessage = "";
                                 }
                                 else
                                 {

@@ -432,6 +432,9 @@ namespace BC_frmScanMain
             PickDetailTable.Columns["UPC_PKG_UNIT"].ColumnMapping = System.Data.MappingType.Hidden;
             PickDetailTable.Columns["UPC_PKG_QTY"].ColumnMapping = System.Data.MappingType.Hidden;
             grdGPDItems.DataSource = BindingSourcePickingItems;
+            // The grid follows the list's position from the first scan on, before its page is ever
+            // shown, and a DataGrid without its window refuses that: the window is made now.
+            grdGPDItems.Handle.ToString();
             dataGridStockDet.DataSource = BindingSourceStockCheck;
             DataGridTableStyle DataTableGridStylePickItems = new DataGridTableStyle();
             DataGridTableStyle DataTableGridStyleStockItems = new DataGridTableStyle();
