@@ -229,6 +229,8 @@ namespace BC_frmScanMain
 			// For example, A*B' becomes A[*]B'' and the filter becomes PROFORMA_REF LIKE
 			// '*A[*]B''*', which matches that text anywhere in the reference.
 			BindingSourceActiveBatches.Filter = String.Format("PROFORMA_REF LIKE '*{0}*'", lPattern.ToString());
+			// Mono's grid redraws itself only when the number of rows changes: one row for another is drawn here.
+			dbGridBatch.Invalidate();
 		}
 
 		private void edBatchRefPick_GotFocus(object sender, System.EventArgs e)
@@ -361,6 +363,8 @@ namespace BC_frmScanMain
 			} //End if
 
 			SortPickingList();
+			// The same rows in another order: Mono's grid must be told to draw them again.
+			grdGPDItems.Invalidate();
 		} //End sub
 
 		private void butPDListProds_Click(object sender, System.EventArgs e)

@@ -433,7 +433,7 @@ namespace BC_frmScanMain
             PickDetailTable.Columns["UPC_PKG_QTY"].ColumnMapping = System.Data.MappingType.Hidden;
             grdGPDItems.DataSource = BindingSourcePickingItems;
             // The grid follows the list's position from the first scan on, before its page is ever
-            // shown, and a DataGrid without its window refuses that: the window is made now.
+            // shown, and Mono's DataGrid without its window refuses that: the window is made now.
             grdGPDItems.Handle.ToString();
             dataGridStockDet.DataSource = BindingSourceStockCheck;
             DataGridTableStyle DataTableGridStylePickItems = new DataGridTableStyle();
