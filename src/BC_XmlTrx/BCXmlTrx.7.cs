@@ -269,8 +269,8 @@ namespace BC_XmlTrx
           found = (vUpcRow != null);
         }
 
-        // Only the first record is checked, so if that product is already loaded no rows are
-        // added, even when the reply carries more records.
+        // If the first record's product is already loaded, no rows are added, even when the
+        // reply carries more records.
         if (found)
         {
           vProductFound = true;
@@ -303,12 +303,14 @@ namespace BC_XmlTrx
                     values[16] = node.SelectSingleNode("BIN2").InnerText;
                     values[17] = node.SelectSingleNode("BIN3").InnerText;
                     values[18] = node.SelectSingleNode("UM").InnerText;
-            // The flag is set before Rows.Add, so if the add throws (for example on a duplicate
-            // key) true is still returned together with an error message.
+            // The flag is set before Rows.Add, so if the add throws, true is still returned
+            // together with an error message.
             vProductFound = true;   //Success
             // A record missing any of these child elements throws on InnerText, and the rows
-            // already added by earlier iterations stay in the table.
-            pUpcProdInvTable.Rows.Add(values);
+            // already added by earlier iterations stay in the table. A product already loaded
+            // (a barcode shared by several products) is not added again.
+            if (pUpcProdInvTable.Rows.Find(new object[] { values[0], values[1] }) == null)
+              pUpcProdInvTable.Rows.Add(values);
 
           }
         }

@@ -155,6 +155,7 @@ namespace BC_frmScanMain
                                 // These run after every stock or bin status reply, whatever tab is
                                 // selected.
                                 DisplayAndRenameStockCheckButtons();
+                                ToggleScanMode(true);
                                 RestartRead();
                                 break;
                             // This is the host's answer to the LOG_GUN_INFO message sent from the

@@ -108,6 +108,7 @@ namespace BC_frmScanMain
             txtBxBO.Text = "";
           }
           tabCtrlMain.SelectedIndex = PAGE_STOCK_CHECK;
+          ToggleScanMode(true);
           RestartRead();
           break;
         case 19:          // create new Inventory    
@@ -137,6 +138,7 @@ namespace BC_frmScanMain
           }
           tabCtrlMain.SelectedIndex = PAGE_BIN_TRANSFER;
           FCurrentBinAction = BinActionsEnum.BinLocTransfer;
+          ToggleScanMode(true);
           RestartRead();
           break;
         case 21:
@@ -150,6 +152,7 @@ namespace BC_frmScanMain
             this.txtBoxAssignCount.Text = "";
           }
           FCurrentBinAction = BinActionsEnum.BinAssign;
+          ToggleScanMode(true);
           RestartRead();
           break;
         case 18:
