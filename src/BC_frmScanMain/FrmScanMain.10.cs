@@ -506,14 +506,15 @@ namespace BC_frmScanMain
 
                 if (pValidItem)
                 {
-                    // On success, only the count box is updated. On failure nothing on screen is
-                    // touched.
+                    // On success, only the count box is updated. On failure only the count box
+                    // is set, to "0".
                     Int32 cnt = Convert.ToInt32(UpcProdInvTable.Compute("Count(PROD_NO)", ""));
                     txtBoxAssignCount.Text = Convert.ToString(cnt);
                     return true;
                 }
             }
             //pas de donnée
+            txtBoxAssignCount.Text = "0";
             return false;
         }
 
@@ -736,6 +737,7 @@ namespace BC_frmScanMain
             // The local product list is cleared as soon as SendXmlTrx returns, so no products from
             // the cleaned bin remain on screen.
             UpcProdInvTable.Clear();
+            txtBoxAssignCount.Text = "0";
         }
 
         private void toolBarBinTrxAction1_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
@@ -843,7 +845,8 @@ namespace BC_frmScanMain
 
         private void btnNextBinTransfer_Click(object sender, EventArgs e)
         {
-            StockCheckNext();
+            BindingSourceStockCheck.Position += 1;
+            LoadBinTransferItem(true, 0, 0);
         }
 
         private void btnNextBinAssign_Click(object sender, EventArgs e)
@@ -858,7 +861,8 @@ namespace BC_frmScanMain
 
         private void btnPreviousBinTransfer_Click(object sender, EventArgs e)
         {
-            StockCheckPrevious();
+            BindingSourceStockCheck.Position -= 1;
+            LoadBinTransferItem(true, 0, 0);
         }
 
         private void txtBoxTrxBin1_TextChanged(object sender, EventArgs e)

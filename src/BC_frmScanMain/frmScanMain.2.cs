@@ -56,20 +56,24 @@ namespace BC_frmScanMain
                         if (FCurrentBinAction == BinActionsEnum.BinLocTransfer && txtBoxTrxBin.Text != "" && txtBoxTrxBin1.Focused)
                         {
                             txtBoxTrxBin1.Text = TheReaderData.Text;
+                            ToggleScanMode(true);
                             RestartRead();
                         }
                         else if (FCurrentBinAction == BinActionsEnum.BinLocTransfer && txtBoxTrxBin.Text != "" && txtBoxTrxBin2.Focused)
                         {
                             txtBoxTrxBin2.Text = TheReaderData.Text;
+                            ToggleScanMode(true);
                             RestartRead();
                         }
                         else if (FCurrentBinAction == BinActionsEnum.BinLocTransfer && txtBoxTrxBin.Text != "" && txtBoxTrxBin3.Focused)
                         {
                             txtBoxTrxBin3.Text = TheReaderData.Text;
+                            ToggleScanMode(true);
                             RestartRead();
                         }
                         else
                         {
+                            UpcProdInvTable.Clear();
                             List<string> reqStrings = BCXmlTrx.GetBinLoadStatus(TheReaderData.Text, FStoreSelected, FUserName, FGunNo, FLng);
                             SendXmlTrx(reqStrings);
                             this.txtBoxTrxBin.Text = TheReaderData.Text;
@@ -79,16 +83,19 @@ namespace BC_frmScanMain
                     else if (FCurrentBinAction == BinActionsEnum.BinAssign && this.txtBoxScanBin.Text == "")
                     {
                         ShowMessage("Please Scan a Bin First", "", MessageTypeEnum.MsgWarning);
+                        ToggleScanMode(true);
                         RestartRead();
                     }
                     else if (FCurrentBinAction == BinActionsEnum.BinAssign)
                     {
                         ShowMessage("Select Bin 1, 2 or 3 to Assign", "", MessageTypeEnum.MsgWarning);
+                        ToggleScanMode(true);
                         RestartRead();
                     }
                     else if (FCurrentBinAction == BinActionsEnum.BinLocTransfer && this.txtBoxTrxBin.Text == "")
                     {
                         ShowMessage("Please Scan a Bin First", "", MessageTypeEnum.MsgWarning);
+                        ToggleScanMode(true);
                         RestartRead();
                     }
                     else

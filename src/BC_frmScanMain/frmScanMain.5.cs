@@ -106,17 +106,18 @@ namespace BC_frmScanMain
                                     LoadStockCheckItem(LFound, LRemainingQty, LReservedQty);
                                 }
 
-                                // With a bin assignment pending, the last row of the stock check
-                                // source is taken as the product just loaded. The scanned bin is
+                                // With a bin assignment pending, every row of the stock check
+                                // source not yet in the scanned bin's slot is taken as a product
+                                // just loaded (a shared barcode loads several). The scanned bin is
                                 // sent to the host for slot 1, 2 or 3 and written into the row at
                                 // once, without waiting for a reply.
                                 if (FCurrentBinAction == BinActionsEnum.BinAssignToBin1)
                                 {
-                                    // MoveLast relies on the loaded product being the last row. On
-                                    // an empty source Current is null and nothing is sent.
+                                    // MoveLast makes the last loaded product the current row. On
+                                    // an empty source nothing is sent.
                                     this.BindingSourceStockCheck.MoveLast();
-                                    DataRowView oDataRowView = this.BindingSourceStockCheck.Current as DataRowView;
-                                    if (oDataRowView != null)
+                                    foreach (DataRowView oDataRowView in this.BindingSourceStockCheck)
+                                    if (Convert.ToString(oDataRowView["BIN1"]) != txtBoxScanBin.Text)
                                     {
                                         // Save in database
                                         List<string> xmlMsg = BC_XmlTrx.BCXmlTrx.GetAddprodInBin(1, Convert.ToInt32(oDataRowView["PROD_NO"]), FStoreSelected, txtBoxScanBin.Text, FUserName, FGunNo, FLng);
@@ -128,8 +129,8 @@ namespace BC_frmScanMain
                                 else if (FCurrentBinAction == BinActionsEnum.BinAssignToBin2)
                                 {
                                     this.BindingSourceStockCheck.MoveLast();
-                                    DataRowView oDataRowView = this.BindingSourceStockCheck.Current as DataRowView;
-                                    if (oDataRowView != null)
+                                    foreach (DataRowView oDataRowView in this.BindingSourceStockCheck)
+                                    if (Convert.ToString(oDataRowView["BIN2"]) != txtBoxScanBin.Text)
                                     {
                                         // Save in database
                                         List<string> xmlMsg = BC_XmlTrx.BCXmlTrx.GetAddprodInBin(2, Convert.ToInt32(oDataRowView["PROD_NO"]), FStoreSelected, txtBoxScanBin.Text, FUserName, FGunNo, FLng);
@@ -141,9 +142,8 @@ namespace BC_frmScanMain
                                 else if (FCurrentBinAction == BinActionsEnum.BinAssignToBin3)
                                 {
                                     this.BindingSourceStockCheck.MoveLast();
-                                    DataRowView oDataRowView = this.BindingSourceStockCheck.Current as DataRowView;
-
-                                    if (oDataRowView != null)
+                                    foreach (DataRowView oDataRowView in this.BindingSourceStockCheck)
+                                    if (Convert.ToString(oDataRowView["BIN3"]) != txtBoxScanBin.Text)
                                     {
                                         // Save in database
                                         List<string> xmlMsg = BC_XmlTrx.BCXmlTrx.GetAddprodInBin(3, Convert.ToInt32(oDataRowView["PROD_NO"]), FStoreSelected, txtBoxScanBin.Text, FUserName, FGunNo, FLng);
@@ -1491,10 +1491,10 @@ namespace BC_frmScanMain
                                 break;
                             case "BIN_TO_NEW_BIN-RESP":
                                 {
-                                    // Action 1 to 3 chooses which product bin box receives the new
-                                    // bin and which scanned bin box is cleared. Any other value
-                                    // changes nothing. The reader is restarted here only on the
-                                    // error path.
+                                    // Action 1 to 3 chooses which product bin box (and bin of the
+                                    // current list row) receives the new bin and which scanned bin
+                                    // box is cleared. Any other value changes nothing. The reader
+                                    // is restarted here only on the error path.
                                     Int32 LBinAction = 1;
                                     string LBin = "";
                                     string LTheBin = "";
@@ -1509,16 +1509,19 @@ namespace BC_frmScanMain
                                         if (LBinAction == 1)
                                         {
                                             txtBoxTrxProdBin1.Text = LTheBin;
+                                            ((DataRowView)BindingSourceStockCheck.Current)["BIN1"] = LTheBin;
                                             txtBoxTrxBin1.Text = "";
                                         }
                                         else if (LBinAction == 2)
                                         {
                                             txtBoxTrxProdBin2.Text = LTheBin;
+                                            ((DataRowView)BindingSourceStockCheck.Current)["BIN2"] = LTheBin;
                                             txtBoxTrxBin2.Text = "";
                                         }
                                         else if (LBinAction == 3)
                                         {
                                             txtBoxTrxProdBin3.Text = LTheBin;
+                                            ((DataRowView)BindingSourceStockCheck.Current)["BIN3"] = LTheBin;
                                             txtBoxTrxBin3.Text = "";
                                         }
                                     }
