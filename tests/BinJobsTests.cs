@@ -122,23 +122,25 @@ namespace LandavelScan.Tests
 					h.Settle();
 					Assert.Equal("A-01-03//", Bins(h, 1001));
 					Assert.Equal("A-01-03//", ListBins(h, 1001));
+
+					Scan(h, "061234500032", () => Text(h, "txtBoxTrxBinItem") == "CF10285");
 					h.Get<TextBox>("txtBoxTrxBin3").Text = "L-01-01";
 					h.ToolBar("toolBarBinTrxAction3_ButtonClick", "toolBarBinTrxAction3", 0);
 					Assert.True(h.Pump(() => h.Messages.Count > 1));
 					Assert.Contains("Not Defined", h.Messages[1]);
 					h.Settle();
+					Assert.Equal("A-02-02//", Bins(h, 1011));
 
-					// Previous shows the product before it, and the next slot change is its own.
-					h.Click("btnPreviousBinTransfer_Click");
-					Assert.Equal("CF10285", Text(h, "txtBoxTrxBinItem"));
-					Assert.Equal("", Text(h, "txtBoxTrxBin3"));
+					// Next and previous show the product beside it, and a slot change goes to the one shown.
+					h.Click("btnNextBinTransfer_Click");
+					Assert.Equal("0986494012 A-01-03", Text(h, "txtBoxTrxBinItem") + " " + Text(h, "txtBoxTrxProdBin1"));
 					h.Get<TextBox>("txtBoxTrxBin2").Text = "C-01-01";
 					h.ToolBar("toolBarBinTrxAction2_ButtonClick", "toolBarBinTrxAction2", 0);
 					Assert.True(h.Pump(() => Text(h, "txtBoxTrxProdBin2") == "C-01-01"));
-					Assert.Equal("A-02-02/C-01-01/", Bins(h, 1011));
-					Assert.Equal("A-01-03//", Bins(h, 1001));
-					h.Click("btnNextBinTransfer_Click");
-					Assert.Equal("0986494012 A-01-03", Text(h, "txtBoxTrxBinItem") + " " + Text(h, "txtBoxTrxProdBin1"));
+					Assert.Equal("A-01-03/C-01-01/", Bins(h, 1001));
+					h.Click("btnPreviousBinTransfer_Click");
+					Assert.Equal("CF10285", Text(h, "txtBoxTrxBinItem"));
+					Assert.Equal("A-02-02//", Bins(h, 1011));
 
 					h.Click("btnBinTrxProdList_Click");
 					Assert.Equal(18, h.Page);
@@ -168,7 +170,6 @@ namespace LandavelScan.Tests
 					h.Click("panAssignProduct_Click");
 					Assert.Equal(21, h.Page);
 					Scan(h, "CODE39:A-02-02", () => Text(h, "txtBoxAssignCount") == "4");
-					ScanWarned(h, "028851234566", "Select Bin 1, 2 or 3");
 					h.Click("btnNextBinAssign_Click");
 					Assert.Equal(1, h.Get<BindingSource>("BindingSourceStockCheck").Position);
 					h.Click("btnPreviousBinAssign_Click");
@@ -178,6 +179,7 @@ namespace LandavelScan.Tests
 					h.Click("btnBackStkCheck_Click");
 					Assert.Equal(21, h.Page);
 
+					ScanWarned(h, "028851234566", "Select Bin 1, 2 or 3");
 					// No product has A-02-02 in slot 2; the shared barcode gives it to both its products.
 					h.Click("PanBin2Sel_Click");
 					Assert.Equal(18, h.Page);
