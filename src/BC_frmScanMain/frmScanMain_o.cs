@@ -433,7 +433,8 @@ namespace BC_frmScanMain
             PickDetailTable.Columns["UPC_PKG_QTY"].ColumnMapping = System.Data.MappingType.Hidden;
             grdGPDItems.DataSource = BindingSourcePickingItems;
             dataGridStockDet.DataSource = BindingSourceStockCheck;
-            // Mono's DataGrid refuses a position change before its window exists; the list page is shown later.
+            // Mono's DataGrid refuses a position change before its window exists, and the list page
+            // is shown only later.
             IntPtr lStockDetHandle = dataGridStockDet.Handle;
             DataGridTableStyle DataTableGridStylePickItems = new DataGridTableStyle();
             DataGridTableStyle DataTableGridStyleStockItems = new DataGridTableStyle();
