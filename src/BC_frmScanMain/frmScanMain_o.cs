@@ -445,6 +445,9 @@ namespace BC_frmScanMain
             // shown, and Mono's DataGrid without its window refuses that: the window is made now.
             grdGPDItems.Handle.ToString();
             dataGridStockDet.DataSource = BindingSourceStockCheck;
+            // Mono's DataGrid refuses a position change before its window exists, and the list page
+            // is shown only later.
+            IntPtr lStockDetHandle = dataGridStockDet.Handle;
             DataGridTableStyle DataTableGridStylePickItems = new DataGridTableStyle();
             DataGridTableStyle DataTableGridStyleStockItems = new DataGridTableStyle();
 
