@@ -667,6 +667,7 @@ namespace BC_frmScanMain
             SetPageForm(3);
             // This runs for every reply, with or without a sequence, after the inventory page is
             // forced.
+            ToggleScanMode(true);
             RestartRead();
             return CalculItem;
         }
@@ -771,6 +772,7 @@ namespace BC_frmScanMain
                             FocusLastItem();
                             //section de droite
                             setInvQtyCumul(DRCopy);
+                            ToggleScanMode(true);
                             RestartRead();
                             // FInternTreeBuild is raised only for the section switch and the clear
                             // below. The finally lowers it even if they throw.

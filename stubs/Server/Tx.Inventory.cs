@@ -7,7 +7,8 @@
 //   PHYS_STOCK_FIRST = stock when the line was first counted, PHYS_TRX_NINJA = net stock movement since then,
 //   PHYS_VAR_TOTAL = PHYS_SCAN_TOTAL - (PHYS_STOCK_FIRST + PHYS_TRX_NINJA), PHYS_VAR_TOTAL_DOL = that x COST,
 //   PHYS_STOCK_AFTER = stock after the count was posted (0 while open).
-// A line whose STATUS_NO is -1 is the open one (one per batch); scanning a closed line starts its next pass.
+// A line whose STATUS_NO is -1 is the open one (one per batch, and the client takes it for the last line); counting
+// a product whose latest line is closed starts its next pass as a new line at the end of the batch.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,6 +27,8 @@ namespace BackOffice
 	{
 		/// <summary>Index in ServerData.StockMoves where the count of this line began: moves from there on make PHYS_TRX_NINJA.</summary>
 		public int CountMoveIndex;
+
+		public BatchLine Copy() { return (BatchLine)MemberwiseClone(); }
 	}
 
 	public partial class ServerData
@@ -178,7 +181,7 @@ namespace BackOffice
 					Records.WriteDetail(rp.Record(), unknown);
 					return;
 				}
-				if (found.Count == 1) line = b.Lines.FirstOrDefault(l => l.ProdNo == found[0].Key.ProdNo);
+				if (found.Count == 1) line = b.Lines.LastOrDefault(l => l.ProdNo == found[0].Key.ProdNo);
 				if (line == null)
 				{
 					foreach (var pb in found)
@@ -188,7 +191,7 @@ namespace BackOffice
 				Barcode bc = found[0].Value;
 				if (!manual && bc.IsPackage && bc.PkgQty > 1) units = qty * bc.PkgQty;
 			}
-			CountOn(b, line, units, manual, rq);
+			line = CountOn(b, line, units, manual, rq);
 			Records.WriteDetail(rp.Record(), line);
 		}
 
@@ -206,13 +209,13 @@ namespace BackOffice
 				rp.Add("BATCH_NO", 0).Add("SEQ_NO", 0).Add("STATUS_NO", 0);
 				return;
 			}
-			BatchLine line = b.Lines.FirstOrDefault(l => l.ProdNo == p.ProdNo);
+			BatchLine line = b.Lines.LastOrDefault(l => l.ProdNo == p.ProdNo);
 			if (line == null)
 			{
 				string upc = rq.Str("UPC_SCAN");
 				line = b.Append(NewCountLine(b, p, p.Barcodes.FirstOrDefault(x => x.Upc == upc), upc, 0, rq));
 			}
-			CountOn(b, line, rq.Int("QTY_SCAN", 1), false, rq);
+			line = CountOn(b, line, rq.Int("QTY_SCAN", 1), false, rq);
 			Records.WriteDetail(rp.Result, line);
 		}
 
@@ -409,13 +412,15 @@ namespace BackOffice
 			Data.RefreshCount(b, l);
 		}
 
-		/// <summary>Counts on a line (R3/R4): an open line (STATUS_NO -1) stays in its pass, a closed one starts the next
-		/// pass (PHYS_VAR := total so far); manual sets the pass quantity, else adds to it (never below a zero total).
-		/// The line becomes the batch's only open line.</summary>
-		void CountOn(Batch b, BatchLine line, int units, bool manual, Request rq)
+		/// <summary>Counts on a product's latest line (R3/R4): an open line (STATUS_NO -1) stays in its pass, a closed one
+		/// starts the next pass (PHYS_VAR := total so far), on a new line (same stock snapshot) once it has been counted;
+		/// manual sets the pass quantity, else adds to it (never below a zero total). The line counted on becomes the
+		/// batch's only open line and is returned.</summary>
+		BatchLine CountOn(Batch b, BatchLine line, int units, bool manual, Request rq)
 		{
 			if (line.StatusNo != CountStatus.OpenLine)
 			{
+				if (line.PhysSeq > 0) line = b.Append(line.Copy());
 				line.PhysSeq++;
 				line.PhysVar = line.PhysScanTotal;
 				line.QtyScan = 0;
@@ -428,21 +433,22 @@ namespace BackOffice
 			line.ModifiedOn = b.ModifiedOn = b.LastScan = DateTime.Now;
 			Data.RefreshCount(b, line);
 			Write("  " + b.Display + " seq " + line.SeqNo + " " + line.LineCode + " " + line.ItemCode + ": pass " + line.PhysSeq + " qty " + line.QtyScan + ", total " + line.PhysScanTotal);
+			return line;
 		}
 
-		/// <summary>The batch line a typed quantity is for: the line of that UPC (unit or package), the open one first;
-		/// no UPC ⇒ the open line.</summary>
+		/// <summary>The batch line a typed quantity is for: the line of that UPC (unit or package), the open one first,
+		/// else the latest; no UPC ⇒ the open line.</summary>
 		static BatchLine CountLineOf(Batch b, string upc)
 		{
 			return b.Lines.Where(l => upc == "" ? l.StatusNo == CountStatus.OpenLine : l.UpcScan == upc || l.UpcPkgScan == upc)
-				.OrderBy(l => l.StatusNo == CountStatus.OpenLine ? 0 : 1).FirstOrDefault();
+				.OrderBy(l => l.StatusNo == CountStatus.OpenLine ? 0 : 1).ThenByDescending(l => l.SeqNo).FirstOrDefault();
 		}
 
-		/// <summary>Posts a count: each counted product's stock := its PHYS_SCAN_TOTAL (movement REF_TYPE 5 physical,
-		/// REF_NO = batch), lines frozen with PHYS_STOCK_AFTER, batch closed.</summary>
+		/// <summary>Posts a count: each counted product's stock := the PHYS_SCAN_TOTAL of its latest line (movement
+		/// REF_TYPE 5 physical, REF_NO = batch), lines frozen with PHYS_STOCK_AFTER, batch closed.</summary>
 		void PostCount(Batch b, Request rq)
 		{
-			foreach (BatchLine l in b.Lines.Where(x => x.ProdNo > 0))
+			foreach (BatchLine l in b.Lines.Where(x => x.ProdNo > 0 && x == b.Lines.Last(y => y.ProdNo == x.ProdNo)))
 			{
 				Data.RefreshCount(b, l);
 				Product p = Data.Product(l.ProdNo);
