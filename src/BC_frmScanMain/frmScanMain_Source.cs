@@ -15,6 +15,7 @@ namespace BC_frmScanMain
   {
     private void SetPageForm(int pPageSelect)
     {
+      int lPrevPage = tabCtrlMain.SelectedIndex;
       // Scan, stock check and inventory pages, and the bin and picking pages, select their own tab
       // below. Every other page number doubles as its tab index, and reading stops before leaving.
       switch (pPageSelect)
@@ -233,7 +234,7 @@ namespace BC_frmScanMain
           {
             labCycleHeader.Text = "Cycle Count (Full)-Parameters";
           }
-          if (tabCtrlMain.SelectedIndex != 9)
+          if (lPrevPage != 9)
             InvLineParamTable.Rows.Clear();
           btnCreateCycCount.Enabled = false;
           edCycCntLine.Text = "";
@@ -583,6 +584,7 @@ namespace BC_frmScanMain
 
     private void btnCancelProd_Click(object sender, EventArgs e)
     {
+      ToggleScanMode(true);
       SetPageForm(3);
       MultiProdSearchTable.Rows.Clear();
       if (BatchDetailTable.Rows.Count > 0)
