@@ -728,7 +728,6 @@ namespace BC_frmScanMain
                                     : BC_XmlTrx.BCXmlTrx.ReceiveReturnBatchXml(LxdMyDocument, ReturnBatchDataTable, out lMessage, UserModAcc, StoreAcc);
                                 if (FTypeNo == BatchType.btPicking)
                                     this.edBatchRefPick.Text = string.Empty;
-                                BindingSourceActiveBatches.ResetBindings(false);
                                 // && binds tighter than ||, so this reads as (not a return list
                                 // and active rows exist) or (return list and return rows exist).
                                 if (!LReturn && (ActiveBatchTable.Count >= 1) || (LReturn) && (ReturnBatchDataTable.Count >= 1))
@@ -806,7 +805,6 @@ namespace BC_frmScanMain
                                     }
                                     else if (ActiveBatchTable.Rows.Count >= 1)
                                     {
-                                        BindingSourceActiveBatches.ResetBindings(false);
                                         dbGridBatch.Select(ActiveBatchTable.Rows.Count - 1);
                                         this.dbGridBatch.CurrentRowIndex = ActiveBatchTable.Rows.Count - 1;
                                         btnSelectBatch_Click(btnSelectBatch, null);
