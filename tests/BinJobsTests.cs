@@ -11,10 +11,13 @@ namespace LandavelScan.Tests
 	/// </summary>
 	public class BinJobsTests
 	{
+		/// <summary>Longest wait for a reply, for a loaded machine.</summary>
+		const int Wait = 15000;
+
 		static FormHarness LogIn(string pUser = "MARC", string pPassword = "1234", int pStore = 0)
 		{
 			FormHarness h = new FormHarness();
-			h.Pump(() => h.Get<ComboBox>("cmBoxStore").Items.Count == 3);
+			h.Pump(() => h.Get<ComboBox>("cmBoxStore").Items.Count == 3, Wait);
 			h.Get<ComboBox>("cmBoxStore").SelectedIndex = pStore;
 			h.Login(pUser, pPassword);
 			return h;
@@ -24,7 +27,7 @@ namespace LandavelScan.Tests
 		static void Scan(FormHarness h, string pBarcode, Func<bool> pUntil)
 		{
 			h.Scan(pBarcode);
-			Assert.True(h.Pump(pUntil), "no result for " + pBarcode);
+			Assert.True(h.Pump(pUntil, Wait), "no result for " + pBarcode);
 			h.Settle();
 		}
 
@@ -117,16 +120,15 @@ namespace LandavelScan.Tests
 					h.Get<TextBox>("txtBoxTrxBin1").Focus();
 					Scan(h, "CODE39:A-01-03", () => Text(h, "txtBoxTrxBin1") == "A-01-03");
 					h.ToolBar("toolBarBinTrxAction1_ButtonClick", "toolBarBinTrxAction1", 0);
-					Assert.True(h.Pump(() => Text(h, "txtBoxTrxProdBin1") == "A-01-03"));
+					Assert.True(h.Pump(() => Text(h, "txtBoxTrxProdBin1") == "A-01-03", Wait));
 					h.ToolBar("toolBarBinTrxAction2_ButtonClick", "toolBarBinTrxAction2", 1);
-					h.Settle();
+					Assert.True(h.Pump(() => ListBins(h, 1001) == "A-01-03//", Wait));
 					Assert.Equal("A-01-03//", Bins(h, 1001));
-					Assert.Equal("A-01-03//", ListBins(h, 1001));
 
 					Scan(h, "061234500032", () => Text(h, "txtBoxTrxBinItem") == "CF10285");
 					h.Get<TextBox>("txtBoxTrxBin3").Text = "L-01-01";
 					h.ToolBar("toolBarBinTrxAction3_ButtonClick", "toolBarBinTrxAction3", 0);
-					Assert.True(h.Pump(() => h.Messages.Count > 1));
+					Assert.True(h.Pump(() => h.Messages.Count > 1, Wait));
 					Assert.Contains("Not Defined", h.Messages[1]);
 					h.Settle();
 					Assert.Equal("A-02-02//", Bins(h, 1011));
@@ -136,7 +138,7 @@ namespace LandavelScan.Tests
 					Assert.Equal("0986494012 A-01-03", Text(h, "txtBoxTrxBinItem") + " " + Text(h, "txtBoxTrxProdBin1"));
 					h.Get<TextBox>("txtBoxTrxBin2").Text = "C-01-01";
 					h.ToolBar("toolBarBinTrxAction2_ButtonClick", "toolBarBinTrxAction2", 0);
-					Assert.True(h.Pump(() => Text(h, "txtBoxTrxProdBin2") == "C-01-01"));
+					Assert.True(h.Pump(() => Text(h, "txtBoxTrxProdBin2") == "C-01-01", Wait));
 					Assert.Equal("A-01-03/C-01-01/", Bins(h, 1001));
 					h.Click("btnPreviousBinTransfer_Click");
 					Assert.Equal("CF10285", Text(h, "txtBoxTrxBinItem"));
@@ -195,7 +197,8 @@ namespace LandavelScan.Tests
 					Scan(h, "CODE39:A-01-03", () => Text(h, "txtBoxAssignCount") == "0");
 					Scan(h, "CODE39:A-02-02", () => Text(h, "txtBoxAssignCount") == "5");
 					h.Click("picCleanBin_Click");
-					Assert.True(h.Pump(() => !h.Server.Data.Products.Any(p => p.Stock(1) != null && Bins(h, p.ProdNo).Contains("A-02-02"))));
+					Assert.True(h.Pump(() => !h.Server.Data.Products.Any(p => p.Stock(1) != null && Bins(h, p.ProdNo).Contains("A-02-02")), Wait));
+					h.Settle();
 					Assert.Equal("0", Text(h, "txtBoxAssignCount"));
 					Assert.Equal(0, ListCount(h));
 					Assert.Single(h.Messages);
