@@ -68,14 +68,16 @@ namespace LandavelScan.Tests
 			{
 				using (FormHarness h = new FormHarness())
 				{
+					h.Server.Data.Batches.Add(new Batch { BatchNo = 99, Type = Mode.FreeCount, StoreNo = 1, CreatedBy = "MARC" });
 					OpenCounts(h);
 					h.Click("panNewBatch_Click", h.Get<Panel>("panNewBatch"));
 					Assert.Equal(7, h.Page);
 					h.Click("panFreeCount_Click", h.Get<Panel>("panFreeCount"));
 					WaitTree(h);
-					Batch b = h.Server.Data.Batches.Single();
+					Batch b = h.Server.Data.Batches.Last();
 					Assert.Equal(Mode.FreeCount, b.Type);
 					Assert.Equal(b.BatchNo, h.Get<int>("FBatchNo"));
+					Assert.StartsWith("Batch " + b.BatchNo + " ", h.Get<Label>("labTvBatchStore").Text);
 					Assert.Empty(h.Messages);
 
 					// first pass: INC_TREE_ITEM, INIT_TREE_ITEM, then each scan adds to the open line
@@ -131,6 +133,24 @@ namespace LandavelScan.Tests
 					WaitTree(h);
 					Batch b = h.Server.Data.Batches.Single();
 
+					// unknown barcode: search by hand (one product, more than 10, one again); the barcode joins the product
+					ScanAndWait(h, "999999999999");
+					Assert.Equal(10, h.Page);
+					Assert.Equal("UPC 999999999999", h.Get<Label>("labUpc").Text);
+					foreach (string lFilter in new[] { "PH8A", "filter", "PH8A" })
+					{
+						h.Get<TextBox>("edProduct").Text = lFilter;
+						h.ToolBar("tbProdFind_ButtonClick", "tbProdFind", 0);
+						h.Settle(800);
+						Assert.Equal(lFilter == "filter" ? "More than 10 products found" : "", h.Get<Label>("labProdSearchMsg").Text);
+						h.Get<DataGrid>("dbGridProductSearch").GetCellBounds(0, 0);
+					}
+					h.Click("btnAddProd_Click");
+					h.Settle(800);
+					Assert.Equal(3, h.Page);
+					Assert.Equal(1015, Assert.Single(b.Lines).ProdNo);
+					Assert.Contains(h.Server.Data.Product(1015).Barcodes, x => x.Upc == "999999999999");
+
 					ScanAndWait(h, "061234500018");
 					Assert.Equal(10, h.Page);
 					Assert.Equal("Choose a Product", h.Get<Label>("labProd").Text);
@@ -139,31 +159,13 @@ namespace LandavelScan.Tests
 					h.Click("btnAddProd_Click");
 					h.Settle(800);
 					Assert.Equal(3, h.Page);
-					Assert.Equal(1010, Assert.Single(b.Lines).ProdNo);
-
-					// unknown barcode: search by hand, more than 10, then one; the barcode joins the product
-					ScanAndWait(h, "999999999999");
-					Assert.Equal(10, h.Page);
-					Assert.Equal("UPC 999999999999", h.Get<Label>("labUpc").Text);
-					h.Get<TextBox>("edProduct").Text = "filter";
-					h.ToolBar("tbProdFind_ButtonClick", "tbProdFind", 0);
-					h.Settle(800);
-					Assert.Equal("More than 10 products found", h.Get<Label>("labProdSearchMsg").Text);
-					h.Get<TextBox>("edProduct").Text = "PH8A";
-					h.ToolBar("tbProdFind_ButtonClick", "tbProdFind", 0);
-					h.Settle(800);
-					Assert.Equal("", h.Get<Label>("labProdSearchMsg").Text);
-					h.Click("btnAddProd_Click");
-					h.Settle(800);
-					Assert.Equal(3, h.Page);
-					Assert.Equal(1015, b.Lines.Last().ProdNo);
-					Assert.Contains(h.Server.Data.Product(1015).Barcodes, x => x.Upc == "999999999999");
+					Assert.Equal(1010, b.Lines.Last().ProdNo);
 
 					// leaving the search keeps counting
 					ScanAndWait(h, "999999999990");
 					h.Click("btnCancelProd_Click");
 					ScanAndWait(h, "999999999999");
-					Assert.Equal(2, b.Lines.Last().PhysScanTotal);
+					Assert.Equal(new[] { 1015, 2 }, new[] { b.Lines.Last().ProdNo, b.Lines.Last().PhysScanTotal });
 					Assert.Empty(h.Messages);
 				}
 			});
@@ -183,6 +185,7 @@ namespace LandavelScan.Tests
 					h.Get<TextBox>("edCycCntLine").Text = "DAY";
 					h.ToolBar("tBarInvLineCode_ButtonClick", "tBarInvLineCode", 1);
 					h.Settle();
+					h.Get<DataGrid>("dbGridCycCount").GetCellBounds(0, 0);
 					h.Get<TextBox>("edCycCntLine").Text = "XYZ";
 					h.ToolBar("tBarInvLineCode_ButtonClick", "tBarInvLineCode", 1);
 					h.Settle();
@@ -192,6 +195,7 @@ namespace LandavelScan.Tests
 					h.Get<TextBox>("edSearchLine").Text = "filt";
 					h.ToolBar("tbLineSearch_ButtonClick", "tbLineSearch", 0);
 					h.Settle();
+					h.Get<DataGrid>("dbGridLines").GetCellBounds(0, 0);
 					h.Click("btnSelectLine_Click");
 					Assert.Equal(8, h.Page);
 					Assert.Equal(new[] { "DAY", "FIL" }, Codes(h, "InvLineParamTable"));
