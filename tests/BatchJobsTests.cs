@@ -160,7 +160,7 @@ namespace LandavelScan.Tests
 						TreeNode lDetail = lMain.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(lKind));
 						Select(h, lDetail);
 						lDetail.Expand();
-						Assert.True(h.Pump(() => lDetail.Nodes.Count > 0 && lDetail.Nodes[0].Text != ""));
+						Assert.True(h.Pump(() => lDetail.Nodes.Count > 0 && lDetail.Nodes[0].Text.Trim() != ""));
 					}
 					Assert.Equal(new[] { "5001=[6]", "5002=[2]" }, lMain.Nodes.Cast<TreeNode>().Last().Nodes.Cast<TreeNode>().Select(n => n.Text));
 				}
