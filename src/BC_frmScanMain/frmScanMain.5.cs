@@ -723,13 +723,9 @@ namespace BC_frmScanMain
                                     default:
                                         break;
                                 }
-                                // Grids are unbound while their list fills: under Mono a bound DataGrid fails
-                                // on a first row and then keeps neither its rows nor its selection.
-                                dbGridBatch.DataSource = null;
                                 Boolean LBatchListIsUpdated = !LReturn ?
                                     BC_XmlTrx.BCXmlTrx.ReceiveActiveBatchXml(LxdMyDocument, ActiveBatchTable, out lMessage, UserModAcc, StoreAcc)
                                     : BC_XmlTrx.BCXmlTrx.ReceiveReturnBatchXml(LxdMyDocument, ReturnBatchDataTable, out lMessage, UserModAcc, StoreAcc);
-                                dbGridBatch.DataSource = BindingSourceActiveBatches;
                                 if (FTypeNo == BatchType.btPicking)
                                     this.edBatchRefPick.Text = string.Empty;
                                 // && binds tighter than ||, so this reads as (not a return list
@@ -772,9 +768,7 @@ namespace BC_frmScanMain
                             // A positive batch number means the batch was created, and it becomes
                             // the current batch.
                             case "CREATE_BATCH_ANY-RESP":
-                                dbGridBatch.DataSource = null;
                                 Int32 LBatchNo = BC_XmlTrx.BCXmlTrx.ReceiveCreateBatchAnyXml(LxdMyDocument, ActiveBatchTable, FUserName, out lMessage, FTypeNo);
-                                dbGridBatch.DataSource = BindingSourceActiveBatches;
                                 if (LBatchNo > 0)
                                 {
                                     FBatchNo = LBatchNo;
@@ -1182,10 +1176,7 @@ namespace BC_frmScanMain
                                 // InvLineParamTable is passed in, and the lines left in it are
                                 // sent once CREATE_BATCH_ANY-RESP gives a batch number. A valid
                                 // line clears the box for the next one.
-                                object lLineParamSource = dbGridCycCount.DataSource;
-                                dbGridCycCount.DataSource = null;
                                 String lLineDescToValidate = BC_XmlTrx.BCXmlTrx.ReceiveValidLineXml(LxdMyDocument, out lMessage, InvLineParamTable);
-                                dbGridCycCount.DataSource = lLineParamSource;
                                 if (lLineDescToValidate.Trim().Equals(""))
                                 {
                                     tbBtnInvSearch.Visible = true;
@@ -1205,10 +1196,7 @@ namespace BC_frmScanMain
                                 }
                                 break;
                             case "GET_LINE-RESP":
-                                object lLineSource = dbGridLines.DataSource;
-                                dbGridLines.DataSource = null;
                                 Int32 LRow = BC_XmlTrx.BCXmlTrx.ReceiveGetLineXml(LxdMyDocument, out lMessage, InvLineTable);
-                                dbGridLines.DataSource = lLineSource;
                                 if (LRow <= 0)
                                     ShowMessage(lMessage, "No Lines Found", BC_frmShowMessage.MessageTypeEnum.MsgInformation);
                                 // The select button follows the table's row count, not the count
@@ -1224,10 +1212,7 @@ namespace BC_frmScanMain
                                 break;
                             case "GET_PRODLIKE-RESP":
                                 SetPageForm(PAGE_SEARCH_PROD); // Search Products
-                                object lProdSource = dbGridProductSearch.DataSource;
-                                dbGridProductSearch.DataSource = null;
                                 BC_XmlTrx.BCXmlTrx.ReceiveGetProdLikeXml(LxdMyDocument, MultiProdSearchTable, out lMessage, LineSelectTable);
-                                dbGridProductSearch.DataSource = lProdSource;
                                 if (MultiProdSearchTable.Count >= PAGE_PICK_DETAIL)
                                 {
                                     this.labProdSearchMsg.Text = "More than 10 products found";

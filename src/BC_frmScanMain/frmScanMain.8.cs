@@ -696,12 +696,9 @@ namespace BC_frmScanMain
             MultiProdSearchTable.Clear();
 
             DataRow DRCopy = null;
-            object lProdSource = dbGridProductSearch.DataSource;
-            dbGridProductSearch.DataSource = null;
             BCXmlTrx.ReceiveIncTreeItemXml(DocReceived, BatchDetailTable, out batchNo, out batchSeq, out status,
                                               MultiProdSearchTable, out renomUpc, out stockResult,
                                               out prodNo, out description, out prodStatus, out lineCode, out itemCode, out upcDescription);
-            dbGridProductSearch.DataSource = lProdSource;
 
             // Several products share the UPC. The inventory controls are hidden and the search
             // page lists the choices, labelled with the UPC of the first row.

@@ -500,10 +500,7 @@ namespace BC_frmScanMain
                               Convert.ToString(InvLineTable[dbGridLines.CurrentRowIndex]["DESCRIPTION"]),
                               Convert.ToInt32(InvLineTable[dbGridLines.CurrentRowIndex]["NB_PRODUCT"])
                             };
-          object lLineParamSource = dbGridCycCount.DataSource;
-          dbGridCycCount.DataSource = null;
           InvLineParamTable.Rows.Add(newRow);
-          dbGridCycCount.DataSource = lLineParamSource;
         }
         this.btnCreateCycCount.Enabled = true;
       }

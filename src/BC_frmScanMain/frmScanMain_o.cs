@@ -265,6 +265,7 @@ namespace BC_frmScanMain
             BindingSource bsInvLine = new System.Windows.Forms.BindingSource();
             bsInvLine.DataSource = InvLineTable;
             dbGridLines.DataSource = bsInvLine;
+            UnbindWhileFirstRowComes(dbGridLines, InvLineTable);
             DataGridTableStyle DataTableGridStyleInvLine = new DataGridTableStyle ();
             DataGridTextBoxColumn GridInvLineCol; 
             ColWidth = this.dbGridLines.Width / 4;
@@ -301,6 +302,7 @@ namespace BC_frmScanMain
             BindingSource bsInvLine2 = new System.Windows.Forms.BindingSource();
             bsInvLine2.DataSource = InvLineParamTable;
             dbGridCycCount.DataSource = bsInvLine2;
+            UnbindWhileFirstRowComes(dbGridCycCount, InvLineParamTable);
             DataGridTableStyle DataTableGridStyleInvLine2 = new DataGridTableStyle ();
             DataGridTextBoxColumn GridInvLineCol2; 
             ColWidth = this.dbGridCycCount.Width / 4;
@@ -371,6 +373,7 @@ namespace BC_frmScanMain
             BindingSource bsMultiProdSearch = new System.Windows.Forms.BindingSource();
             bsMultiProdSearch.DataSource = MultiProdSearchTable;
             dbGridProductSearch.DataSource = bsMultiProdSearch;
+            UnbindWhileFirstRowComes(dbGridProductSearch, MultiProdSearchTable);
             DataGridTableStyle DataTableGridStyleMultiProdSearch = new DataGridTableStyle ();
             DataGridTextBoxColumn GridMultiProdSearchCol; 
             ColIndex = 1;
