@@ -57,7 +57,7 @@ namespace BackOffice
 		{
 			string filter = rq.Str("STR_FILTER");
 			int storeNo = rq.Int("STORE_NO");
-			foreach (Supplier s in Data.Suppliers.Where(x => filter == "" || ReturnContains(x.No.ToString(), filter) || ReturnContains(x.Name, filter)).OrderBy(x => x.No))
+			foreach (Supplier s in Data.Suppliers.Where(x => SupplierMatches(x, filter)).OrderBy(x => x.No))
 			{
 				int orders = Data.PurchaseOrders.Count(p => p.SupNo == s.No && !p.Received && (storeNo == 0 || p.StoreNo == storeNo));
 				rp.Record().Add("SUP_NO", s.No).Add("NAME", s.Name).Add("NB_ORDERS", orders);
