@@ -58,7 +58,7 @@ namespace BC_frmCloseInventory
             // 
             this.btnMsgOk.Location = new System.Drawing.Point(81, 156);
             this.btnMsgOk.Name = "btnMsgOk";
-            this.btnMsgOk.Size = new System.Drawing.Size(72, 20);
+            this.btnMsgOk.Size = new System.Drawing.Size(72, 22);
             this.btnMsgOk.TabIndex = 0;
             this.btnMsgOk.Text = "Ok";
             this.btnMsgOk.Click += new System.EventHandler(this.btnMsgOk_Click);

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -78,6 +79,42 @@ namespace BC_frmScanMain
 					lSource = null;
 				}
 			};
+		}
+
+		/// <summary>
+		/// Gives a grid the device's read-only DataGrid under Mono, once it has its list and its style.
+		/// Mono's DataGrid keeps a new row, which ends the program when the grid takes the focus while
+		/// its list is empty; sorts its list on a header click; and draws an edit box over the current
+		/// cell that keeps the text it was given. It looks the table style up by the name of the grid's
+		/// list, which for a BindingSource is its row type's name, not the table's; and it shows a column
+		/// left at width -1 at the default width, where the device hides it.
+		/// </summary>
+		private static void SetUpDeviceGrid(DataGrid pGrid)
+		{
+			pGrid.ReadOnly = true;
+			pGrid.AllowSorting = false;
+			BindingSource lSource = pGrid.DataSource as BindingSource;
+			if (lSource != null)
+				lSource.AllowNew = false;
+			else
+				((DataTable)pGrid.DataSource).DefaultView.AllowNew = false;
+			foreach (DataGridTableStyle lStyle in pGrid.TableStyles)
+			{
+				foreach (DataGridColumnStyle lColumn in lStyle.GridColumnStyles)
+				{
+					if (lColumn.Width < 0)
+						lColumn.Width = 0;
+					if (lColumn is DataGridTextBoxColumn)
+						((DataGridTextBoxColumn)lColumn).TextBox.VisibleChanged += delegate(object sender, EventArgs e) { ((Control)sender).Visible = false; };
+				}
+				// Renamed once its widths are set: the grid takes the style, and so its default widths, at once.
+				if (lSource != null)
+					lStyle.MappingName = ((ITypedList)lSource).GetListName(null);
+			}
+			// Bound again, so that the grid takes its style and leaves out the new row.
+			object lList = pGrid.DataSource;
+			pGrid.DataSource = null;
+			pGrid.DataSource = lList;
 		}
 
 		/// <summary>

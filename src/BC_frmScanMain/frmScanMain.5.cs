@@ -723,11 +723,12 @@ namespace BC_frmScanMain
                                     default:
                                         break;
                                 }
+                                // The picking filter is cleared before the list is filled again, not after.
+                                if (FTypeNo == BatchType.btPicking)
+                                    this.edBatchRefPick.Text = string.Empty;
                                 Boolean LBatchListIsUpdated = !LReturn ?
                                     BC_XmlTrx.BCXmlTrx.ReceiveActiveBatchXml(LxdMyDocument, ActiveBatchTable, out lMessage, UserModAcc, StoreAcc)
                                     : BC_XmlTrx.BCXmlTrx.ReceiveReturnBatchXml(LxdMyDocument, ReturnBatchDataTable, out lMessage, UserModAcc, StoreAcc);
-                                if (FTypeNo == BatchType.btPicking)
-                                    this.edBatchRefPick.Text = string.Empty;
                                 // && binds tighter than ||, so this reads as (not a return list
                                 // and active rows exist) or (return list and return rows exist).
                                 if (!LReturn && (ActiveBatchTable.Count >= 1) || (LReturn) && (ReturnBatchDataTable.Count >= 1))

@@ -525,6 +525,10 @@ namespace BC_frmScanMain
             DataTableGridStyleStockItems.MappingName = UpcProdInvTable.TableName;
             dataGridStockDet.TableStyles.Clear();
             dataGridStockDet.TableStyles.Add(DataTableGridStyleStockItems);
+            UnbindWhileFirstRowComes(grdGPDItems, PickDetailTable);
+            UnbindWhileFirstRowComes(dataGridStockDet, UpcProdInvTable);
+            foreach (DataGrid lGrid in new DataGrid[] { dbGridBatch, dataGridReturns, dbGridSearchReturn, dbGridOrderSelect, dbGridMultiOrderSelect, dbGridLines, dbGridCycCount, dbGridSupSel, dbGridProductSearch, grdGPDItems, dataGridStockDet })
+                SetUpDeviceGrid(lGrid);
 
             // CodeBase is a file: URI on the desktop; its local path gives the folder of the running
             // executable. The settings file is looked for, and saved, next to it.

@@ -217,7 +217,7 @@ namespace BC_frmSelectProd
             // 
             this.btnCancel.Location = new System.Drawing.Point(3, 87);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(72, 20);
+            this.btnCancel.Size = new System.Drawing.Size(72, 22);
             this.btnCancel.TabIndex = 21;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
@@ -235,7 +235,7 @@ namespace BC_frmSelectProd
             // 
             this.btnSelect.Location = new System.Drawing.Point(150, 87);
             this.btnSelect.Name = "btnSelect";
-            this.btnSelect.Size = new System.Drawing.Size(72, 20);
+            this.btnSelect.Size = new System.Drawing.Size(72, 22);
             this.btnSelect.TabIndex = 19;
             this.btnSelect.Text = "Select";
             this.btnSelect.Click += new System.EventHandler(this.btnSelect_Click);
@@ -259,7 +259,7 @@ namespace BC_frmSelectProd
             // 
             this.btnCancelNewProd.Location = new System.Drawing.Point(8, 70);
             this.btnCancelNewProd.Name = "btnCancelNewProd";
-            this.btnCancelNewProd.Size = new System.Drawing.Size(55, 20);
+            this.btnCancelNewProd.Size = new System.Drawing.Size(55, 22);
             this.btnCancelNewProd.TabIndex = 66;
             this.btnCancelNewProd.Text = "Cancel";
             this.btnCancelNewProd.Click += new System.EventHandler(this.btnCancelNewProd_Click);
@@ -268,7 +268,7 @@ namespace BC_frmSelectProd
             // 
             this.btnOkNewProd.Location = new System.Drawing.Point(164, 70);
             this.btnOkNewProd.Name = "btnOkNewProd";
-            this.btnOkNewProd.Size = new System.Drawing.Size(55, 20);
+            this.btnOkNewProd.Size = new System.Drawing.Size(55, 22);
             this.btnOkNewProd.TabIndex = 65;
             this.btnOkNewProd.Text = "Ok";
             this.btnOkNewProd.Click += new System.EventHandler(this.btnOkNewProd_Click);

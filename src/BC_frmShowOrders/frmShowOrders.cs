@@ -114,7 +114,7 @@ namespace BC_frmShowOrders
       this.btnReturn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
       this.btnReturn.Location = new System.Drawing.Point(128, 6);
       this.btnReturn.Name = "btnReturn";
-      this.btnReturn.Size = new System.Drawing.Size(100, 20);
+      this.btnReturn.Size = new System.Drawing.Size(100, 22);
       this.btnReturn.TabIndex = 60;
       this.btnReturn.Text = "Back";
       this.btnReturn.Click += new System.EventHandler(this.btnReturn_Click);
