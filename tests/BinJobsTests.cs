@@ -86,6 +86,7 @@ namespace LandavelScan.Tests
 					Assert.Equal("CA9482HD", Text(h, "txtBxItem"));
 					h.Click("btnNextProd_Click");
 					Assert.Equal("CA9482", Text(h, "txtBxItem"));
+					Assert.Equal(3, h.Get<DataGrid>("dataGridStockDet").CurrentRowIndex);
 					Assert.False(h.Get<Button>("btnNextProd").Enabled);
 					h.Click("btnScanProdList_Click");
 					Assert.Equal(18, h.Page);

@@ -263,6 +263,8 @@ namespace LandavelScan.Tests
 					Assert.Equal(pChoice == 1 ? 20 : 1, h.Server.Data.Product(1003).QtyStock(1));
 					Assert.Equal(pStock1004, h.Server.Data.Product(1004).QtyStock(1));
 					Assert.Equal(pChoice == 1 ? 1 : 0, Table(h, "ActiveBatchTable").Rows.Count);
+					// A tap on the list, empty or not, is taken.
+					h.Get<DataGrid>("dbGridBatch").Select();
 					Assert.Equal("Confirmation Do You Really Want to Close this Inventory?", h.Messages.Single());
 				}
 			});

@@ -1,6 +1,8 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BackOffice;
 using Xunit;
@@ -37,11 +39,11 @@ namespace LandavelScan.Tests
 			return h.Get<TextBox>(pBox).Text;
 		}
 
-		/// <summary>Selects the row of a document on the list page and opens it (a new list is made for a document).</summary>
-		static PickList Open(FormHarness h, string pRef)
+		/// <summary>Selects the row of a document on the list page, the list filtered by pFilter, and opens it (a new list is made for a document).</summary>
+		static PickList Open(FormHarness h, string pRef, string pFilter = "")
 		{
 			Assert.True(h.Pump(() => h.Page == 2 && Refs(h).Contains(pRef)));
-			h.Get<TextBox>("edBatchRefPick").Text = "";
+			h.Get<TextBox>("edBatchRefPick").Text = pFilter;
 			BindingSource lList = h.Get<BindingSource>("BindingSourceActiveBatches");
 			lList.Position = lList.Find("PROFORMA_REF", pRef);
 			int lMessages = h.Messages.Count;
@@ -170,7 +172,7 @@ namespace LandavelScan.Tests
 				{
 					ServerData d = h.Server.Data;
 					Start(h, "MARC", "1234");
-					PickList p = Open(h, "7001");
+					PickList p = Open(h, "7001", "7001");
 					Pick(h, "028851234566", () => p.Line(1).QtyPick == 1);
 
 					h.Click("butPDAdjStock_Click");
@@ -194,12 +196,19 @@ namespace LandavelScan.Tests
 					Assert.Equal(2, lDialogs);
 					Assert.Equal(14, d.Product(1001).QtyStock(1));
 					Assert.Equal(6, d.BackOrders.Single(b => b.InvoiceNo == 7001 && b.ProdNo == 1008).Qty);
+					// The list opened filtered is filled again whole.
+					Assert.True(h.Pump(() => Refs(h).Length == 3));
+					Assert.DoesNotContain(h.Messages, m => m.Contains("Problem Receiving Data"));
 
 					p = Open(h, "7002");
 					Pick(h, "061234500032", () => p.Line(3).QtyPick == 1);
 					h.Click("butPDBO_Click");
 					Assert.True(h.Pump(() => d.BackOrders.Any(b => b.InvoiceNo == 7002) && h.Page == 2));
 
+					// A tap on a column header leaves the list's order as it is.
+					DataGrid lList = h.Get<DataGrid>("dbGridBatch");
+					Rectangle lCell = lList.GetCellBounds(0, 0);
+					typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lList, new object[] { new MouseEventArgs(MouseButtons.Left, 1, lCell.X + 2, lCell.Y - 4, 0) });
 					p = Open(h, "8001");
 					Assert.Equal("Return", h.Get<Button>("butPDInvSB").Text);
 					Pick(h, "028851234580", () => p.Line(1).QtyPick == 1);
@@ -236,7 +245,11 @@ namespace LandavelScan.Tests
 					h.Get<RadioButton>("radGPDBin").Checked = true;
 					h.Click("radGPD_SetSorting");
 					Assert.Equal(new[] { "FIL", "DAY", "GAT" }, Lines(h));
-					h.Click("butGPDBack_Click");
+					// The row chosen on the grid opens.
+					h.Get<DataGrid>("grdGPDItems").CurrentRowIndex = 1;
+					h.Click("grdGPDItems_DoubleClick");
+					Assert.Equal(11, h.Page);
+					Assert.Equal("DAY", Text(h, "txtPDLine"));
 
 					Assert.Equal("Standby", h.Get<Button>("butPDInvSB").Text);
 					Assert.False(h.Get<Button>("butPDBO").Visible);

@@ -120,6 +120,9 @@ namespace LandavelScan.Tests
 					Batch lCore = Seed(h, 8, 100, "A1");
 					Batch lProduct = Seed(h, 7, 200, "B2");
 					OpenReturns(h);
+					Assert.True(h.Pump(() => Rows(h) == 2));
+					// A tap on the first row's RGA.
+					h.Get<DataGrid>("dataGridReturns").CurrentCell = new DataGridCell(0, 1);
 					h.Click("buttonExistingReturn_Click");
 					Assert.Equal(16, h.Page);
 					// The list opens with every criterion cleared: both types.
@@ -143,6 +146,9 @@ namespace LandavelScan.Tests
 					h.Get<TextBox>("textBoxReturnBatch").Text = lProduct.BatchNo.ToString();
 					h.Click("buttonExistingReturnSearch_Click");
 					Assert.True(h.Pump(() => Found(h) == lProduct.BatchNo.ToString()));
+					// The row found shows its own cells, whatever was shown over the list before.
+					DataGrid lFound = h.Get<DataGrid>("dbGridSearchReturn");
+					Assert.DoesNotContain(lFound.Controls.OfType<TextBox>(), t => t.Visible && t.Text != Convert.ToString(lFound[lFound.CurrentCell]));
 					h.Get<TextBox>("textBoxReturnBatch").Text = "";
 					h.Get<ComboBox>("comboBoxReturnSearchType").SelectedIndex = 1;
 					h.Click("buttonExistingReturnSearch_Click");
