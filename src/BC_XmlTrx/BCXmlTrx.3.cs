@@ -286,7 +286,12 @@ namespace BC_XmlTrx
                 // table is left as it is.
                 if (vBatchNo > 0 && vSeqNo > 0)
                 {
+                    // A line already held takes the server's count: the update below would add a
+                    // scan to it, as it does for a scanned item.
+                    DataRow vHeldRow = pRebuildTree ? null : treeItemsTable.Rows.Find(new object[] { vBatchNo, vSeqNo });
                     DataRow vCurrentRow = UpdateOrInsertBatchDetailRow(vBatchNo, vSeqNo, vStatusNo, vRecord, treeItemsTable, pRebuildTree, out vErrMsg);
+                    if (vHeldRow != null)
+                        vHeldRow["NEW_QTY_SCAN"] = Convert.ToInt32(vRecord.SelectSingleNode("NEW_QTY_SCAN").InnerText);
                     // The returned SEQ_NO comes from the stored row, so it follows whatever that
                     // row ends up holding.
                     if (vCurrentRow != null)
