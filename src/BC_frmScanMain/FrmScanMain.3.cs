@@ -86,6 +86,7 @@ namespace BC_frmScanMain
                 if (b)
                 {
                     ShowMessage("You Need to Enter at least One Field.", "", MessageTypeEnum.MsgWarning);
+                    return;
                 }
                 
                 bool b2 = false;
