@@ -623,7 +623,8 @@ namespace BC_frmScanMain
                     }
 
                     // A negative resulting total is rejected with a warning and nothing is sent. A
-                    // total of exactly 0 is accepted and handled as a delete request.
+                    // total of exactly 0 is accepted and handled as a delete request, which sends
+                    // the 0 itself once it is confirmed.
                     if (lNewScanQty >= 0)
                     {
                         string lDisplayQty = Convert.ToString(row["QTY_SCAN"]);
@@ -634,7 +635,8 @@ namespace BC_frmScanMain
                         List<String> lLsTrx = BC_XmlTrx.BCXmlTrx.GetSetTreeItemQtyXml(((BC_treeViewUtils.TreeViewUtils.NodeObj)tViewParts.SelectedNode.Tag).BatchNo,
                                                                                        ((BC_treeViewUtils.TreeViewUtils.NodeObj)tViewParts.SelectedNode.Tag).SeqNo,
                                                                                         FGunNo, FUserName, 1, Convert.ToInt32(row["NEW_QTY_SCAN"]));
-                        SendXmlTrx(lLsTrx);
+                        if (lNewScanQty != 0)
+                            SendXmlTrx(lLsTrx);
 
                         if (lNewScanQty.Equals(0))
                         {
