@@ -683,6 +683,7 @@ namespace BC_frmScanMain
     private void edInvQtyScan_LostFocus(object sender, EventArgs e)
     {
       TextBox pEdCntb = edInvQtyScan;
+      bool lRefused = false;
       // Validation is skipped while the tree is being built internally, when focus moves without
       // user input.
       if (!FInternTreeBuild)
@@ -709,6 +710,7 @@ namespace BC_frmScanMain
         {
           //Validate input value  
           ShowMessage("Invalid Value", "", MessageTypeEnum.MsgWarning);
+          lRefused = true;
           if (Convert.ToInt32(drow["PHYS_SEQ"]).Equals(1))
             pEdCntb.Text = Convert.ToString(drow["PHYS_SCAN_TOTAL"]);
           else
@@ -758,6 +760,7 @@ namespace BC_frmScanMain
           {   
             //Validate input value
             ShowMessage("Invalid Value", "", MessageTypeEnum.MsgWarning);
+            lRefused = true;
             if (Convert.ToInt32(drow["PHYS_SEQ"]).Equals(1))
               edInvQtyScan.Text = Convert.ToString(drow["PHYS_SCAN_TOTAL"]);
             else
@@ -768,9 +771,10 @@ namespace BC_frmScanMain
           }
         }
       }
-      // These run on every exit path, so the box is always emptied and scanning re-enabled when it
-      // loses focus.
-      pEdCntb.Text = "";
+      // The box is emptied when it loses focus, unless a refused value was replaced in it by the
+      // last quantity; scanning is re-enabled on every exit path.
+      if (!lRefused)
+        pEdCntb.Text = "";
       ToggleScanMode(true);
     }
 
