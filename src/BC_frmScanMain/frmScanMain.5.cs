@@ -1345,6 +1345,7 @@ namespace BC_frmScanMain
                                 if (BC_XmlTrx.BCXmlTrx.ReceiveCreateInvoiceSB(LxdMyDocument, out lMessage) != 0)
                                 {
                                     ShowMessage(lMessage, "Invoicing / Standby", BC_frmShowMessage.MessageTypeEnum.MsgError);
+                                    lMessage = "";
                                 }
                                 else
                                 {
@@ -1368,6 +1369,7 @@ namespace BC_frmScanMain
                                 if (BC_XmlTrx.BCXmlTrx.ReceiveAjustIvInvStockXml(LxdMyDocument, out lMessage) != 0)
                                 {
                                     ShowMessage(lMessage, "Product picking completion", BC_frmShowMessage.MessageTypeEnum.MsgError);
+                                    lMessage = "";
                                     // On failure the done box is unchecked and re-enabled so the
                                     // user can try again.
                                     chkPDDone.Checked = false;
@@ -1505,6 +1507,7 @@ namespace BC_frmScanMain
                                     if (lMessage != "")
                                     {
                                         ShowMessage(lMessage, "Error In Bin Localisation Transfer", BC_frmShowMessage.MessageTypeEnum.MsgError);
+                                        lMessage = "";
                                         RestartRead();
                                     }
                                     else
