@@ -142,6 +142,15 @@ namespace LandavelScan.Tests
 					h.Click("edScanQty_LostFocus");
 					Assert.Equal("Invalid Value", h.Messages.Last());
 					Assert.Equal(6, b.Lines[0].NewQtyScan);
+					// A total of 0 asks before the line goes: declined, it stays on the server.
+					h.Answers.Enqueue("No");
+					h.Get<TreeView>("tViewParts").Focus();
+					h.Get<TextBox>("edScanQty").Text = "-6";
+					h.Click("edScanQty_LostFocus");
+					h.Settle();
+					Assert.StartsWith("Confirmation Do You Want to Delete", h.Messages.Last());
+					Assert.Equal(4, b.Lines.Count);
+					Assert.Equal(6, b.Lines[0].NewQtyScan);
 
 					Select(h, Node(h, n => n.Text.Contains("PH3614")));
 					h.ToolBar("toolBarOptBut_ButtonClick", "toolBarOptBut", 2);
@@ -152,8 +161,11 @@ namespace LandavelScan.Tests
 					Assert.True(h.Pump(() => h.Get<TreeView>("tViewParts").Nodes.Count == 3 && Lines(h).Rows.Count == 3));
 					h.Settle();
 					Select(h, Node(h, n => n.Text.Contains("BOS")));
+					// Counted meanwhile on another scanner: the item's detail shows the server's quantity.
+					b.Lines[0].NewQtyScan = 9;
 					h.ToolBar("toolBarOptBut_ButtonClick", "toolBarOptBut", 0);
 					Assert.True(h.Pump(() => h.Get<StatusBar>("statusBar").Text.Contains("Refreshed")));
+					Assert.True(h.Pump(() => (int)Line(h, "028851234566")["NEW_QTY_SCAN"] == 9));
 					TreeNode lMain = Node(h, n => n.Text.Contains("BOS"));
 					foreach (string lKind in new[] { "BO=", "Order=" })
 					{

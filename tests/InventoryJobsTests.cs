@@ -96,7 +96,14 @@ namespace LandavelScan.Tests
 					Assert.Equal("Scanned:  2 +", h.Get<Label>("labInvQtyScan").Text);
 					Assert.Equal(new[] { 0, 0, -1 }, Table(h, "BatchDetailTable").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["STATUS_NO"])));
 
-					// J22: a typed quantity replaces the pass quantity, then the item is confirmed
+					// J22: a refused quantity gives the box back the last one, this pass's 1
+					TextBox lQty = h.Get<TextBox>("edInvQtyScan");
+					tree.Focus();
+					lQty.Text = "10000";
+					h.Click("edInvQtyScan_LostFocus");
+					Assert.Equal("Invalid Value", h.Messages.Single());
+					Assert.Equal("1", lQty.Text);
+					// a typed quantity replaces the pass quantity, then the item is confirmed
 					h.Get<TextBox>("edInvQtyScan").Focus();
 					h.Get<TextBox>("edInvQtyScan").Text = "5";
 					h.Call("edInvQtyScan_KeyPress", h.Get<TextBox>("edInvQtyScan"), new KeyPressEventArgs('\r'));
@@ -115,7 +122,7 @@ namespace LandavelScan.Tests
 					Assert.StartsWith("[2] (*-2*)DAY 5060825", tree.Nodes[3].Text);
 					TreeNode trx = tree.Nodes[3].Nodes.Cast<TreeNode>().Single(n => n.Text.Contains("(-2)"));
 					Assert.Contains("7001", Assert.Single(trx.Nodes.Cast<TreeNode>()).Text);
-					Assert.Empty(h.Messages);
+					Assert.Single(h.Messages);
 				}
 			});
 		}
