@@ -231,10 +231,6 @@ namespace BC_frmScanMain
 			BindingSourceActiveBatches.Filter = String.Format("PROFORMA_REF LIKE '*{0}*'", lPattern.ToString());
 			// Mono's grid redraws itself only when the number of rows changes: one row for another is drawn here.
 			dbGridBatch.Invalidate();
-			// Mono's grid takes the focus into its cell editor when the filter moves its current row;
-			// the box keeps it, since scanning runs while it has it.
-			if (dbGridBatch.ContainsFocus)
-				edBatchRefPick.Focus();
 		}
 
 		private void edBatchRefPick_GotFocus(object sender, System.EventArgs e)
