@@ -93,11 +93,15 @@ namespace BC_frmScanMain
 		{
 			pGrid.ReadOnly = true;
 			pGrid.AllowSorting = false;
-			BindingSource lSource = pGrid.DataSource as BindingSource;
+			// The style is changed while the grid is unbound: a bound grid that finds its style fills
+			// in the default widths and the columns the style leaves out.
+			object lList = pGrid.DataSource;
+			pGrid.DataSource = null;
+			BindingSource lSource = lList as BindingSource;
 			if (lSource != null)
 				lSource.AllowNew = false;
 			else
-				((DataTable)pGrid.DataSource).DefaultView.AllowNew = false;
+				((DataTable)lList).DefaultView.AllowNew = false;
 			foreach (DataGridTableStyle lStyle in pGrid.TableStyles)
 			{
 				foreach (DataGridColumnStyle lColumn in lStyle.GridColumnStyles)
@@ -107,13 +111,9 @@ namespace BC_frmScanMain
 					if (lColumn is DataGridTextBoxColumn)
 						((DataGridTextBoxColumn)lColumn).TextBox.VisibleChanged += delegate(object sender, EventArgs e) { ((Control)sender).Visible = false; };
 				}
-				// Renamed once its widths are set: the grid takes the style, and so its default widths, at once.
 				if (lSource != null)
 					lStyle.MappingName = ((ITypedList)lSource).GetListName(null);
 			}
-			// Bound again, so that the grid takes its style and leaves out the new row.
-			object lList = pGrid.DataSource;
-			pGrid.DataSource = null;
 			pGrid.DataSource = lList;
 		}
 
