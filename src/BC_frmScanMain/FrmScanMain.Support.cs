@@ -87,7 +87,8 @@ namespace BC_frmScanMain
 		/// its list is empty; sorts its list on a header click; and draws an edit box over the current
 		/// cell that keeps the text it was given. It looks the table style up by the name of the grid's
 		/// list, which for a BindingSource is its row type's name, not the table's; and it shows a column
-		/// left at width -1 at the default width, where the device hides it.
+		/// left at width -1 at the default width, where the device hides it. The grid also gets its
+		/// guard for the first row of its empty table (UnbindWhileFirstRowComes).
 		/// </summary>
 		private static void SetUpDeviceGrid(DataGrid pGrid)
 		{
@@ -98,10 +99,12 @@ namespace BC_frmScanMain
 			object lList = pGrid.DataSource;
 			pGrid.DataSource = null;
 			BindingSource lSource = lList as BindingSource;
+			DataTable lTable = (DataTable)(lSource != null ? lSource.DataSource : lList);
 			if (lSource != null)
 				lSource.AllowNew = false;
 			else
-				((DataTable)lList).DefaultView.AllowNew = false;
+				lTable.DefaultView.AllowNew = false;
+			UnbindWhileFirstRowComes(pGrid, lTable);
 			foreach (DataGridTableStyle lStyle in pGrid.TableStyles)
 			{
 				foreach (DataGridColumnStyle lColumn in lStyle.GridColumnStyles)

@@ -106,8 +106,6 @@ namespace BC_frmScanMain
             // Both follow the table's one position, and a DataGrid without its window refuses a position
             // change: the search grid's window is made now, before its page is first shown.
             dbGridSearchReturn.Handle.ToString();
-            UnbindWhileFirstRowComes(dataGridReturns, ReturnBatchDataTable);
-            UnbindWhileFirstRowComes(dbGridSearchReturn, ReturnBatchDataTable);
             DataGridTableStyle DataTableGridStyle = new DataGridTableStyle ();
             DataGridTextBoxColumn GridCol; 
             int ColWidth = this.dbGridBatch.Width / 4;
@@ -265,7 +263,6 @@ namespace BC_frmScanMain
             BindingSource bsInvLine = new System.Windows.Forms.BindingSource();
             bsInvLine.DataSource = InvLineTable;
             dbGridLines.DataSource = bsInvLine;
-            UnbindWhileFirstRowComes(dbGridLines, InvLineTable);
             DataGridTableStyle DataTableGridStyleInvLine = new DataGridTableStyle ();
             DataGridTextBoxColumn GridInvLineCol; 
             ColWidth = this.dbGridLines.Width / 4;
@@ -302,7 +299,6 @@ namespace BC_frmScanMain
             BindingSource bsInvLine2 = new System.Windows.Forms.BindingSource();
             bsInvLine2.DataSource = InvLineParamTable;
             dbGridCycCount.DataSource = bsInvLine2;
-            UnbindWhileFirstRowComes(dbGridCycCount, InvLineParamTable);
             DataGridTableStyle DataTableGridStyleInvLine2 = new DataGridTableStyle ();
             DataGridTextBoxColumn GridInvLineCol2; 
             ColWidth = this.dbGridCycCount.Width / 4;
@@ -341,10 +337,6 @@ namespace BC_frmScanMain
             BindingSource bsVendorSelect = new System.Windows.Forms.BindingSource();
             bsVendorSelect.DataSource = SupplierSelectTable;
             dbGridSupSel.DataSource = bsVendorSelect;
-            UnbindWhileFirstRowComes(dbGridBatch, ActiveBatchTable);
-            UnbindWhileFirstRowComes(dbGridSupSel, SupplierSelectTable);
-            UnbindWhileFirstRowComes(dbGridMultiOrderSelect, MultiOrderSelectTable);
-            UnbindWhileFirstRowComes(dbGridOrderSelect, OrderSelectTable);
             DataGridTableStyle DataTableGridStyleVendorSelect = new DataGridTableStyle ();
             DataGridTextBoxColumn GridVendorSelectCol; 
             foreach (System.Data.DataColumn column in SupplierSelectTable.Columns)
@@ -373,7 +365,6 @@ namespace BC_frmScanMain
             BindingSource bsMultiProdSearch = new System.Windows.Forms.BindingSource();
             bsMultiProdSearch.DataSource = MultiProdSearchTable;
             dbGridProductSearch.DataSource = bsMultiProdSearch;
-            UnbindWhileFirstRowComes(dbGridProductSearch, MultiProdSearchTable);
             DataGridTableStyle DataTableGridStyleMultiProdSearch = new DataGridTableStyle ();
             DataGridTextBoxColumn GridMultiProdSearchCol; 
             ColIndex = 1;
@@ -525,8 +516,6 @@ namespace BC_frmScanMain
             DataTableGridStyleStockItems.MappingName = UpcProdInvTable.TableName;
             dataGridStockDet.TableStyles.Clear();
             dataGridStockDet.TableStyles.Add(DataTableGridStyleStockItems);
-            UnbindWhileFirstRowComes(grdGPDItems, PickDetailTable);
-            UnbindWhileFirstRowComes(dataGridStockDet, UpcProdInvTable);
             foreach (DataGrid lGrid in new DataGrid[] { dbGridBatch, dataGridReturns, dbGridSearchReturn, dbGridOrderSelect, dbGridMultiOrderSelect, dbGridLines, dbGridCycCount, dbGridSupSel, dbGridProductSearch, grdGPDItems, dataGridStockDet })
                 SetUpDeviceGrid(lGrid);
 
