@@ -201,7 +201,9 @@ namespace BC_Communication
                                 FiNbConnectTry++;
                                 data = null;
                                 rcvdStr = string.Empty;
-                                if (devSocket.IsConnected == false)
+                                // The first error of a dropped link closes it and clears devSocket,
+                                // and the old socket's later errors still count towards the reconnect.
+                                if (devSocket != null && devSocket.IsConnected == false)
                                 {
                                     this.Close();
                                 }
