@@ -36,6 +36,7 @@ namespace BC_TransparentPicBox
                         // The exact top-left pixel colour becomes the transparent key. The control
                         // is then resized to the image.
                         tColor = bmp.GetPixel(0, 0);
+                        bmp.Dispose();
 
 
                         base.Width = value.Width;
@@ -68,10 +69,12 @@ namespace BC_TransparentPicBox
 
 
                     e.Graphics.DrawImage(Image, rect, 0, 0, Image.Width, Image.Height, GraphicsUnit.Pixel, attr);
+                    attr.Dispose();
                 }
-
-
-                base.OnPaint(e);
+                else
+                    // The base control would draw the image again without the colour key, so it
+                    // paints only when there is no image.
+                    base.OnPaint(e);
             }
 
         }
