@@ -278,7 +278,7 @@ namespace BC_XmlTrx
                     if (Convert.ToString(pXnode.SelectSingleNode("UPC_PKG_SCAN").InnerText) != "")
                     { upcToFind = Convert.ToString(pXnode.SelectSingleNode("UPC_PKG_SCAN").InnerText); }
                     else
-                    { upcToFind = Convert.ToString(pXnode.SelectSingleNode("UPC_SCAN").InnerText); }
+                    { upcToFind = Convert.ToString(pXnode.SelectSingleNode("UPC").InnerText); }
 
                     //Find UPC
                     if (pSeqNo == 0)
@@ -308,6 +308,7 @@ namespace BC_XmlTrx
                     dr["UPC2"] = pXnode.SelectSingleNode("UPC2").InnerText;
                     dr["QTY1"]=Convert.ToInt32(pXnode.SelectSingleNode("QTY1").InnerText);
                     dr["IS_COMPLETED"] = Convert.ToInt16(pXnode.SelectSingleNode("IS_COMPLETED").InnerText);
+                    dr["IS_COMPLETED_X"] = Convert.ToInt16(dr["IS_COMPLETED"]) == 1 ? "X" : "";
                     dr["BIN1"] = pXnode.SelectSingleNode("BIN1").InnerText;
                     dr["BIN2"] = pXnode.SelectSingleNode("BIN2").InnerText;
                     dr["BIN3"] = pXnode.SelectSingleNode("BIN3").InnerText;
@@ -404,8 +405,9 @@ namespace BC_XmlTrx
             {
                 foreach (DataRow dr in pickItemsTable.Rows)
                 {
-                    // Picking lines also match on the second code, UPC2.
-                    if ((Convert.ToString(dr["UPC_SCAN"]) == pUPC) || (Convert.ToString(dr["UPC_PKG_SCAN"]) == pUPC)||(Convert.ToString(dr["UPC2"]) == pUPC))
+                    // Picking lines keep their unit code in UPC, and also match on the second code,
+                    // UPC2.
+                    if ((Convert.ToString(dr["UPC"]) == pUPC) || (Convert.ToString(dr["UPC_PKG_SCAN"]) == pUPC)||(Convert.ToString(dr["UPC2"]) == pUPC))
                     { return dr; }
                 }
             }

@@ -100,9 +100,9 @@ namespace BC_XmlTrx
                     int index = vPendingView.Find(vPk);
                     if (index > -1)
                     {
-                        // The index comes from the sorted view but indexes the table's own row
-                        // order; these agree only while the view order equals the table order.
-                        BatchTable[index]["BATCH_NO"] = vBatchNo;
+                        // The index is a position in the sorted view, so the row is taken from the
+                        // view, not from the table's own row order.
+                        vPendingView[index]["BATCH_NO"] = vBatchNo;
                         // AcceptChanges commits every pending change in the whole table, not just
                         // this row.
                         BatchTable.AcceptChanges();

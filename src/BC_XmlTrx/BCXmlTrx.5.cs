@@ -176,7 +176,7 @@ namespace BC_XmlTrx
         // yet. The manual versions below carry what the user typed.
         getAddItemList.Add("    <ITEM_CODE></ITEM_CODE>");
         getAddItemList.Add("    <PROD_NO>0</PROD_NO>");
-        getAddItemList.Add("    <LINE_CODE_M>" + EscapeXmlText(pManualLine.Trim()) + " </LINE_CODE_M>");
+        getAddItemList.Add("    <LINE_CODE_M>" + EscapeXmlText(pManualLine.Trim()) + "</LINE_CODE_M>");
         getAddItemList.Add("    <ITEM_CODE_M>" + EscapeXmlText(pManualItem.Trim()) + "</ITEM_CODE_M>");
         getAddItemList.Add("    <DESCRIPTION_AUTO>" + EscapeXmlText(pManualDesc.Trim()) + "</DESCRIPTION_AUTO>");
         getAddItemList.Add("    <DESCRIPTION_M></DESCRIPTION_M>");

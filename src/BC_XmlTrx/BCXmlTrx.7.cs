@@ -141,7 +141,7 @@ namespace BC_XmlTrx
           pos = pXml[i].IndexOf("<", 1);
           if (pos > 0)
           {
-            vEncode = "<";
+            vEncode = "&lt;";
           }
         }
         if (pos > 0)

@@ -350,17 +350,15 @@ namespace BC_XmlTrx
                         string usrName;
                         // The user name comes from USER_NAME when exactly one is present,
                         // otherwise from CREATEDBYUSER if present. Otherwise MODIFIEDBYUSER is
-                        // used when it is not blank. The last branch reads CREATEDBYUSER even
-                        // though it was just found absent, so it throws and ends the whole parse
-                        // in the catch.
+                        // used when it is present and not blank, and else the name is left blank.
                         if (record.SelectNodes("USER_NAME").Count == 1)
                             usrName = record.SelectSingleNode("USER_NAME").InnerText;
                         else if (record.SelectNodes("CREATEDBYUSER").Count == 1)
                             usrName = record.SelectSingleNode("CREATEDBYUSER").InnerText;
-                        else if (record.SelectSingleNode("MODIFIEDBYUSER").InnerText.Trim() != "")
+                        else if (record.SelectNodes("MODIFIEDBYUSER").Count == 1 && record.SelectSingleNode("MODIFIEDBYUSER").InnerText.Trim() != "")
                             usrName = record.SelectSingleNode("MODIFIEDBYUSER").InnerText;
                         else
-                            usrName = record.SelectSingleNode("CREATEDBYUSER").InnerText;
+                            usrName = "";
 
                         // The values are passed in the column order of ReturnBatchDataTable:
                         // supplier, proforma, type, quantity, batch, user, modified date.
@@ -527,11 +525,10 @@ namespace BC_XmlTrx
                     // bad row does not stop the rest.
                     try
                     {
-                        // The running maximum was already raised from this record's SEQ_NO above.
-                        // So FNewSeqNo is still 0 only when every SEQ_NO so far was 0 or less. The
-                        // first such row becomes sequence 1, and later zero-sequence rows keep
-                        // their own value because FNewSeqNo is no longer 0.
-                        if (FNewSeqNo == 0)
+                        // A server SEQ_NO of 0 means the line has no sequence yet, and it takes the
+                        // next local number, as in ReceiveScanNodeXml. The running maximum was
+                        // already raised from the SEQ_NO of this and the earlier records above.
+                        if (Convert.ToInt32(aRecord[1]) == 0)
                         {
                             FNewSeqNo = FNewSeqNo + 1;
                             aRecord[1] = FNewSeqNo;

@@ -52,13 +52,13 @@ namespace BC_XmlTrx
                 {
                     lRecordList = lResult.SelectNodes("Record");
                 }
-                catch
+                catch (Exception err)
                 {
                     //return http request was not successful.
                     pRetbatchNo = liBatchNo;
                     pRetSeqNo = liSeqNo;
                     pStatusNo = liStatusNo;
-                    pErrMsg = lstrErr;
+                    pErrMsg = err.Message;
                     pScanQty = 1;
                     pLine = "";
                     pItem = "";
@@ -235,19 +235,18 @@ namespace BC_XmlTrx
                                 pScanQty = 1;
                                 objNewRow[3] = pScanQty;
                             }
-                            // This column takes lstrUpc as it stands when the row is built, before
-                            // this record's own UPC is read below.
-                            objNewRow[4] = lstrUpc;
+                            // This column takes the record's own code: the package code when one was
+                            // scanned, else the unit code.
+                            objNewRow[4] = l_bPackage ? node.SelectSingleNode("UPC_PKG_SCAN").InnerText : node.SelectSingleNode("UPC_SCAN").InnerText;
                             objNewRow[5] = Convert.ToInt32(node.SelectSingleNode("PROD_NO").InnerText);
 
                             Boolean l_blnIsItemAlready = false;
                             // A candidate is skipped when a row with the same trimmed line and
-                            // item codes is already present. The incoming codes are compared
-                            // untrimmed.
+                            // item codes is already present. The incoming codes are trimmed too.
                             foreach (DataRow row in pMultiProdSelTable.Rows)
                             {
-                                if (Convert.ToString(row["LINE_CODE"]).Trim().Equals(node.SelectSingleNode("LINE_CODE").InnerText) &&
-                                    Convert.ToString(row["ITEM_CODE"]).Trim().Equals(node.SelectSingleNode("ITEM_CODE").InnerText))
+                                if (Convert.ToString(row["LINE_CODE"]).Trim().Equals(node.SelectSingleNode("LINE_CODE").InnerText.Trim()) &&
+                                    Convert.ToString(row["ITEM_CODE"]).Trim().Equals(node.SelectSingleNode("ITEM_CODE").InnerText.Trim()))
                                 {
                                     l_blnIsItemAlready = true;
                                     break;
@@ -473,14 +472,14 @@ namespace BC_XmlTrx
                 XmlNodeList lRecordList;
                 try
                 {
-                    // If Result is missing, the reply yields 0 records with an empty error text,
-                    // and the selection table is left as it was.
+                    // If Result is missing, the reply yields 0 records with the error text, and
+                    // the selection table is left as it was.
                     lRecordList = lResult.SelectNodes("Record");
                 }
-                catch
+                catch (Exception err)
                 {
                     //return http request was not successful.
-                    pErrMsg = lstrErr;
+                    pErrMsg = err.Message;
                     return iRecordCount;
                 }
 
@@ -559,14 +558,14 @@ namespace BC_XmlTrx
                 {
                     lRecordList = lResult.SelectNodes("Record");
                 }
-                catch
+                catch (Exception err)
                 {
                     //return http request was not successful.
                     pRetbatchNo = liBatchNo;
                     pRetSeqNo = liSeqNo;
                     pStatusNo = liStatusNo;
                     pBackOrder = liBackOrder;
-                    pErrMsg = lstrErr;
+                    pErrMsg = err.Message;
                     
                     return lstrUpc;
                 }
