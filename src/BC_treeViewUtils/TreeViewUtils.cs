@@ -808,6 +808,7 @@ namespace BC_treeViewUtils {
                     ltNode = CreatePartNode(ltObj, ltNode, pTypeNo);
                 }
                 if (ltNode != null) {
+                    Boolean ltHasTrx = false;
                     // Sub-entries are refreshed by tag type. Detail lines with a null Tag would
                     // fail this cast, so it relies on the direct children all being typed entries.
                     foreach (TreeNode subNode in ltNode.Nodes) {
@@ -836,6 +837,18 @@ namespace BC_treeViewUtils {
                         if (NodeId.NodeType == "ORDER") {
                             CreateOrderNode(ltObj, subNode);
                         }
+
+                        if (NodeId.NodeType == "TRX") {
+                            CreateTrxNode(ltObj, subNode);
+                            ltHasTrx = true;
+                        }
+                    }
+
+                    // A count item made with no transactions gets its transactions entry once it
+                    // has some, as addNewPartNode gives it to a new item.
+                    if (!ltHasTrx && Convert.ToInt32(ltObj["PHYS_TRX_NINJA"]) != 0 &&
+                        (pTypeNo == BatchType.btCycleCount || pTypeNo == BatchType.btFreeCount || pTypeNo == BatchType.btPartialCycleCount)) {
+                        ltNode.Nodes.Add(CreateTrxNode(ltObj));
                     }
 
                     RetVal = true;
