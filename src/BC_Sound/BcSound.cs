@@ -42,11 +42,14 @@ namespace BC_Sound
                     if (MyAudioController != null)
                     {
                         MyAudioController.Dispose();
+                        // The next PlaySound makes a new controller instead of using this one.
+                        MyAudioController = null;
                     }
 
                 }
             }
-            // Once set, later Dispose calls do nothing, even for a different instance.
+            // Once set, later Dispose calls do nothing, even for a different instance, until a new
+            // controller is made.
             disposed = true;
         }
 
@@ -73,8 +76,10 @@ namespace BC_Sound
         {
             if (MyAudioController == null)
             {
-                // Runs only while no controller exists, so the device selection happens just once.
+                // Runs only while no controller exists: the first time, and again after a Dispose,
+                // whose next call then releases the new controller.
                 InitSound();
+                disposed = false;
             }
             try
             {
@@ -110,7 +115,8 @@ namespace BC_Sound
                     anInitialized = false;
                     break;
             }
-            MyAudioController.ChangeNotify += new EventHandler(MyAudioController_ChangeNotify);
+            if (MyAudioController != null)
+                MyAudioController.ChangeNotify += new EventHandler(MyAudioController_ChangeNotify);
             return anInitialized;
         }
         
