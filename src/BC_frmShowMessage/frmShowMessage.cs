@@ -62,7 +62,7 @@ namespace BC_frmShowMessage
                     this.Text = "Error";
                     break;
                 case MessageTypeEnum.MsgQuestion:
-                    this.Tag = "Question";
+                    this.Text = "Question";
                     break;
                 default:
                     break;
