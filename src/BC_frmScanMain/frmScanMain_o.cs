@@ -152,28 +152,32 @@ namespace BC_frmScanMain
     
             dbGridBatch.TableStyles.Clear();
             // dbGridSearchReturn gets this style only for a moment: the returns loop below clears
-            // its styles and gives it the returns style. Only dbGridBatch keeps this one.
+            // its styles and gives it the returns style. Only dbGridBatch keeps this one. A style
+            // belongs to one grid at a time, so dbGridBatch takes it after that loop, once the style
+            // is let go of dbGridSearchReturn.
             dbGridSearchReturn.TableStyles.Add(DataTableGridStyle);
-            dbGridBatch.TableStyles.Add(DataTableGridStyle);
                     
-            DataGridTableStyle DataTableGridStyleRet = new DataGridTableStyle ();
-            DataGridTextBoxColumn GridRetCol;
-            foreach (System.Data.DataColumn column in ReturnBatchDataTable.Columns)
-            {
-                    GridRetCol = new DataGridTextBoxColumn();
-                    GridRetCol.MappingName = column.ColumnName;
-                    GridRetCol.HeaderText = column.Caption;
-                    if (column.ColumnName == "MODIFIED_DATE") GridRetCol.Width = 80;
-                    DataTableGridStyleRet.GridColumnStyles.Add(GridRetCol);
-            }
-            DataTableGridStyleRet.MappingName = ReturnBatchDataTable.TableName;
-            // Both returns grids share one style object. Each grid's styles are cleared first so
-            // the returns style is the only one mapped to this table name.
+            // Each returns grid gets a style object of its own, built the same way, because a style
+            // belongs to one grid at a time. Each grid's styles are cleared first so the returns
+            // style is the only one mapped to this table name.
             foreach (System.Windows.Forms.DataGrid obj in new System.Windows.Forms.DataGrid[] { dataGridReturns, dbGridSearchReturn })
             {
+                    DataGridTableStyle DataTableGridStyleRet = new DataGridTableStyle ();
+                    DataGridTextBoxColumn GridRetCol;
+                    foreach (System.Data.DataColumn column in ReturnBatchDataTable.Columns)
+                    {
+                            GridRetCol = new DataGridTextBoxColumn();
+                            GridRetCol.MappingName = column.ColumnName;
+                            GridRetCol.HeaderText = column.Caption;
+                            if (column.ColumnName == "MODIFIED_DATE") GridRetCol.Width = 80;
+                            DataTableGridStyleRet.GridColumnStyles.Add(GridRetCol);
+                    }
+                    DataTableGridStyleRet.MappingName = ReturnBatchDataTable.TableName;
                     obj.TableStyles.Clear();
                     obj.TableStyles.Add(DataTableGridStyleRet);
             }
+            DataTableGridStyle.DataGrid = null;
+            dbGridBatch.TableStyles.Add(DataTableGridStyle);
             BindingSource bsOrderSelect = new System.Windows.Forms.BindingSource();
             bsOrderSelect.DataSource = OrderSelectTable;
             dbGridOrderSelect.DataSource = bsOrderSelect;
