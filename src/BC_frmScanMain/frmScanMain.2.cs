@@ -176,27 +176,30 @@ namespace BC_frmScanMain
                 string upc = pUPC == string.Empty ? Convert.ToString(current["UPC"]) : pUPC;
                 upc = upc == string.Empty ? Convert.ToString(current["UPC2"]) : upc;
                 upc = upc == string.Empty ? Convert.ToString(current["UPC_PKG_SCAN"]) : upc;
-                // The lookup only decides whether some row carries the code. The quantities below
-                // are always written to the Current row, not to the row that matched.
-                bool found = this.BindingSourcePickingItems.Find("UPC", upc) > -1;
-                if (!found)
+                // The row that carries the code becomes the current row, so the quantities below
+                // go to the line scanned, as the reply to a plain scan does.
+                int lPos = this.BindingSourcePickingItems.Find("UPC", upc);
+                if (lPos < 0)
                 {
-                    found = this.BindingSourcePickingItems.Find("UPC2", upc) > -1;
+                    lPos = this.BindingSourcePickingItems.Find("UPC2", upc);
                 } 
-                if (!found)
+                if (lPos < 0)
                 {
-                    found = this.BindingSourcePickingItems.Find("UPC_PKG_SCAN", upc) > -1;
+                    lPos = this.BindingSourcePickingItems.Find("UPC_PKG_SCAN", upc);
                 }
+                bool found = lPos > -1;
                 if (found)
                 {
+                    this.BindingSourcePickingItems.Position = lPos;
+                    current = (DataRowView)this.BindingSourcePickingItems.Current;
                     // Need to support following situation:
                     // QtyLeft = 5, QtyScanned = 2, user types 3 and scans UPC
                     if (tabCtrlMain.SelectedIndex == PAGE_PICK_DETAIL && txtPDQty.Text.Length > 0)
-                        qty = Convert.ToInt32(txtPDQty.Text);
+                        qty = Convert.ToInt32(current["QTY_PICK"]) + Convert.ToInt32(txtPDQty.Text);
 
 
-                    // Any typed text, even "1", takes the else branch and sets an absolute
-                    // quantity instead of adding one.
+                    // Any typed text, even "1", takes the else branch and sends the new picked
+                    // total instead of a scan.
                     if (qty == 1 && txtPDQty.Text.Length == 0) // UPC scanned by itself, no user input => just add 1 nothing else to verify 
                     {
 
@@ -220,9 +223,9 @@ namespace BC_frmScanMain
                         else
                         {
                             current.BeginEdit();
-                            // The typed amount replaces QTY_PICK rather than adding to it. With
-                            // QTY 5 and 3 typed, QTY_PICK is 3 and QTY_LEFT is 2. With 5 typed,
-                            // QTY_LEFT is 0 and IS_COMPLETED is set.
+                            // The typed amount is added to what was already picked. With QTY 5, 2
+                            // picked and 3 typed, QTY_PICK is 5, QTY_LEFT is 0 and IS_COMPLETED is
+                            // set.
                             current["QTY_PICK"] = qty;
                             current["QTY_LEFT"] = Convert.ToInt32(current["QTY"]) - qty;
                             if (Convert.ToInt32(current["QTY"]) == qty)
@@ -851,6 +854,9 @@ namespace BC_frmScanMain
             catch
             {
                 this.cmBoxDB.Items.Clear();
+                // The rows of the entries read before the bad one go too, so the table keeps
+                // matching the combo.
+                DbListTable.Rows.Clear();
                 this.cmBoxDB.Items.Add("Default Database");
                 DbDataVal[0] = 1;
                 DbDataVal[1] = "Default Database";
@@ -869,8 +875,10 @@ namespace BC_frmScanMain
                 DbDataVal[3] = FPort;
                 DbListTable.Rows.Add(DbDataVal);
             }
-            // LAST_DB_SEL is 1-based, so a stored 2 selects the second database in the list.
-            this.cmBoxDB.SelectedIndex = FLastSessionDb - 1;
+            // LAST_DB_SEL is 1-based, so a stored 2 selects the second database in the list. A
+            // number past the end of the list (an entry removed, or the default list taken) selects
+            // the first one.
+            this.cmBoxDB.SelectedIndex = FLastSessionDb <= this.cmBoxDB.Items.Count ? FLastSessionDb - 1 : 0;
         }
 
         /// <summary>
