@@ -98,7 +98,7 @@ namespace BC_frmScanMain
                     TempRow["ITEM_CODE"] = this.edNotFndItem.Text.Trim();
                     TempRow["DESCR1"] = this.edNotFndDescription.Text.Trim();
                     TempRow["DESCR2"] = this.edNotFndDescription.Text.Trim();
-                    TempRow["QTY"] = Convert.ToInt32(this.edNotFndQty.Text.Trim());
+                    TempRow["QTY"] = Utils.StrToInt32Def(this.edNotFndQty.Text.Trim(), 1);
                 }
                 else
                 {
@@ -109,8 +109,8 @@ namespace BC_frmScanMain
                     TempRow["LINE_CODE_M"] = this.edNotFndLine.Text.Trim();
                     TempRow["ITEM_CODE_M"] = this.edNotFndItem.Text.Trim();
                     TempRow["DESCRIPTION_M"] = this.edNotFndDescription.Text.Trim();
-                    TempRow["QTY_SCAN"] = Convert.ToInt32(this.edNotFndQty.Text.Trim());
-                    TempRow["NEW_QTY_SCAN"] = Convert.ToInt32(this.edNotFndQty.Text.Trim());
+                    TempRow["QTY_SCAN"] = Utils.StrToInt32Def(this.edNotFndQty.Text.Trim(), 1);
+                    TempRow["NEW_QTY_SCAN"] = Utils.StrToInt32Def(this.edNotFndQty.Text.Trim(), 1);
                 }
 
 
@@ -118,7 +118,7 @@ namespace BC_frmScanMain
                 // for a line that had no quantity yet.
                 if (b2)
                 {
-                    localTrxList = BCXmlTrx.GetAddItemXml(TempRow, BatchNo, SeqNo, this.FGunNo, this.FStoreSelected, this.FLastUpc, this.FUserName, this.FLng, FrmScanMain.BatchDetailTable, this.edNotFndLine.Text.Trim(), this.edNotFndItem.Text.Trim(), this.edNotFndDescription.Text.Trim(), Convert.ToInt32(this.edNotFndQty.Text.Trim()), true);
+                    localTrxList = BCXmlTrx.GetAddItemXml(TempRow, BatchNo, SeqNo, this.FGunNo, this.FStoreSelected, this.FLastUpc, this.FUserName, this.FLng, FrmScanMain.BatchDetailTable, this.edNotFndLine.Text.Trim(), this.edNotFndItem.Text.Trim(), this.edNotFndDescription.Text.Trim(), Utils.StrToInt32Def(this.edNotFndQty.Text.Trim(), 1), true);
                     SendXmlTrx(localTrxList);
                 }
 
@@ -538,7 +538,7 @@ namespace BC_frmScanMain
                     TempRow["LINE_CODE_M"] = edNewLine.Text.Trim();
                 }
 
-                if (edNewItem.Text != "")
+                if (edNewItem.Text.Trim() != "")
                 {
                     TempRow["ITEM_CODE_M"] = edNewItem.Text.Trim();
                 }
@@ -573,7 +573,7 @@ namespace BC_frmScanMain
                 FManualLine = edNewLine.Text.Trim();
                 FManualItem = edNewItem.Text.Trim();
                 FManualDesc = edNewDescription.Text.Trim();
-                FManualQty = Convert.ToInt32(edNewQty.Text.Trim());
+                FManualQty = Utils.StrToInt32Def(edNewQty.Text.Trim(), 1);
 
                 List<String> localTrxList;
                 if (!edNewUpc.Text.Trim().Equals(""))
@@ -590,7 +590,7 @@ namespace BC_frmScanMain
                         SendXmlTrx(localTrxList);
                     }
 
-                    FManualQty = Convert.ToInt32(edNewQty.Text.Trim());
+                    FManualQty = Utils.StrToInt32Def(edNewQty.Text.Trim(), 1);
 
                     ToggleScanMode(true);
 
@@ -602,7 +602,7 @@ namespace BC_frmScanMain
                     FManualLine = edNewLine.Text.Trim();
                     FManualItem = edNewItem.Text.Trim();
                     FManualDesc = edNewDescription.Text.Trim();
-                    FManualQty = Convert.ToInt32(edNewQty.Text.Trim());
+                    FManualQty = Utils.StrToInt32Def(edNewQty.Text.Trim(), 1);
 
                     // With no UPC, a new line is added with sequence -1 and no source row.
                     localTrxList = BCXmlTrx.GetAddItemXml(null, FBatchNo, -1, FGunNo, FStoreSelected, FLastUpc, FUserName, FLng, FrmScanMain.BatchDetailTable, FManualLine, FManualItem, FManualDesc, FManualQty, true);
