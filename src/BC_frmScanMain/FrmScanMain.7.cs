@@ -209,7 +209,7 @@ namespace BC_frmScanMain
         private void tViewParts_BeforeExpand(Object sender, TreeViewCancelEventArgs e)
         {
 
-            if (tViewParts.SelectedNode.Tag != null)
+            if (e.Node.Tag != null)
             {
                 // The node being expanded becomes the selection, so every read of SelectedNode
                 // below refers to it.
@@ -682,7 +682,7 @@ namespace BC_frmScanMain
                     this.btnCloseRec.Visible = true;
                     this.menuItCancelBatch.Enabled = true;
                     this.menuItCancelBatch.Text = "Cancel Inventory";
-                    labTvDateUser.Text = String.Format("{0:dd/MM/yyyy hh:mm}", DateTime.Now) + " User: " + pUser;
+                    labTvDateUser.Text = String.Format("{0:dd/MM/yyyy HH:mm}", DateTime.Now) + " User: " + pUser;
                     break;
 
                 // Returns show the supplier and RGA in place of store and user, and the close
