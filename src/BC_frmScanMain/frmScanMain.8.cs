@@ -171,7 +171,7 @@ namespace BC_frmScanMain
                             {
                                 VQtyScan = FManualQty;
                                 List<string> TrxList_tmp = BCXmlTrx.GetAddItemXml(DRCopy, FBatchNo, FSeqNo, FGunNo, FStoreSelected, _upcscanReceived, FUserName, FLng, BatchDetailTable,
-                                                          !(Convert.ToInt32(DRCopy["PROD_NO"]) == 0));
+                                                          !(DRCopy == null || Convert.ToInt32(DRCopy["PROD_NO"]) == 0));
                                 SendXmlTrx(TrxList_tmp);
 
                                 SetStatusBarTxt("Product Found in JMS");
@@ -739,8 +739,9 @@ namespace BC_frmScanMain
             }
             else
             {
-                // The newest row, last in the table, is taken as the one just incremented.
-                DRCopy = BatchDetailTable.Rows[BatchDetailTable.Rows.Count - 1];
+                // The row just incremented is the one of the sequence in the reply, which is not
+                // always the newest (a quantity typed for an earlier line).
+                DRCopy = BatchDetailTable.Rows.Find(new object[] { FBatchNo, batchSeq });
                 if (DRCopy != null)
                 {
                     bool v = TreeViewUtils.RefreshTreeViewItem(DRCopy, true, tViewParts, FBatchNo, Convert.ToInt32(DRCopy["SEQ_NO"]), BatchDetailTable,
