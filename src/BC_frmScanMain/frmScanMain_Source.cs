@@ -157,9 +157,9 @@ namespace BC_frmScanMain
           RestartRead();
           break;
         case 18:
-          // The title suffix and main bin label are set only when the selected tab is transfer,
+          // The title suffix and main bin label are set only when the page left is transfer,
           // assign or stock check; otherwise only the read restarts.
-          if (tabCtrlMain.SelectedIndex == PAGE_BIN_TRANSFER)
+          if (lPrevPage == PAGE_BIN_TRANSFER)
           {
             Text += " - Stock Check Detail";
             tabCtrlMain.SelectedIndex = PAGE_STOCK_DETAIL;
@@ -175,7 +175,7 @@ namespace BC_frmScanMain
               this.labMainBin.Text = "";
             }
           }
-          else if (tabCtrlMain.SelectedIndex == PAGE_BIN_ASSIGN)
+          else if (lPrevPage == PAGE_BIN_ASSIGN)
           {
             Text += " - Stock Check Detail";
             tabCtrlMain.SelectedIndex = PAGE_STOCK_DETAIL;
@@ -190,7 +190,7 @@ namespace BC_frmScanMain
               this.labMainBin.Text = "";
             }
           }
-          else if (tabCtrlMain.SelectedIndex == PAGE_STOCK_CHECK)
+          else if (lPrevPage == PAGE_STOCK_CHECK)
           {
             Text += " - Stock Check Detail";
             DataRowView drv = BindingSourceStockCheck.Current as DataRowView;
@@ -711,7 +711,10 @@ namespace BC_frmScanMain
           //Validate input value  
           ShowMessage("Invalid Value", "", MessageTypeEnum.MsgWarning);
           lRefused = true;
-          if (Convert.ToInt32(drow["PHYS_SEQ"]).Equals(1))
+          // With no line selected there is no last quantity to give back, so the box is emptied.
+          if (drow == null)
+            pEdCntb.Text = "";
+          else if (Convert.ToInt32(drow["PHYS_SEQ"]).Equals(1))
             pEdCntb.Text = Convert.ToString(drow["PHYS_SCAN_TOTAL"]);
           else
             pEdCntb.Text = Convert.ToString(drow["QTY_SCAN"]);
