@@ -519,8 +519,8 @@ namespace BC_frmScanMain
 			if (txtPASAddQty.Text.Length > 0)
 			{
 				// Real stock is the quantity already picked plus the added quantity. With 3 picked
-				// and 2 added, it shows 5.
-				txtPASRealStock.Text = Convert.ToString(Convert.ToInt32(txtPASActPick.Text) + Convert.ToInt32(txtPASAddQty.Text));
+				// and 2 added, it shows 5. Text that is not a number adds nothing.
+				txtPASRealStock.Text = Convert.ToString(Convert.ToInt32(txtPASActPick.Text) + Utils.StrToInt32Def(txtPASAddQty.Text, 0));
 			} //End if
 		}
 
@@ -539,7 +539,9 @@ namespace BC_frmScanMain
 			{
 				// This is the reverse of the add-quantity handler, so the two fields stay
 				// consistent. Real stock 5 with 3 picked gives an added quantity of 2, and
-				// whichever field loses focus last wins.
+				// whichever field loses focus last wins. Text that is not a number is replaced by
+				// the picked quantity, nothing added, so Confirm always finds a number.
+				txtPASRealStock.Text = Convert.ToString(Utils.StrToInt32Def(txtPASRealStock.Text, Convert.ToInt32(txtPASActPick.Text)));
 				txtPASAddQty.Text = Convert.ToString(Convert.ToInt32(txtPASRealStock.Text) - Convert.ToInt32(txtPASActPick.Text));
 			} //End if
 		}
