@@ -126,6 +126,7 @@ namespace BC_frmScanMain
                                         frm.ShowPartialPickingDescription = false;
                                         lDoCreateInvoice = (Int32)(frm.ShowDialog() == DialogResult.Yes ? 1 : 0);
                                     }
+                                    frm.Dispose();
                                 }
                                 else
                                 {
@@ -248,7 +249,7 @@ namespace BC_frmScanMain
             }
             catch (Exception e)
             {
-                ShowMessage(e.Message, "Problem Connecting to Server, Status: " + sStatus + ", Msg: " + BC_frmShowMessage.MessageTypeEnum.MsgError);
+                ShowMessage(e.Message, "Problem Connecting to Server, Status: " + sStatus + ", Msg: ", BC_frmShowMessage.MessageTypeEnum.MsgError);
                 BcCommSock.Close();
             }
             return result;
@@ -671,7 +672,7 @@ namespace BC_frmScanMain
                     {
                         ShowMessage("Invalid Value", "", BC_frmShowMessage.MessageTypeEnum.MsgWarning);
                         edQtyScan2.Focus();
-                        edScanQty.SelectAll();
+                        edQtyScan2.SelectAll();
                         RestartRead();
                     }
 
