@@ -867,17 +867,23 @@ namespace BC_frmScanMain
 
         private void txtBoxTrxBin1_TextChanged(object sender, EventArgs e)
         {
-            txtBoxTrxBin1.Text.ToUpper();
+            int lCursorPos = txtBoxTrxBin1.SelectionStart;
+            txtBoxTrxBin1.Text = txtBoxTrxBin1.Text.ToUpper();
+            txtBoxTrxBin1.SelectionStart = lCursorPos;
         }
 
         private void txtBoxTrxBin2_TextChanged(object sender, EventArgs e)
         {
-            txtBoxTrxBin2.Text.ToUpper();
+            int lCursorPos = txtBoxTrxBin2.SelectionStart;
+            txtBoxTrxBin2.Text = txtBoxTrxBin2.Text.ToUpper();
+            txtBoxTrxBin2.SelectionStart = lCursorPos;
         }
 
         private void txtBoxTrxBin3_TextChanged(object sender, EventArgs e)
         {
-            txtBoxTrxBin3.Text.ToUpper();
+            int lCursorPos = txtBoxTrxBin3.SelectionStart;
+            txtBoxTrxBin3.Text = txtBoxTrxBin3.Text.ToUpper();
+            txtBoxTrxBin3.SelectionStart = lCursorPos;
         }
     }
 }
