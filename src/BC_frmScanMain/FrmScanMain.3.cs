@@ -546,7 +546,8 @@ namespace BC_frmScanMain
 
                 TreeViewUtils.RefreshTreeViewItem(TempRow, true, this.tViewParts, FBatchNo, Convert.ToInt32(TempRow["SEQ_NO"]), FrmScanMain.BatchDetailTable, Convert.ToString(TempRow["UPC_SCAN"]), FTypeNo);
                 
-                List<String> localTrxList = BCXmlTrx.GetSetTreeItemManXml(FBatchNo, Convert.ToInt32(TempRow["SEQ_NO"]), this.FGunNo, this.FUserName, this.FLng, this.edNewDescription.Text.Trim(), this.edNewLine.Text.Trim(), this.edNewItem.Text.Trim());
+                // The server gets the row's manual values, so a blank field leaves its value there too.
+                List<String> localTrxList = BCXmlTrx.GetSetTreeItemManXml(FBatchNo, Convert.ToInt32(TempRow["SEQ_NO"]), this.FGunNo, this.FUserName, this.FLng, Convert.ToString(TempRow["DESCRIPTION_M"]), Convert.ToString(TempRow["LINE_CODE_M"]), Convert.ToString(TempRow["ITEM_CODE_M"]));
                 SendXmlTrx(localTrxList);
 
 
