@@ -42,8 +42,7 @@ namespace BackOffice
 		/// <summary>#7, picking rows (ACTIVE_BATCHES with TYPE_NO 5): the store's pick lists (BATCH_NO = PICK_NO) and its open
 		/// documents with something left to pick and no list yet (BATCH_NO 0), only of the kinds the store may pick
 		/// (StoreRight Pickup*). PROFORMA_REF = the document number in plain digits, what ExtractShipping makes of a
-		/// shipping label. Rows come in the order of the client's view sort BATCH_NO, PICK_TYPE, PROFORMA_REF, because
-		/// ReceiveCreateBatchPickXml uses an index of that view on the table.</summary>
+		/// shipping label. Rows come in the order of the client's view sort BATCH_NO, PICK_TYPE, PROFORMA_REF.</summary>
 		partial void ActivePicking(Request rq, Reply rp)
 		{
 			int storeNo = rq.Int("STORE_NO");
