@@ -133,6 +133,13 @@ namespace LandavelScan.Tests
 					Assert.Equal(new[] { 2, 12, 1, 3 }, b.Lines.Select(l => l.NewQtyScan));
 					Assert.Equal(1010, b.Lines[2].ProdNo);
 					Assert.Equal("XYZ", b.Lines[3].LineCodeM);
+					// Adding to that line by its barcode, with the codes left blank, keeps its codes.
+					h.ToolBar("toolBarTreeVOpt_ButtonClick", "toolBarTreeVOpt", 0);
+					h.Get<TextBox>("edNewUpc").Text = "999999999999";
+					h.Get<TextBox>("edNewQty").Text = "1";
+					h.Click("btnNewOk_Click");
+					Assert.True(h.Pump(() => b.Lines[3].NewQtyScan == 4));
+					Assert.Equal("XYZ", b.Lines[3].LineCodeM);
 
 					Select(h, Node(h, n => n.Text.Contains("BOS")));
 					h.Get<TextBox>("edScanQty").Text = "4";
@@ -167,13 +174,15 @@ namespace LandavelScan.Tests
 					Assert.True(h.Pump(() => h.Get<StatusBar>("statusBar").Text.Contains("Refreshed")));
 					Assert.True(h.Pump(() => (int)Line(h, "028851234566")["NEW_QTY_SCAN"] == 9));
 					TreeNode lMain = Node(h, n => n.Text.Contains("BOS"));
-					foreach (string lKind in new[] { "BO=", "Order=" })
-					{
-						TreeNode lDetail = lMain.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(lKind));
-						Select(h, lDetail);
-						lDetail.Expand();
-						Assert.True(h.Pump(() => lDetail.Nodes.Count > 0 && lDetail.Nodes[0].Text.Trim() != ""));
-					}
+					TreeNode lBo = lMain.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("BO="));
+					Select(h, lBo);
+					lBo.Expand();
+					Assert.True(h.Pump(() => lBo.Nodes.Count > 0 && lBo.Nodes[0].Text.Trim() != ""));
+					// The order entry loads when it opens, though a detail line (one with no tag) is selected.
+					Select(h, lBo.Nodes[0]);
+					TreeNode lOrder = lMain.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith("Order="));
+					lOrder.Expand();
+					Assert.True(h.Pump(() => lOrder.Nodes.Count > 0 && lOrder.Nodes[0].Text.Trim() != ""));
 					Assert.Equal(new[] { "5001=[6]", "5002=[2]" }, lMain.Nodes.Cast<TreeNode>().Last().Nodes.Cast<TreeNode>().Select(n => n.Text));
 				}
 			});
@@ -198,9 +207,17 @@ namespace LandavelScan.Tests
 						Assert.True(h.Pump(() => h.Get<TreeView>("tViewParts").Nodes.Count == (lUpc == "" ? 1 : 2)));
 						h.Settle();
 					}
+					// A quantity too large to be a number counts as 1.
+					h.ToolBar("toolBarTreeVOpt_ButtonClick", "toolBarTreeVOpt", 0);
+					h.Get<TextBox>("edNewLine").Text = "DEF";
+					h.Get<TextBox>("edNewUpc").Text = "";
+					h.Get<TextBox>("edNewQty").Text = "99999999999";
+					h.Click("btnNewOk_Click");
+					Assert.True(h.Pump(() => h.Get<TreeView>("tViewParts").Nodes.Count == 3));
+					h.Settle();
 					BackOffice.Batch b = h.Server.Data.Batch(lBatch);
-					Assert.Equal(new[] { 0, 1003 }, b.Lines.Select(l => l.ProdNo));
-					Assert.Equal(new[] { 2, 2 }, b.Lines.Select(l => l.NewQtyScan));
+					Assert.Equal(new[] { 0, 1003, 0 }, b.Lines.Select(l => l.ProdNo));
+					Assert.Equal(new[] { 2, 2, 1 }, b.Lines.Select(l => l.NewQtyScan));
 
 					Select(h, Node(h, n => n.Text.Contains("ABC")));
 					h.ToolBar("toolBarOptBut_ButtonClick", "toolBarOptBut", 3);
@@ -210,6 +227,12 @@ namespace LandavelScan.Tests
 					h.Get<TextBox>("edNotFndQty").Text = "5";
 					h.Click("btnOkNFoundprod_Click");
 					Assert.True(h.Pump(() => b.Lines[0].NewQtyScan == 5 && b.Lines[0].DescriptionM == "WIPER BLADE"));
+					// The same in the not-found form.
+					Select(h, Node(h, n => n.Text.Contains("ABC")));
+					h.ToolBar("toolBarOptBut_ButtonClick", "toolBarOptBut", 3);
+					h.Get<TextBox>("edNotFndQty").Text = "99999999999";
+					h.Click("btnOkNFoundprod_Click");
+					Assert.True(h.Pump(() => b.Lines[0].NewQtyScan == 1));
 					Select(h, Node(h, n => n.Text.Contains("DAY")));
 					h.ToolBar("toolBarOptBut_ButtonClick", "toolBarOptBut", 3);
 					Assert.Contains("Only Modify External Products", h.Messages.Last());

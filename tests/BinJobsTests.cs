@@ -88,8 +88,13 @@ namespace LandavelScan.Tests
 					Assert.Equal("CA9482", Text(h, "txtBxItem"));
 					Assert.Equal(3, h.Get<DataGrid>("dataGridStockDet").CurrentRowIndex);
 					Assert.False(h.Get<Button>("btnNextProd").Enabled);
+					string lBin1 = Text(h, "txtBxBin1");
 					h.Click("btnScanProdList_Click");
 					Assert.Equal(18, h.Page);
+					// The page names itself and the main bin of the product shown.
+					Assert.Equal("JScan - Store 1 - Stock Check Detail", h.Form.Text);
+					Assert.NotEqual("", lBin1);
+					Assert.Equal(lBin1, h.Get<Label>("labMainBin").Text);
 					h.Click("btnBackStkCheck_Click");
 					Assert.Equal(17, h.Page);
 					Assert.Equal("CA9482", Text(h, "txtBxItem"));

@@ -123,6 +123,28 @@ namespace LandavelScan.Tests
 					TreeNode trx = tree.Nodes[3].Nodes.Cast<TreeNode>().Single(n => n.Text.Contains("(-2)"));
 					Assert.Contains("7001", Assert.Single(trx.Nodes.Cast<TreeNode>()).Text);
 					Assert.Single(h.Messages);
+
+					// a later move shows on the item's next scan: its transactions entry follows, and an item counted
+					// with none gets the entry once it has some
+					h.Server.Data.MoveStock(1003, 1, -1, RefType.Invoice, 7001);
+					ScanAndWait(h, "077855060824");
+					Assert.StartsWith("[3] (*-3*)DAY 5060825", tree.Nodes[3].Text);
+					Assert.Contains(tree.Nodes[3].Nodes.Cast<TreeNode>(), n => n.Text == "Transactions (-3)");
+					ScanAndWait(h, "028851234566");
+					Assert.DoesNotContain(tree.Nodes[4].Nodes.Cast<TreeNode>(), n => n.Text.StartsWith("Transactions"));
+					h.Server.Data.MoveStock(1001, 1, -1, RefType.Invoice, 7001);
+					ScanAndWait(h, "028851234566");
+					Assert.Contains(tree.Nodes[4].Nodes.Cast<TreeNode>(), n => n.Text == "Transactions (-1)");
+
+					// a quantity refused with no line selected leaves the box empty
+					tree.SelectedNode = null;
+					lQty.Text = "-";
+					h.Click("edInvQtyScan_LostFocus");
+					Assert.Equal("Invalid Value", h.Messages.Last());
+					Assert.Equal("", lQty.Text);
+					lQty.Text = "1";
+					tree.Focus();
+					h.Settle();
 				}
 			});
 		}

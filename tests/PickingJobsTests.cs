@@ -141,6 +141,11 @@ namespace LandavelScan.Tests
 					Assert.Equal(11, h.Page);
 					Assert.Equal(new[] { "2", "4", "0" }, h.Get<BindingSource>("BindingSourcePickingItems").Cast<DataRowView>().Select(r => Convert.ToString(r["QTY_PICK"])));
 					Assert.Equal("GAT", Text(h, "txtPDLine"));
+
+					// A typed quantity goes to the line of the code scanned, not the one shown, and adds to what it has.
+					h.Get<TextBox>("txtPDQty").Text = "1";
+					Pick(h, "009100361400", () => p.Line(2).QtyPick == 5);
+					Assert.Equal(0, p.Line(3).QtyPick);
 				}
 			});
 		}
@@ -178,6 +183,10 @@ namespace LandavelScan.Tests
 					h.Click("butPDAdjStock_Click");
 					Assert.Equal(13, h.Page);
 					Assert.Equal("12", Text(h, "txtPASInStock"));
+					// An added quantity that is only a sign adds nothing.
+					h.Get<TextBox>("txtPASAddQty").Text = "-";
+					h.Click("txtPASAddQty_LostFocus");
+					Assert.Equal("1", Text(h, "txtPASRealStock"));
 					h.Get<TextBox>("txtPASRealStock").Text = "-2";
 					h.Click("butPASConfirm_Click");
 					Assert.True(h.Pump(() => h.Messages.Any(m => m.Contains("Invalid stock quantity"))));

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,6 +25,27 @@ namespace LandavelScan.Tests
 					Assert.Contains("[1]", h.Get<Label>("labScanNumber").Text);
 					Assert.False(h.Form.IsDisposed);
 					Assert.Equal(0, h.Get<ComboBox>("cmBoxStore").Items.Count);
+				}
+			});
+		}
+
+		[Fact]
+		public void ADatabaseListThatDoesNotMatchItsLastChoiceOrHasABadEntryStillReachesTheServer()
+		{
+			FormHarness.Run(() =>
+			{
+				// The last database chosen is the third of a list of one: the first is taken.
+				using (FormHarness h = new FormHarness(true, "<LAST_DB_SEL>3</LAST_DB_SEL>"))
+				{
+					Assert.Equal("Test office", h.Get<ComboBox>("cmBoxDB").Text);
+					Assert.True(h.Pump(() => h.Get<ComboBox>("cmBoxStore").Items.Count == 3));
+				}
+				// An entry without a port after a good one: the default database, made of HOST and PORT, is the one used.
+				using (FormHarness h = new FormHarness(true, "<HOST_DB><NO>1</NO><NAME>Old office</NAME><IP>127.0.0.1</IP><PORT>1</PORT></HOST_DB>"
+					+ "<HOST_DB><NO>2</NO><NAME>New office</NAME><IP>127.0.0.1</IP></HOST_DB>"))
+				{
+					Assert.Equal("Default Database", h.Get<ComboBox>("cmBoxDB").Text);
+					Assert.True(h.Pump(() => h.Get<ComboBox>("cmBoxStore").Items.Count == 3));
 				}
 			});
 		}
@@ -155,6 +177,21 @@ namespace LandavelScan.Tests
 
 					h.Call("AnalyseXmlTransaction", "<Transaction><Header><Type>X</Header></Transaction>");
 					Assert.True(h.Pump(() => h.Server.Data.GunLog.Count > 0));
+
+					// Errors of a dropped link: the first closes it, and the fifth opens it again.
+					BC_Communication.Communication lLink = BC_frmScanMain.FrmScanMain.BcCommSock;
+					lLink.devSocket.Disconnect();
+					Assert.True(h.Pump(() => h.Server.ConnectionCount == 0));
+					// They come on a socket thread, as the link's notices do, while this one pumps.
+					MethodInfo lOnSocket = typeof(BC_Communication.Communication).GetMethod("OnSocket", BindingFlags.Instance | BindingFlags.NonPublic);
+					System.Threading.Thread lErrors = new System.Threading.Thread(() =>
+					{
+						for (int i = 0; i < 5; i++)
+							lOnSocket.Invoke(lLink, new object[] { BC_DeviceSocket.NotifyEvents.ReceiveError, "Connection reset" });
+					});
+					lErrors.Start();
+					Assert.True(h.Pump(() => !lErrors.IsAlive));
+					Assert.True(h.Pump(() => h.Server.ConnectionCount == 1));
 				}
 			});
 		}

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using BC_StoreAccess;
 using BC_UserModuleAccess;
 using BC_Utilities;
@@ -109,6 +110,26 @@ namespace LandavelScan.Tests
 			int rest;
 			Assert.Equal("ABCD", BcUtilities.StrWordTrunc("ABCDEFGHIJ", 4, out rest));
 			Assert.Equal(6, rest);
+		}
+	}
+
+	public class TransparentPictureBoxTests
+	{
+		[Fact]
+		public void PixelsOfTheTopLeftColourShowTheBackground()
+		{
+			Bitmap lImage = new Bitmap(4, 4);
+			for (int x = 0; x < 4; x++)
+				for (int y = 0; y < 4; y++)
+					lImage.SetPixel(x, y, x == y ? Color.Red : Color.Blue);
+			BC_TransparentPicBox.TransparentPictureBox lBox = new BC_TransparentPicBox.TransparentPictureBox();
+			lBox.BackColor = Color.Lime;
+			lBox.Image = lImage;
+			Bitmap lShown = new Bitmap(4, 4);
+			lBox.DrawToBitmap(lShown, new Rectangle(0, 0, 4, 4));
+			Assert.Equal(Color.Lime.ToArgb(), lShown.GetPixel(0, 0).ToArgb());
+			Assert.Equal(Color.Lime.ToArgb(), lShown.GetPixel(3, 3).ToArgb());
+			Assert.Equal(Color.Blue.ToArgb(), lShown.GetPixel(1, 0).ToArgb());
 		}
 	}
 }
