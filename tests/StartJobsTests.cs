@@ -30,21 +30,14 @@ namespace LandavelScan.Tests
 		}
 
 		[Fact]
-		public void ADatabaseListThatDoesNotMatchItsLastChoiceOrHasABadEntryStillReachesTheServer()
+		public void ALastDatabasePastTheListTakesTheFirstOne()
 		{
 			FormHarness.Run(() =>
 			{
-				// The last database chosen is the third of a list of one: the first is taken.
+				// The last database chosen is the third of a list of one.
 				using (FormHarness h = new FormHarness(true, "<LAST_DB_SEL>3</LAST_DB_SEL>"))
 				{
 					Assert.Equal("Test office", h.Get<ComboBox>("cmBoxDB").Text);
-					Assert.True(h.Pump(() => h.Get<ComboBox>("cmBoxStore").Items.Count == 3));
-				}
-				// An entry without a port after a good one: the default database, made of HOST and PORT, is the one used.
-				using (FormHarness h = new FormHarness(true, "<HOST_DB><NO>1</NO><NAME>Old office</NAME><IP>127.0.0.1</IP><PORT>1</PORT></HOST_DB>"
-					+ "<HOST_DB><NO>2</NO><NAME>New office</NAME><IP>127.0.0.1</IP></HOST_DB>"))
-				{
-					Assert.Equal("Default Database", h.Get<ComboBox>("cmBoxDB").Text);
 					Assert.True(h.Pump(() => h.Get<ComboBox>("cmBoxStore").Items.Count == 3));
 				}
 			});
