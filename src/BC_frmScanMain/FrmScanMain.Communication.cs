@@ -750,7 +750,7 @@ namespace BC_frmScanMain
 
         private void edScanQty_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == PAGE_PICK_ADJ_STOCK)
+            if (e.KeyValue == 13)
             {
                 FocusLastItem();
             }

@@ -73,7 +73,7 @@ namespace BC_frmScanMain
             PowerMon.EnableNotifications();
 
             updateUIHandler = new UpdateUIDelegate(ShowMessage);
-            tabCtrlMain.Location = new Point(tabCtrlMain.Location.X, tabCtrlMain.Location.Y - PAGE_STOCK_DETAIL);
+            tabCtrlMain.Location = new Point(tabCtrlMain.Location.X, tabCtrlMain.Location.Y - 18);
             // The first page is shown before focus goes to the password box, so the focus request
             // reaches a control that is on screen.
             SetPageForm(0);
@@ -240,7 +240,7 @@ namespace BC_frmScanMain
                             switch (ColIndex)
                             {
                                 case 1:
-                                    GridMultiOrderSelectCol.Width = PAGE_PICK_DETAIL;
+                                    GridMultiOrderSelectCol.Width = 11;
                                     break;
                                 case 2:
                                     GridMultiOrderSelectCol.Width = 45;
@@ -356,7 +356,7 @@ namespace BC_frmScanMain
                             // DataColumn with no length limit reports -1, so those columns fall
                             // back to a fixed 62.
                             if (column.MaxLength > 0)
-                                GridVendorSelectCol.Width = column.MaxLength*3 + PAGE_SEARCH_PROD;
+                                GridVendorSelectCol.Width = column.MaxLength*3 + 10;
                             else
                                 GridVendorSelectCol.Width = 62;
                             DataTableGridStyleVendorSelect.GridColumnStyles.Add(GridVendorSelectCol);
@@ -459,7 +459,7 @@ namespace BC_frmScanMain
                 // Pick detail widths go by column name, so a change in column order does not move
                 // them. Any column not named here gets -1.
                 if (column.ColumnName == "IS_COMPLETED_X")
-                    GridCol.Width = PAGE_SEARCH_PROD;
+                    GridCol.Width = 10;
                 else if (column.ColumnName == "LINE_CODE")
                     GridCol.Width = 25;
                 else if (column.ColumnName == "ITEM_CODE")

@@ -343,13 +343,13 @@ namespace BC_frmScanMain
     private void edRecSup_KeyDown(object sender, KeyEventArgs e)
     {
         // Blank or whitespace-only text never triggers OK.
-        if (e.KeyValue == PAGE_PICK_ADJ_STOCK && !edRecSup.Text.Trim().Equals(""))
+        if (e.KeyValue == 13 && !edRecSup.Text.Trim().Equals(""))
           toolBarRecSup_ButtonClick(toolBarRecSup, new ToolBarButtonClickEventArgs(tBtnOkSup));
     }
 
     private void edRecOrders_KeyDown(object sender, KeyEventArgs e)
     {
-        if (e.KeyValue == PAGE_PICK_ADJ_STOCK && !edRecOrders.Text.Trim().Equals(""))
+        if (e.KeyValue == 13 && !edRecOrders.Text.Trim().Equals(""))
           toolBarRecOrders_ButtonClick(toolBarRecOrders, new ToolBarButtonClickEventArgs(tBtnOkOrders));
     }
 

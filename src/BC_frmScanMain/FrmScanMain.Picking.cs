@@ -832,9 +832,9 @@ namespace BC_frmScanMain
 				tokens.Add(matches[i].Groups[0].Value);
 			string filter = string.Join("", tokens.ToArray());
 
-			// The cleaned text is cut to PAGE_BIN_TRANSFER characters.
-			if (filter.Length > PAGE_BIN_TRANSFER)
-				filter = filter.Substring(0, PAGE_BIN_TRANSFER);
+			// The cleaned text is cut to 20 characters.
+			if (filter.Length > 20)
+				filter = filter.Substring(0, 20);
 
 			// If the input string doesn't match our regex, reset the text and cursor
 			if (lText.Text != filter)

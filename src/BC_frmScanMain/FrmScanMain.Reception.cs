@@ -109,7 +109,7 @@ namespace BC_frmScanMain
                         this.FTypeNo = BatchType.btPicking;
                         labSelectCateg.Text = "Picking";
                         labExistBatch.Text = "Existing Picking";
-                        dbGridBatch.TableStyles[0].GridColumnStyles[0].Width = PAGE_BIN_TRANSFER;
+                        dbGridBatch.TableStyles[0].GridColumnStyles[0].Width = 20;
                         dbGridBatch.TableStyles[0].GridColumnStyles[1].Width = 0;
                         dbGridBatch.TableStyles[0].GridColumnStyles[2].Width = 30;
                         dbGridBatch.TableStyles[0].GridColumnStyles[3].Width = 45;

@@ -303,7 +303,7 @@ namespace BC_frmScanMain
 
         private void textBoxSupNo_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == PAGE_PICK_ADJ_STOCK)
+            if (e.KeyValue == 13)
             {
                 if (!textBoxSupNo.Text.Trim().Equals(""))
                 {

@@ -284,7 +284,7 @@ namespace BC_frmScanMain
             {
                 barTypeInt = -1;
             }
-            if (barTypeInt == PAGE_BIN_TRANSFER || barTypeInt == PAGE_BIN_ASSIGN)
+            if (barTypeInt == 20 || barTypeInt == 21)
             {
                 try
                 {

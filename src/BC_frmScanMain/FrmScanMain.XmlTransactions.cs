@@ -1214,7 +1214,7 @@ namespace BC_frmScanMain
                             case "GET_PRODLIKE-RESP":
                                 SetPageForm(PAGE_SEARCH_PROD); // Search Products
                                 BC_XmlTrx.BCXmlTrx.ReceiveGetProdLikeXml(LxdMyDocument, MultiProdSearchTable, out lMessage, LineSelectTable);
-                                if (MultiProdSearchTable.Count >= PAGE_PICK_DETAIL)
+                                if (MultiProdSearchTable.Count >= 11)
                                 {
                                     this.labProdSearchMsg.Text = "More than 10 products found";
                                 }
