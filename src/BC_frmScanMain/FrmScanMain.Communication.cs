@@ -193,7 +193,7 @@ namespace BC_frmScanMain
             if (lRet)
             {
                 PickDetailTable.Clear();
-                SetPageForm(2);
+                SetPageForm(PAGE_BATCH_SELECT);
             }
         }
 
@@ -448,7 +448,7 @@ namespace BC_frmScanMain
 
             if (lRet)
             {
-                SetPageForm(3);
+                SetPageForm(PAGE_TREE);
                 // Scanning stays off on the batch list until a batch is chosen.
                 ToggleScanMode(false);
                 lstXml = BC_XmlTrx.BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, FTypeNo, FStoreSelected);
@@ -772,7 +772,7 @@ namespace BC_frmScanMain
             }
 
             SetHeaderVariableInfo(FUserName);
-            SetPageForm(2);
+            SetPageForm(PAGE_BATCH_SELECT);
             List<string> lstXml = BC_XmlTrx.BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, FTypeNo, FStoreSelected);
             SendXmlTrx(lstXml);
         }
@@ -789,7 +789,7 @@ namespace BC_frmScanMain
             }
 
             SetHeaderVariableInfo(FUserName);
-            SetPageForm(2);
+            SetPageForm(PAGE_BATCH_SELECT);
             List<string> lstXml = BC_XmlTrx.BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, FTypeNo, FStoreSelected);
             SendXmlTrx(lstXml);
         }
@@ -806,7 +806,7 @@ namespace BC_frmScanMain
             }
 
             SetHeaderVariableInfo(FUserName);
-            SetPageForm(2);
+            SetPageForm(PAGE_BATCH_SELECT);
             List<string> lstXml = BC_XmlTrx.BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, FTypeNo, FStoreSelected);
             SendXmlTrx(lstXml);
         }
@@ -833,7 +833,7 @@ namespace BC_frmScanMain
             ConfigureMainMenu(ScanMode.smRecPurch, (Panel)sender);
 
             SetHeaderVariableInfo(FUserName);
-            SetPageForm(2);
+            SetPageForm(PAGE_BATCH_SELECT);
             List<string> lstXml = BC_XmlTrx.BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, FTypeNo, FStoreSelected);
             SendXmlTrx(lstXml);
         }
@@ -843,7 +843,7 @@ namespace BC_frmScanMain
             ConfigureMainMenu(ScanMode.smInventory, (Panel)sender);
 
             SetHeaderVariableInfo(FUserName);
-            SetPageForm(2);
+            SetPageForm(PAGE_BATCH_SELECT);
             List<string> lstXml = BC_XmlTrx.BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, FTypeNo, FStoreSelected);
             SendXmlTrx(lstXml);
         }
@@ -851,7 +851,7 @@ namespace BC_frmScanMain
         private void panMenu_Click(object sender, EventArgs e)
         {
             SetHeaderVariableInfo(FUserName);
-            SetPageForm(1);
+            SetPageForm(PAGE_MENU);
         }
 
         #endregion

@@ -76,7 +76,7 @@ namespace BC_frmScanMain
             tabCtrlMain.Location = new Point(tabCtrlMain.Location.X, tabCtrlMain.Location.Y - 18);
             // The first page is shown before focus goes to the password box, so the focus request
             // reaches a control that is on screen.
-            SetPageForm(0);
+            SetPageForm(PAGE_LOGIN);
             edPassword.Focus();
 
             MultiProdSelTable = new PelbeTor.dm.dmScan.MultiProdSelDataTable();

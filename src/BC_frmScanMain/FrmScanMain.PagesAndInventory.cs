@@ -20,9 +20,9 @@ namespace BC_frmScanMain
       // below. Every other page number doubles as its tab index, and reading stops before leaving.
       switch (pPageSelect)
       {
-        case 3:                // Scan Page
-        case 17:               // StockCheck  
-        case 19:               // Inventory
+        case PAGE_TREE:        // Scan Page
+        case PAGE_STOCK_CHECK: // StockCheck  
+        case PAGE_BIN:         // Inventory
           break;
         default:
           if (pPageSelect != PAGE_BIN_TRANSFER && pPageSelect != PAGE_BIN_ASSIGN &&
@@ -40,10 +40,10 @@ namespace BC_frmScanMain
                                         "JScan - Store " + FStoreSelected;
       switch (pPageSelect)
       {
-        case 1:           // Login Form:   
+        case PAGE_MENU:   // Menu Page:   
           DisplayScanSection(DisplaySectionEnum.SecDefault);
           break;
-        case 2:           // Main Page:
+        case PAGE_BATCH_SELECT: // Main Page:
           // Reset the sequence counter so the next batch starts numbering at 0.
           if (BatchDetailTable.Rows.Count > 0)
           {
@@ -59,10 +59,10 @@ namespace BC_frmScanMain
           }
           SetStatusBarTxt(String.Empty);
           break;
-        case 3:           // Scan Page
+        case PAGE_TREE:   // Scan Page
           // Suffix, read restart and focus happen only on entry to the scan tab, not when it is
           // already shown.
-          if (tabCtrlMain.SelectedIndex != 3)
+          if (tabCtrlMain.SelectedIndex != PAGE_TREE)
           {
             switch (FTypeNo)
             {
@@ -77,7 +77,7 @@ namespace BC_frmScanMain
               case BatchType.btReturnProduct:
                 break;
             }
-            tabCtrlMain.SelectedIndex = 3;
+            tabCtrlMain.SelectedIndex = PAGE_TREE;
             RestartRead();
             if ((FTypeNo == BatchType.btReception) || (FTypeNo == BatchType.btGeneral))
             {
@@ -91,7 +91,7 @@ namespace BC_frmScanMain
             }
           }
           break;
-        case 17:        // create new Stock Check
+        case PAGE_STOCK_CHECK: // create new Stock Check
           Text += " - Stock Check ";
           // Product fields are kept when coming back from the detail page or from a bin assign or
           // transfer, so the last product stays visible.
@@ -112,7 +112,7 @@ namespace BC_frmScanMain
           ToggleScanMode(true);
           RestartRead();
           break;
-        case 19:          // create new Inventory    
+        case PAGE_BIN:    // create new Inventory    
           Text += " - Inventory ";
           UpcProdInvTable.Clear();
           tabCtrlMain.SelectedIndex = PAGE_BIN;
@@ -120,7 +120,7 @@ namespace BC_frmScanMain
 
           StopRead();
           break;
-        case 20:        // Bin to Bin Transfer
+        case PAGE_BIN_TRANSFER: // Bin to Bin Transfer
           Text += " - Bin Location Transfer ";
           // Transfer fields are reset only on first entry; staying in the transfer flow keeps what
           // was scanned.
@@ -142,7 +142,7 @@ namespace BC_frmScanMain
           ToggleScanMode(true);
           RestartRead();
           break;
-        case 21:
+        case PAGE_BIN_ASSIGN:
           Text += " - Assign Products ";
           tabCtrlMain.SelectedIndex = PAGE_BIN_ASSIGN;
           // Assign fields are kept while any of the assign actions is in progress.
@@ -156,7 +156,7 @@ namespace BC_frmScanMain
           ToggleScanMode(true);
           RestartRead();
           break;
-        case 18:
+        case PAGE_STOCK_DETAIL:
           // The title suffix and main bin label are set only when the page left is transfer,
           // assign or stock check; otherwise only the read restarts.
           if (lPrevPage == PAGE_BIN_TRANSFER)
@@ -207,13 +207,13 @@ namespace BC_frmScanMain
           }
           RestartRead();
           break;
-        case 4:        // Reception Orders Page
+        case PAGE_CREA_RECEPT: // Reception Orders Page
           edRecOrders.Focus();
           break;
-        case 5:       // Search for Supplier
+        case PAGE_SELECT_SUP: // Search for Supplier
           edSearchSup.Focus();
           break;
-        case 7:       // Inventory
+        case PAGE_PHYS_INV: // Inventory
           // This only enables panels; nothing here disables them again.
           if (this.UserModAcc.FreeInventory)
           {
@@ -228,7 +228,7 @@ namespace BC_frmScanMain
             panPartialCycleCnt.BackColor = System.Drawing.Color.White;
           }
           break;
-        case 8:       // Inventory Parameters
+        case PAGE_PHYS_INV_PARAM: // Inventory Parameters
           if (FTypeNo == BatchType.btPartialCycleCount)
           {
             labCycleHeader.Text = "Cycle Count (Partial)-Parameters";
@@ -237,24 +237,24 @@ namespace BC_frmScanMain
           {
             labCycleHeader.Text = "Cycle Count (Full)-Parameters";
           }
-          if (lPrevPage != 9)
+          if (lPrevPage != PAGE_SEARCH_LINE)
             InvLineParamTable.Rows.Clear();
           btnCreateCycCount.Enabled = false;
           edCycCntLine.Text = "";
           edCycCntLine.Focus();
           break;
-        case 9:      // Inventory Line search
+        case PAGE_SEARCH_LINE: // Inventory Line search
           InvLineTable.Rows.Clear();
           edSearchLine.Text = "";
           tbBtnLineClear.Visible = false;
           btnSelectLine.Enabled = false;
           edSearchLine.Focus();
           break;
-        case 10:      // search a product
+        case PAGE_SEARCH_PROD: // search a product
           edProduct.Text = "";
           edProduct.Focus();
           break;
-        case 11:      // Picking
+        case PAGE_PICK_DETAIL: // Picking
           tabCtrlMain.SelectedIndex = PAGE_PICK_DETAIL;
           this.panOptBut.Visible = false;
           InitPickScreenOnBatchType();
@@ -262,7 +262,7 @@ namespace BC_frmScanMain
           ToggleScanMode(true);
           RestartRead();
           break;
-        case 12:      // Grid Picking
+        case PAGE_GRID_PICK_DETAIL: // Grid Picking
           tabCtrlMain.SelectedIndex = PAGE_GRID_PICK_DETAIL;
           this.panOptBut.Visible = false;
           // If the sorting is neither value, both radio buttons end up unchecked.
@@ -271,7 +271,7 @@ namespace BC_frmScanMain
           ToggleScanMode(true);
           RestartRead();
           break;
-        case 14:      // Return Select
+        case PAGE_RETURN_SELECT: // Return Select
           tabCtrlMain.SelectedIndex = PAGE_RETURN_SELECT;
           this.panOptBut.Visible = false;
           textBoxSupNo.Text = "";
@@ -285,7 +285,7 @@ namespace BC_frmScanMain
           List<string> xmlMsgPR = BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, BatchType.btReturnProduct, FStoreSelected);
           SendXmlTrx(xmlMsgPR);
           break;
-        case 16:      // Return with Supplier Search          
+        case PAGE_RETURN_SEARCH: // Return with Supplier Search          
           tabCtrlMain.SelectedIndex = PAGE_RETURN_SEARCH;
           textBoxSuppReturnBatchesSearch.Text = "";
           textBoxRGAReturnSearch.Text = "";
@@ -294,7 +294,7 @@ namespace BC_frmScanMain
           // The handler is called directly so the list loads with the filters just cleared.
           buttonExistingReturnSearch_Click(tabPageSearchReturn, null);
           break;
-        case 15:     // Return Create 
+        case PAGE_CREATE_RETURN: // Return Create 
           tabCtrlMain.SelectedIndex = PAGE_CREATE_RETURN;
           toolBarButtonSearchForSupplier.Visible = true;
           toolBarButtonSearchForSuppOk.Visible = false;
@@ -302,9 +302,9 @@ namespace BC_frmScanMain
           textBoxSupNo.Text = "";
           labelSupName.Text = "";
           break;
-        case 0:
-        case 6:
-        case 13:
+        case PAGE_LOGIN:
+        case PAGE_SELECT_ORDER:
+        case PAGE_PICK_ADJ_STOCK:
           break;
       }
     }
@@ -355,19 +355,19 @@ namespace BC_frmScanMain
 
     private void panInvBackMenu_Click(object sender, EventArgs e)
     {
-        SetPageForm(2);
+        SetPageForm(PAGE_BATCH_SELECT);
     }
 
     private void panFullCycleCnt_Click(object sender, EventArgs e)
     {
         FTypeNo = BatchType.btCycleCount;      // full cycle count
-        SetPageForm(8);
+        SetPageForm(PAGE_PHYS_INV_PARAM);
     }
 
     private void panPartialCycleCnt_Click(object sender, EventArgs e)
     {
         FTypeNo = BatchType.btPartialCycleCount;      // partial cycle count
-        SetPageForm(8);
+        SetPageForm(PAGE_PHYS_INV_PARAM);
     }
 
     private void panFreeCount_Click(object sender, EventArgs e)
@@ -386,7 +386,7 @@ namespace BC_frmScanMain
         switch (pIndex)
         {
             case 0:
-                SetPageForm(9);
+                SetPageForm(PAGE_SEARCH_LINE);
             edCycCntLine.Text = "";
                 break;
             case 1:
@@ -468,14 +468,14 @@ namespace BC_frmScanMain
 
     private void btnCancelLine_Click(object sender, EventArgs e)
     {
-      SetPageForm(8);
+      SetPageForm(PAGE_PHYS_INV_PARAM);
     }
 
     private void btnSelectLine_Click(object sender, EventArgs e)
     {
       if (InvLineTable.Rows.Count > 0)
       {
-        SetPageForm(8);
+        SetPageForm(PAGE_PHYS_INV_PARAM);
         // Line codes are compared trimmed, so a line already listed is not added twice.
         string line = Convert.ToString(InvLineTable[dbGridLines.CurrentRowIndex]["LINE_CODE"]).Trim();
 
@@ -582,13 +582,13 @@ namespace BC_frmScanMain
 
     private void dbGridProductSel_DoubleClick(object sender, EventArgs e)
     {
-      SetPageForm(3);
+      SetPageForm(PAGE_TREE);
     }
 
     private void btnCancelProd_Click(object sender, EventArgs e)
     {
       ToggleScanMode(true);
-      SetPageForm(3);
+      SetPageForm(PAGE_TREE);
       MultiProdSearchTable.Rows.Clear();
       if (BatchDetailTable.Rows.Count > 0)
       {        
@@ -603,7 +603,7 @@ namespace BC_frmScanMain
 
     private void panInvMenu_Click(object sender, EventArgs e)
     {
-        SetPageForm(7);
+        SetPageForm(PAGE_PHYS_INV);
     }
 
     private void btnCreateCycCount_Click(object sender, EventArgs e)

@@ -25,7 +25,7 @@ namespace BC_frmScanMain
 				// This flag stays set while the tree is rebuilt. It is cleared in finally so an
 				// exception cannot leave it set.
 				FInternTreeBuild = true;
-				SetPageForm(3);
+				SetPageForm(PAGE_TREE);
 				tv.BeginUpdate();
 				bool lPartialBatch = TreeViewUtils.RefreshTreeViewItem(null, false, tv, pBatchNo, pSeqNo, BatchDetailTable, pLastUpc, pTypeNo);
 
@@ -182,17 +182,17 @@ namespace BC_frmScanMain
 				}
 			}
 
-			// On tab 2 the active batch list is also requested again. Tabs 0 and 1 get no warning
-			// at all.
+			// On the batch selection page the active batch list is also requested again. The login
+			// and menu pages get no warning at all.
 			switch (tabCtrlMain.SelectedIndex)
 			{
-				case 2:
+				case PAGE_BATCH_SELECT:
 					BcSound.PlayWarningSound();
 					ShowMessage(lMsg + "  The grid will be refreshed.", "Warning", MessageTypeEnum.MsgWarning);
 					SendXmlTrx(BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, this.FTypeNo, FStoreSelected));
 					break;
-				case 0:
-				case 1:
+				case PAGE_LOGIN:
+				case PAGE_MENU:
 					break;
 				default:
 					BcSound.PlayWarningSound();
@@ -411,7 +411,7 @@ namespace BC_frmScanMain
 
 		private void menuItBackMainPicking_Click(object sender, System.EventArgs e)
 		{
-			SetPageForm(3);
+			SetPageForm(PAGE_TREE);
 			ToggleScanMode(false);
 			// Returning to the main page asks for the active batches again so the list is current.
 			SendXmlTrx(BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, this.FTypeNo, FStoreSelected));
@@ -744,7 +744,7 @@ namespace BC_frmScanMain
 		private void panReturnMenu_Click(object sender, System.EventArgs e)
 		{
 			SetHeaderVariableInfo(FUserName);
-			SetPageForm(1);
+			SetPageForm(PAGE_MENU);
 		}
 
 		private void toolBarSearchForSupp_ButtonClick(object sender, System.Windows.Forms.ToolBarButtonClickEventArgs e)

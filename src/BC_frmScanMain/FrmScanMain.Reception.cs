@@ -193,12 +193,12 @@ namespace BC_frmScanMain
                     break;
 
                 case ScanMode.smReception:
-                    this.SetPageForm(4);
+                    this.SetPageForm(PAGE_CREA_RECEPT);
                     edRecSup.Focus();
                     break;
 
                 case ScanMode.smInventory:
-                    this.SetPageForm(7);
+                    this.SetPageForm(PAGE_PHYS_INV);
                     break;
 
                 case ScanMode.smRecPurch:
@@ -299,7 +299,7 @@ namespace BC_frmScanMain
 
         private void btnReceptMenu_Click(object sender, EventArgs e)
         {
-            this.SetPageForm(2);
+            this.SetPageForm(PAGE_BATCH_SELECT);
             this.initCreateReceptPop();
         }
 
@@ -452,7 +452,7 @@ namespace BC_frmScanMain
             switch (this.toolBarRecOrders.Buttons.IndexOf(e.Button))
             {
                 case 0: //OK
-                    this.SetPageForm(6);
+                    this.SetPageForm(PAGE_SELECT_ORDER);
 
                     List<string> ar = BCXmlTrx.GetListPurchXml(mSupNo, FLng, FUserName, FGunNo, FStoreSelected);
                     SendXmlTrx(ar);
@@ -560,7 +560,7 @@ namespace BC_frmScanMain
                     }
                     finally
                     {
-                        this.SetPageForm(4);
+                        this.SetPageForm(PAGE_CREA_RECEPT);
                         MultiOrderSelectTable.Clear();
                     }
                 }
@@ -572,7 +572,7 @@ namespace BC_frmScanMain
         private void btnOrderCancel_Click(object sender, EventArgs e)
         {
             this.edSearchSup.Text = "";
-            this.SetPageForm(4);
+            this.SetPageForm(PAGE_CREA_RECEPT);
             MultiOrderSelectTable.Clear();
         }
 
@@ -600,7 +600,7 @@ namespace BC_frmScanMain
                 // Orders are dropped only while tab 4 is showing. This keeps btnOrderSelect_Click,
                 // which sets the supplier from another page, from wiping the orders it just
                 // imported.
-                if (OrderSelectTable.Count > 0 && tabCtrlMain.SelectedIndex == 4)
+                if (OrderSelectTable.Count > 0 && tabCtrlMain.SelectedIndex == PAGE_CREA_RECEPT)
                     OrderSelectTable.Clear();
 
                 tBtnOkSup.Visible = true;

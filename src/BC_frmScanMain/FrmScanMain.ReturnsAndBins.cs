@@ -81,7 +81,7 @@ namespace BC_frmScanMain
                 FRGA = Convert.ToString(buttonSelectReturnBatch_Click_fields[1]);
                 SetHeaderVariableInfo(FUserName);
                 DownloadTreeView(tViewParts);
-                SetPageForm(3);
+                SetPageForm(PAGE_TREE);
             }
 
         }
@@ -199,7 +199,7 @@ namespace BC_frmScanMain
                 FRGA = Convert.ToString(buttonSelectExistingReturnBatch_Click_fields[1]);
                 SetHeaderVariableInfo(FUserName);
                 DownloadTreeView(tViewParts);
-                SetPageForm(3);
+                SetPageForm(PAGE_TREE);
             }
         }
 
@@ -363,7 +363,7 @@ namespace BC_frmScanMain
         private void btnBackMain_Click(object sender, EventArgs e)
         {
             UpcProdInvTable.Clear();
-            SetPageForm(1);
+            SetPageForm(PAGE_MENU);
         }
 
         private void btnNextProd_Click(object sender, EventArgs e)

@@ -136,11 +136,11 @@ namespace BC_frmScanMain
                 }
                 else if (FTypeNo == BatchType.btPicking)
                 {
-                    // Picking scans are handled only on tab 2 (batch reference box focused) and
-                    // tabs 11 and 12. On other tabs the reader stays stopped.
+                    // Picking scans are handled only on the batch selection page (batch reference box
+                    // focused) and the two picking pages. On other pages the reader stays stopped.
                     switch (tabCtrlMain.SelectedIndex)
                     {
-                        case 2:
+                        case PAGE_BATCH_SELECT:
                             if (edBatchRefPick.Focused)
                             {
                                 // An invalid shipping barcode leaves the box empty, because
@@ -150,8 +150,8 @@ namespace BC_frmScanMain
                                 RestartRead();
                             }
                             break;
-                        case 11:
-                        case 12:
+                        case PAGE_PICK_DETAIL:
+                        case PAGE_GRID_PICK_DETAIL:
                             ToggleScanMode(false);
                             StopRead();
                             UpdatePicking(TheReaderData.Text, tabCtrlMain.SelectedIndex);
@@ -701,7 +701,7 @@ namespace BC_frmScanMain
                         setInvQtyCumul(null);
                         DownloadTreeView(this.tViewParts);
                         SetHeaderVariableInfo(Convert.ToString(Row["USER_NAME"]));
-                        SetPageForm(3);
+                        SetPageForm(PAGE_TREE);
                     }
                 }
                 else

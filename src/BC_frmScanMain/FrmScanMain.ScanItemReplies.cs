@@ -664,7 +664,7 @@ namespace BC_frmScanMain
             }
 
             // Inventaire - Force l'affichage de la page
-            SetPageForm(3);
+            SetPageForm(PAGE_TREE);
             // This runs for every reply, with or without a sequence, after the inventory page is
             // forced.
             ToggleScanMode(true);
@@ -766,9 +766,9 @@ namespace BC_frmScanMain
                             SendXmlTrx(TrxList_tmp);
                         }
 
-                        // Index 3 is the page forced by SetPageForm(3) for inventory replies.
+                        // PAGE_TREE is the page forced for inventory replies.
                         // Outside it, only the refresh, status text and conflict check happen.
-                        if (tabCtrlMain.SelectedIndex == 3)
+                        if (tabCtrlMain.SelectedIndex == PAGE_TREE)
                         {
                             FocusLastItem();
                             //section de droite

@@ -214,7 +214,7 @@ namespace BC_frmScanMain
                                 if (LLoginResult == 0)
                                 {
                                     // OK login
-                                    SetPageForm(1); // Valid the User Name and Password Page
+                                    SetPageForm(PAGE_MENU); // Valid the User Name and Password Page
                                     panOptBut.Visible = false;
                                     this.toolBarOptBut.Buttons[0].Visible = false; // Download data from the host
                                     this.toolBarOptBut.Buttons[1].Visible = false; // Upload data to the host
@@ -369,7 +369,7 @@ namespace BC_frmScanMain
                                     // go back to header
                                     if (FTypeNo == BatchType.btGeneral || FTypeNo == BatchType.btReception)
                                         DisplayScanSection(DisplaySectionEnum.SecDefault);
-                                    SetPageForm(2); // Header Page
+                                    SetPageForm(PAGE_BATCH_SELECT); // Header Page
                                     // Send Active Batch list
                                     List<string> xmlMsg = BC_XmlTrx.BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, FTypeNo, FStoreSelected);
                                     SendXmlTrx(xmlMsg);
@@ -382,7 +382,7 @@ namespace BC_frmScanMain
                                 // go back to header
                                 if (FTypeNo == BatchType.btGeneral || FTypeNo == BatchType.btReception)
                                     DisplayScanSection(DisplaySectionEnum.SecDefault);
-                                SetPageForm(2); // Header Page
+                                SetPageForm(PAGE_BATCH_SELECT); // Header Page
                                 // Send Active Batch list
                                 List<string> xmlMsgMissing = BC_XmlTrx.BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, FTypeNo, FStoreSelected);
                                 SendXmlTrx(xmlMsgMissing);
@@ -435,7 +435,7 @@ namespace BC_frmScanMain
                                 else
                                 {
                                     // go back to header
-                                    SetPageForm(2); // Header Page
+                                    SetPageForm(PAGE_BATCH_SELECT); // Header Page
                                     // Send Active Batch list
                                     List<string> xmlMsg = BC_XmlTrx.BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, FTypeNo, FStoreSelected);
                                     SendXmlTrx(xmlMsg);
@@ -449,7 +449,7 @@ namespace BC_frmScanMain
                                 if (LStatus == 0)
                                 {
                                     DisplayScanSection(DisplaySectionEnum.SecInv);
-                                    SetPageForm(3); // Inventory Page
+                                    SetPageForm(PAGE_TREE); // Inventory Page
                                 }
                                 break;
                             // FInternTreeBuild stays true while focus moves and is cleared in the
@@ -491,7 +491,7 @@ namespace BC_frmScanMain
                                     DataRow LBatchDetailRow = null;
                                     LBatchDetailRow = BC_treeViewUtils.TreeViewUtils.RefreshCurTreeViewHeader(tViewParts, BatchDetailTable, FTypeNo, LProdref, LSeq);
                                     // Display for inventory
-                                    if (tabCtrlMain.SelectedIndex == 3)
+                                    if (tabCtrlMain.SelectedIndex == PAGE_TREE)
                                         setInvQtyCumul(LBatchDetailRow);
                                 }
                                 else if (BatchDetailTable.Count > 0)
@@ -499,7 +499,7 @@ namespace BC_frmScanMain
                                     DataRow row = BatchDetailTable.Rows[BatchDetailTable.Rows.Count - 1];
                                     row["STATUS_NO"] = 0;
                                     // Display for inventory
-                                    if (tabCtrlMain.SelectedIndex == 3)
+                                    if (tabCtrlMain.SelectedIndex == PAGE_TREE)
                                         setInvQtyCumul(row);
                                 }
                                 else
@@ -517,7 +517,7 @@ namespace BC_frmScanMain
                                     if (FTypeNo == BatchType.btFreeCount || FTypeNo == BatchType.btCycleCount || FTypeNo == BatchType.btPartialCycleCount)
                                     {
                                         DisplayScanSection(DisplaySectionEnum.SecInv);
-                                        SetPageForm(2); // Header Page
+                                        SetPageForm(PAGE_BATCH_SELECT); // Header Page
                                     }
                                     else if (FTypeNo == BatchType.btReturnProduct)
                                     {
@@ -527,7 +527,7 @@ namespace BC_frmScanMain
                                     else
                                     {
                                         DisplayScanSection(DisplaySectionEnum.SecDefault);
-                                        SetPageForm(2); // Header Page
+                                        SetPageForm(PAGE_BATCH_SELECT); // Header Page
                                     }
                                     // Send Active Batch list
                                     List<string> xmlMsg = BC_XmlTrx.BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, FTypeNo, FStoreSelected);
@@ -539,7 +539,7 @@ namespace BC_frmScanMain
                                 if (LCancelBatchPicking == 0)
                                 {
                                     // Send Active Batch list
-                                    SetPageForm(2); // Header Page
+                                    SetPageForm(PAGE_BATCH_SELECT); // Header Page
                                     List<string> xmlMsg2 = BC_XmlTrx.BCXmlTrx.GetActiveBatchXml(FGunNo, FUserName, FLng, FTypeNo, FStoreSelected);
                                     SendXmlTrx(xmlMsg2);
                                 }
@@ -606,7 +606,7 @@ namespace BC_frmScanMain
                                     try
                                     {
                                         FInternTreeBuild = true;
-                                        if (tabCtrlMain.SelectedIndex == 3)
+                                        if (tabCtrlMain.SelectedIndex == PAGE_TREE)
                                         {
                                             // Reading with false stores a single item and returns
                                             // its sequence, which then drives the tree update.
@@ -695,7 +695,7 @@ namespace BC_frmScanMain
                                         ShowMessage("User " + LPickMessageResp + " is already using this picking list.", "Error");
                                         this.Enabled = true;
                                         HideWaitingMessage();
-                                        SetPageForm(2); // Header Page
+                                        SetPageForm(PAGE_BATCH_SELECT); // Header Page
                                         this.edBatchRefPick.Focus();
                                         break;
                                     default:
@@ -740,7 +740,7 @@ namespace BC_frmScanMain
                                 // Only the plain batch list moves to the select batch page. Return
                                 // lists stay on the current page.
                                 if (!LReturn)
-                                    SetPageForm(2); // Select Batch Page
+                                    SetPageForm(PAGE_BATCH_SELECT); // Select Batch Page
                                 // Set focus back to after send message
                                 if (FTypeNo == BatchType.btPicking)
                                     this.edBatchRefPick.Focus();
@@ -802,7 +802,7 @@ namespace BC_frmScanMain
                                     {
                                         SetHeaderVariableInfo(FUserName);
                                         DownloadTreeView(tViewParts);
-                                        SetPageForm(3); // Inventory Page
+                                        SetPageForm(PAGE_TREE); // Inventory Page
                                     }
                                     else if (ActiveBatchTable.Rows.Count >= 1)
                                     {
@@ -1046,7 +1046,7 @@ namespace BC_frmScanMain
                                 // Tab 6 is multi-order selection. The orders already chosen are
                                 // passed so the reply can be compared against them. On other tabs,
                                 // an empty or non-numeric order box counts as order 0.
-                                if (tabCtrlMain.SelectedIndex == 6)
+                                if (tabCtrlMain.SelectedIndex == PAGE_SELECT_ORDER)
                                 {
                                     foreach (DataRow oDataRow in OrderSelectTable.Rows)
                                     {
@@ -1078,9 +1078,9 @@ namespace BC_frmScanMain
                                 // The tab to return to is remembered, except when already on the
                                 // supplier page (5). This way a repeated search does not overwrite
                                 // the saved tab with 5.
-                                if (tabCtrlMain.SelectedIndex != 5) btnSelectSup.Tag = tabCtrlMain.SelectedIndex;
+                                if (tabCtrlMain.SelectedIndex != PAGE_SELECT_SUP) btnSelectSup.Tag = tabCtrlMain.SelectedIndex;
                                 btnSelectSup.Enabled = SupplierSelectTable.Rows.Count > 0;
-                                SetPageForm(5); // Select Supplier Page
+                                SetPageForm(PAGE_SELECT_SUP); // Select Supplier Page
                                 break;
                             case "VALID_PURCH-RESP":
                                 Int32 LPurchNoOut = 0;
@@ -1462,7 +1462,7 @@ namespace BC_frmScanMain
                                     try
                                     {
                                         FInternTreeBuild = true;
-                                        if (tabCtrlMain.SelectedIndex == 3)
+                                        if (tabCtrlMain.SelectedIndex == PAGE_TREE)
                                         {
                                             LSeq = BC_XmlTrx.BCXmlTrx.ReceiveTreeItemXml(LxdMyDocument, BatchDetailTable, false, out lMessage, out LMessageToDisplay2);
                                             FillAndDisplayTreeView(tViewParts, FBatchNo, LSeq, FLastUpc, FTypeNo, false);
