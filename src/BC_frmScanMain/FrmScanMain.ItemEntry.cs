@@ -70,29 +70,29 @@ namespace BC_frmScanMain
             {
                 List<string> localTrxList;
 
-                bool b = false;
+                bool allFieldsBlank = false;
 
                 if (FTypeNo == BatchType.btPicking)
                 {
-                    b = this.edNotFndLine.Text.Trim().Equals("") && this.edNotFndDescription.Text.Trim().Equals("") && this.edNotFndItem.Text.Trim().Equals("") &&
+                    allFieldsBlank = this.edNotFndLine.Text.Trim().Equals("") && this.edNotFndDescription.Text.Trim().Equals("") && this.edNotFndItem.Text.Trim().Equals("") &&
                     Convert.ToString(TempRow["UPC"]) == "" && Convert.ToString(TempRow["UPC2"]) == "" && Convert.ToString(TempRow["UPC_PKG_SCAN"]) == "";
                 }
                 else
                 {
-                    b = this.edNotFndLine.Text.Trim().Equals("") && this.edNotFndDescription.Text.Trim().Equals("") && this.edNotFndItem.Text.Trim().Equals("") &&
+                    allFieldsBlank = this.edNotFndLine.Text.Trim().Equals("") && this.edNotFndDescription.Text.Trim().Equals("") && this.edNotFndItem.Text.Trim().Equals("") &&
                      Convert.ToString(TempRow["UPC_SCAN"]) == "" && Convert.ToString(TempRow["UPC_PKG_SCAN"]) == "";                    
                 }
 
-                if (b)
+                if (allFieldsBlank)
                 {
                     ShowMessage("You Need to Enter at least One Field.", "", MessageTypeEnum.MsgWarning);
                     return;
                 }
                 
-                bool b2 = false;
+                bool sendAddItem = false;
                 if (FTypeNo == BatchType.btPicking)
                 {
-                    b2 = true;
+                    sendAddItem = true;
 
                     TempRow["LINE_CODE"] = this.edNotFndLine.Text.Trim();
                     TempRow["ITEM_CODE"] = this.edNotFndItem.Text.Trim();
@@ -105,7 +105,7 @@ namespace BC_frmScanMain
                     // This must be read before NEW_QTY_SCAN is overwritten below. It is true while
                     // the row holds no scanned quantity yet, and only then is an add-item
                     // transaction sent for the line.
-                    b2 = TempRow["NEW_QTY_SCAN"] == null || Convert.ToInt32(TempRow["NEW_QTY_SCAN"]) == 0;
+                    sendAddItem = TempRow["NEW_QTY_SCAN"] == null || Convert.ToInt32(TempRow["NEW_QTY_SCAN"]) == 0;
                     TempRow["LINE_CODE_M"] = this.edNotFndLine.Text.Trim();
                     TempRow["ITEM_CODE_M"] = this.edNotFndItem.Text.Trim();
                     TempRow["DESCRIPTION_M"] = this.edNotFndDescription.Text.Trim();
@@ -116,7 +116,7 @@ namespace BC_frmScanMain
 
                 // Picking always sends an add-item transaction. Other batch types send one only
                 // for a line that had no quantity yet.
-                if (b2)
+                if (sendAddItem)
                 {
                     localTrxList = BCXmlTrx.GetAddItemXml(TempRow, BatchNo, SeqNo, this.FGunNo, this.FStoreSelected, this.FLastUpc, this.FUserName, this.FLng, FrmScanMain.BatchDetailTable, this.edNotFndLine.Text.Trim(), this.edNotFndItem.Text.Trim(), this.edNotFndDescription.Text.Trim(), Utils.StrToInt32Def(this.edNotFndQty.Text.Trim(), 1), true);
                     SendXmlTrx(localTrxList);

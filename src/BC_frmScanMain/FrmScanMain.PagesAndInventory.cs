@@ -382,8 +382,8 @@ namespace BC_frmScanMain
 
     private void tBarInvLineCode_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
     {
-        int pIndex = tBarInvLineCode.Buttons.IndexOf(e.Button);
-        switch (pIndex)
+        int lIndex = tBarInvLineCode.Buttons.IndexOf(e.Button);
+        switch (lIndex)
         {
             case 0:
                 SetPageForm(PAGE_SEARCH_LINE);
@@ -445,8 +445,8 @@ namespace BC_frmScanMain
     }
     private void tbLineSearch_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
     {
-      int pIndex = tbLineSearch.Buttons.IndexOf(e.Button);
-      switch (pIndex)
+      int lIndex = tbLineSearch.Buttons.IndexOf(e.Button);
+      switch (lIndex)
       {
         case 0:
           // search for a line
@@ -516,14 +516,14 @@ namespace BC_frmScanMain
 
       DataGridTextBoxColumn dbCol;
       int Cnt = 1;
-      foreach (DataColumn dbRow in pMultiProdSelTable.Columns)
+      foreach (DataColumn column in pMultiProdSelTable.Columns)
       {
         // QTY and PROD_NO stay in the data but are not shown.
-        if ((dbRow.ColumnName != "QTY") && (dbRow.ColumnName != "PROD_NO"))
+        if ((column.ColumnName != "QTY") && (column.ColumnName != "PROD_NO"))
         {
           dbCol = new DataGridTextBoxColumn();
-          dbCol.MappingName = dbRow.ColumnName;
-          dbCol.HeaderText = dbRow.Caption;
+          dbCol.MappingName = column.ColumnName;
+          dbCol.HeaderText = column.Caption;
           // Only the first three visible columns get fixed widths (32, 90, 100); any further
           // column keeps the default width.
           switch (Cnt)
@@ -654,8 +654,8 @@ namespace BC_frmScanMain
 
     private void tbProdFind_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
     {
-      int pIndex = tbProdFind.Buttons.IndexOf(e.Button);
-      if (pIndex == 0)
+      int lIndex = tbProdFind.Buttons.IndexOf(e.Button);
+      if (lIndex == 0)
       {
         // search for "Like" products
         if (edProduct.Text.Trim().Length < 2)
@@ -682,7 +682,7 @@ namespace BC_frmScanMain
 
     private void edInvQtyScan_LostFocus(object sender, EventArgs e)
     {
-      TextBox pEdCntb = edInvQtyScan;
+      TextBox lEdCntb = edInvQtyScan;
       bool lRefused = false;
       // Validation is skipped while the tree is being built internally, when focus moves without
       // user input.
@@ -704,46 +704,46 @@ namespace BC_frmScanMain
         }
         // Any text that does not parse becomes -99999, so a typed -99999 is also treated as
         // invalid.
-        int pValScan = Utils.StrToInt32Def(pEdCntb.Text.Trim(), -99999);
-        int pValMin, pValMax, pQtyNonScan;      
-        if (pValScan == -99999)
+        int lValScan = Utils.StrToInt32Def(lEdCntb.Text.Trim(), -99999);
+        int lValMin, lValMax, lQtyNonScan;      
+        if (lValScan == -99999)
         {
           //Validate input value  
           ShowMessage("Invalid Value", "", MessageTypeEnum.MsgWarning);
           lRefused = true;
           // With no line selected there is no last quantity to give back, so the box is emptied.
           if (drow == null)
-            pEdCntb.Text = "";
+            lEdCntb.Text = "";
           else if (Convert.ToInt32(drow["PHYS_SEQ"]).Equals(1))
-            pEdCntb.Text = Convert.ToString(drow["PHYS_SCAN_TOTAL"]);
+            lEdCntb.Text = Convert.ToString(drow["PHYS_SCAN_TOTAL"]);
           else
-            pEdCntb.Text = Convert.ToString(drow["QTY_SCAN"]);
-          pEdCntb.Focus();
-          pEdCntb.SelectAll();
+            lEdCntb.Text = Convert.ToString(drow["QTY_SCAN"]);
+          lEdCntb.Focus();
+          lEdCntb.SelectAll();
           RestartRead();
         }
-        else if (drow != null && !edInvQtyScan.Text.Trim().Equals("") && (Convert.ToInt32(drow["QTY_SCAN"]) != pValScan) 
-          && (pValScan > -99999))
+        else if (drow != null && !edInvQtyScan.Text.Trim().Equals("") && (Convert.ToInt32(drow["QTY_SCAN"]) != lValScan) 
+          && (lValScan > -99999))
         {
-          pValMin = 0;
-          pValMax = 0;
+          lValMin = 0;
+          lValMax = 0;
           if (Convert.ToInt32(drow["PHYS_SEQ"]).Equals(1))
           {
-            pValMax = Convert.ToInt32(drow["PHYS_SCAN_TOTAL"]);
-            pValMin = 0;
+            lValMax = Convert.ToInt32(drow["PHYS_SCAN_TOTAL"]);
+            lValMin = 0;
           }
           else
           {
-            pValMax = Convert.ToInt32(drow["PHYS_VAR"]);
-            pValMin = -Math.Abs(pValMax);
+            lValMax = Convert.ToInt32(drow["PHYS_VAR"]);
+            lValMin = -Math.Abs(lValMax);
           }    
-          pQtyNonScan = pValMax - Convert.ToInt32(drow["QTY_SCAN"]);
-          if (pQtyNonScan <= 0)
-            pQtyNonScan = 1;
+          lQtyNonScan = lValMax - Convert.ToInt32(drow["QTY_SCAN"]);
+          if (lQtyNonScan <= 0)
+            lQtyNonScan = 1;
           
-          // The accepted range is pValMin to a fixed 9999, not pValMax. With PHYS_SEQ 1 that is
+          // The accepted range is lValMin to a fixed 9999, not lValMax. With PHYS_SEQ 1 that is
           // 0..9999; otherwise PHYS_VAR 5 or -5 both give -5..9999.
-          if (pValScan >= pValMin && pValScan <= 9999)
+          if (lValScan >= lValMin && lValScan <= 9999)
           {
             string lastUpc = "";
             // The item scan UPC is preferred, and the package UPC is used only when it is empty.
@@ -755,7 +755,7 @@ namespace BC_frmScanMain
             {
               lastUpc = Convert.ToString(drow["UPC_PKG_SCAN"]);
             }
-            List<string> xmlMessage = BCXmlTrx.GetIncTreeItemXml(FBatchNo, lastUpc, pValScan,
+            List<string> xmlMessage = BCXmlTrx.GetIncTreeItemXml(FBatchNo, lastUpc, lValScan,
               FLng, FUserName, FGunNo, 1, FStoreSelected);
             SendXmlTrx(xmlMessage);
           }
@@ -768,8 +768,8 @@ namespace BC_frmScanMain
               edInvQtyScan.Text = Convert.ToString(drow["PHYS_SCAN_TOTAL"]);
             else
               edInvQtyScan.Text = Convert.ToString(drow["QTY_SCAN"]);
-            pEdCntb.Focus();
-            pEdCntb.SelectAll();
+            lEdCntb.Focus();
+            lEdCntb.SelectAll();
             RestartRead();
           }
         }
@@ -777,7 +777,7 @@ namespace BC_frmScanMain
       // The box is emptied when it loses focus, unless a refused value was replaced in it by the
       // last quantity; scanning is re-enabled on every exit path.
       if (!lRefused)
-        pEdCntb.Text = "";
+        lEdCntb.Text = "";
       ToggleScanMode(true);
     }
 

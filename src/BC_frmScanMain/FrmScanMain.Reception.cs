@@ -188,8 +188,8 @@ namespace BC_frmScanMain
             switch (FScanMode)
             {
                 case ScanMode.smGeneral:
-                    List<string> ar = BCXmlTrx.GetCreateBatchGenXml(FGunNo, FUserName, FLng, FStoreSelected);
-                    SendXmlTrx(ar);
+                    List<string> lstXml = BCXmlTrx.GetCreateBatchGenXml(FGunNo, FUserName, FLng, FStoreSelected);
+                    SendXmlTrx(lstXml);
                     break;
 
                 case ScanMode.smReception:
@@ -220,18 +220,18 @@ namespace BC_frmScanMain
                 // only for nodes with children, so Nodes[0] exists.
                 if ((((TreeViewUtils.NodeObj)this.tViewParts.SelectedNode.Tag).NodeType == "BO") && (tViewParts.SelectedNode.Nodes[0].Text.Trim() == ""))
                 {
-                    List<string> ar = BCXmlTrx.GetTreeBoInfoXml(FBatchNo,
+                    List<string> lstXml = BCXmlTrx.GetTreeBoInfoXml(FBatchNo,
                                                                ((TreeViewUtils.NodeObj)this.tViewParts.SelectedNode.Tag).SeqNo,
                                                                FLng, FUserName, FGunNo);
-                    SendXmlTrx(ar);
+                    SendXmlTrx(lstXml);
                 }
 
                 if ((((TreeViewUtils.NodeObj)this.tViewParts.SelectedNode.Tag).NodeType == "ORDER") && (tViewParts.SelectedNode.Nodes[0].Text.Trim() == ""))
                 {
-                    List<string> ar = BCXmlTrx.GetTreeOrderInfoXml(FBatchNo,
+                    List<string> lstXml = BCXmlTrx.GetTreeOrderInfoXml(FBatchNo,
                                                                   ((TreeViewUtils.NodeObj)this.tViewParts.SelectedNode.Tag).SeqNo,
                                                                   FLng, FUserName, FGunNo);
-                    SendXmlTrx(ar);
+                    SendXmlTrx(lstXml);
                 }
 
                 if ((((TreeViewUtils.NodeObj)this.tViewParts.SelectedNode.Tag).NodeType == "TRX") && (tViewParts.SelectedNode.Nodes[0].Text.Trim() == ""))
@@ -250,13 +250,13 @@ namespace BC_frmScanMain
 
                     if (myRow != null)
                     {
-                        List<string> ar = BCXmlTrx.GetTreePhysTrxXml(FBatchNo,
+                        List<string> lstXml = BCXmlTrx.GetTreePhysTrxXml(FBatchNo,
                                                                 Convert.ToString(myRow["LINE_CODE"]),
                                                                 Convert.ToString(myRow["ITEM_CODE"]),
                                                                 FStoreSelected,
                                                                 ((TreeViewUtils.NodeObj)this.tViewParts.SelectedNode.Tag).SeqNo,
                                                                 FLng, FUserName, FGunNo);
-                        SendXmlTrx(ar);
+                        SendXmlTrx(lstXml);
                     }
                 }
             }
@@ -284,8 +284,8 @@ namespace BC_frmScanMain
                         try { FPackSlip = edPackSlip.Text.Trim(); }
                         catch { FPackSlip = ""; }
 
-                        List<string> ar = BCXmlTrx.GetCreateBatchReceptXml(FGunNo, FUserName, FLng, mSupNo, edPackSlip.Text.Trim(), FStoreSelected);
-                        this.SendXmlTrx(ar);
+                        List<string> lstXml = BCXmlTrx.GetCreateBatchReceptXml(FGunNo, FUserName, FLng, mSupNo, edPackSlip.Text.Trim(), FStoreSelected);
+                        this.SendXmlTrx(lstXml);
                     }
                     else
                         this.ShowMessage("You Need to Select at least One Order.", "", BC_frmShowMessage.MessageTypeEnum.MsgWarning);
@@ -337,16 +337,16 @@ namespace BC_frmScanMain
                     if ((mSupNo <= 0) & (edRecSup.Text.Trim() != ""))
                     {
                         this.edSearchSup.Text = edRecSup.Text.Trim();
-                        List<string> ar = BCXmlTrx.GetSupXml(edRecSup.Text.Trim(), FLng, FUserName, FGunNo,
+                        List<string> lstXml = BCXmlTrx.GetSupXml(edRecSup.Text.Trim(), FLng, FUserName, FGunNo,
                                                              this.FStoreSelected, false);
-                        SendXmlTrx(ar);
+                        SendXmlTrx(lstXml);
                     }
                     else
                     {
                         this.edSearchSup.Text = "";
-                        List<string> ar = BCXmlTrx.GetSupXml(edSearchSup.Text.Trim(), FLng, FUserName, FGunNo,
+                        List<string> lstXml = BCXmlTrx.GetSupXml(edSearchSup.Text.Trim(), FLng, FUserName, FGunNo,
                                                              this.FStoreSelected, false);
-                        SendXmlTrx(ar);
+                        SendXmlTrx(lstXml);
                     }
                     edSearchSup.Focus();
                     tBtnSupCancel.Visible = (edSearchSup.Text.Trim() != "");
@@ -358,8 +358,8 @@ namespace BC_frmScanMain
                     edRecOrders.Text = "";
                     if (mSupNo > 0)
                     {
-                        List<string> ar = BCXmlTrx.GetValidSupXml(mSupNo, FLng, FUserName, FGunNo, FStoreSelected);
-                        SendXmlTrx(ar);
+                        List<string> lstXml = BCXmlTrx.GetValidSupXml(mSupNo, FLng, FUserName, FGunNo, FStoreSelected);
+                        SendXmlTrx(lstXml);
                         // The OK buttons stay hidden until the reply arrives. This blocks a second
                         // request for the same input.
                         tBtnOkSup.Visible = false;
@@ -384,20 +384,20 @@ namespace BC_frmScanMain
             this.SetPageForm(Convert.ToInt32(this.btnSelectSup.Tag));
             if (SupplierSelectTable.Count > 0)
             {
-                string mCustNo = "";
-                string mCustName = "";
+                string mSupNo = "";
+                string mSupName = "";
 
                 // The supplier comes from the grid's current row. It fills both the reception
                 // fields and the return search fields. Setting edRecSup also triggers its
                 // TextChanged handler, which clears the order box.
-                mCustNo = Convert.ToString(SupplierSelectTable[this.dbGridSupSel.CurrentRowIndex]["SUP_NO"]);
-                mCustName = Convert.ToString(SupplierSelectTable[this.dbGridSupSel.CurrentRowIndex]["NAME"]);
+                mSupNo = Convert.ToString(SupplierSelectTable[this.dbGridSupSel.CurrentRowIndex]["SUP_NO"]);
+                mSupName = Convert.ToString(SupplierSelectTable[this.dbGridSupSel.CurrentRowIndex]["NAME"]);
 
-                this.edRecSup.Text = mCustNo;
+                this.edRecSup.Text = mSupNo;
                 this.edSearchSup.Text = "";
-                this.textBoxSupNo.Text = mCustNo;
-                this.textBoxSuppReturnBatchesSearch.Text = mCustNo;
-                this.labelSupName.Text = mCustName;
+                this.textBoxSupNo.Text = mSupNo;
+                this.textBoxSuppReturnBatchesSearch.Text = mSupNo;
+                this.labelSupName.Text = mSupName;
             }
 
             else
@@ -425,8 +425,8 @@ namespace BC_frmScanMain
                         edSearchSup.Focus();
                         return;
                     }
-                    List<string> ar = BCXmlTrx.GetSupXml(edSearchSup.Text.Trim(), FLng, FUserName, FGunNo, this.FStoreSelected, FIsReturn);
-                    SendXmlTrx(ar);
+                    List<string> lstXml = BCXmlTrx.GetSupXml(edSearchSup.Text.Trim(), FLng, FUserName, FGunNo, this.FStoreSelected, FIsReturn);
+                    SendXmlTrx(lstXml);
                     break;
 
                 case 1: // Clear
@@ -454,8 +454,8 @@ namespace BC_frmScanMain
                 case 0: //OK
                     this.SetPageForm(PAGE_SELECT_ORDER);
 
-                    List<string> ar = BCXmlTrx.GetListPurchXml(mSupNo, FLng, FUserName, FGunNo, FStoreSelected);
-                    SendXmlTrx(ar);
+                    List<string> lstXml = BCXmlTrx.GetListPurchXml(mSupNo, FLng, FUserName, FGunNo, FStoreSelected);
+                    SendXmlTrx(lstXml);
 
                     // Without a supplier the list covers all suppliers. Column 1 is widened so
                     // each order shows its supplier, and column 3 is hidden. With a supplier,
@@ -479,15 +479,15 @@ namespace BC_frmScanMain
                     break;
 
                 case 1:
-                    List<string> ar2;
+                    List<string> lstValidXml;
                     int mPurchaseNo = 0;
                     // A non-numeric order number is sent as 0.
                     try { mPurchaseNo = Convert.ToInt32(this.edRecOrders.Text.Trim()); }
                     catch { mPurchaseNo = 0; }
 
 
-                    ar2 = BCXmlTrx.GetValidPurchXml(mSupNo, mPurchaseNo, FLng, FUserName, FGunNo, FStoreSelected);
-                    SendXmlTrx(ar2);
+                    lstValidXml = BCXmlTrx.GetValidPurchXml(mSupNo, mPurchaseNo, FLng, FUserName, FGunNo, FStoreSelected);
+                    SendXmlTrx(lstValidXml);
                     tBtnOkOrders.Visible = false;
                     tBtnOkSup.Visible = false;
 

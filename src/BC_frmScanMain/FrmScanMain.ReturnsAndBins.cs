@@ -43,30 +43,30 @@ namespace BC_frmScanMain
         /// </summary>
         private void buttonSelectReturnBatch_Click(object sender, EventArgs e)
         {
-            DataGrid buttonSelectReturnBatch_Click_dg = dataGridReturns;
-            int buttonSelectReturnBatch_Click_SelectedRow = buttonSelectReturnBatch_Click_dg.CurrentRowIndex;
-            PelbeTor.dm.dmScan.ReturnBatchDataTable buttonSelectReturnBatch_Click_batches = (PelbeTor.dm.dmScan.ReturnBatchDataTable)buttonSelectReturnBatch_Click_dg.DataSource;
+            DataGrid dg = dataGridReturns;
+            int SelectedRow = dg.CurrentRowIndex;
+            PelbeTor.dm.dmScan.ReturnBatchDataTable batches = (PelbeTor.dm.dmScan.ReturnBatchDataTable)dg.DataSource;
 
-            if (buttonSelectReturnBatch_Click_batches.Count > 0)
+            if (batches.Count > 0)
             {
-                object[] buttonSelectReturnBatch_Click_fields = buttonSelectReturnBatch_Click_batches.Rows[buttonSelectReturnBatch_Click_SelectedRow].ItemArray;
+                object[] fields = batches.Rows[SelectedRow].ItemArray;
 
                 // Convert.ToInt32 is not guarded here. A null or non-numeric batch or supplier
                 // number throws, unlike the View button, which falls back to 0.
-                FBatchNo = Convert.ToInt32(buttonSelectReturnBatch_Click_fields[4]);
+                FBatchNo = Convert.ToInt32(fields[4]);
                 // FTypeNo is btReturnProduct for every row. Only FTypeDesc tells product, core and
                 // defect apart, based on the RT-P, RT-C and RT-D codes.
                 FTypeNo = BatchType.btReturnProduct;
-                FSupNo = Convert.ToInt32(buttonSelectReturnBatch_Click_fields[0]);
-                if (Convert.ToString(buttonSelectReturnBatch_Click_fields[2]) == "RT-P")
+                FSupNo = Convert.ToInt32(fields[0]);
+                if (Convert.ToString(fields[2]) == "RT-P")
                 {
                     FTypeDesc = "Product";
                 }
-                else if (Convert.ToString(buttonSelectReturnBatch_Click_fields[2]) == "RT-C")
+                else if (Convert.ToString(fields[2]) == "RT-C")
                 {
                     FTypeDesc = "Core";
                 }
-                else if (Convert.ToString(buttonSelectReturnBatch_Click_fields[2]) == "RT-D")
+                else if (Convert.ToString(fields[2]) == "RT-D")
                 {
                     FTypeDesc = "Defect";
                 }
@@ -78,7 +78,7 @@ namespace BC_frmScanMain
                 }
                 labRetQty.Visible = false;
                 labLastRetScan.Text = "";
-                FRGA = Convert.ToString(buttonSelectReturnBatch_Click_fields[1]);
+                FRGA = Convert.ToString(fields[1]);
                 SetHeaderVariableInfo(FUserName);
                 DownloadTreeView(tViewParts);
                 SetPageForm(PAGE_TREE);
@@ -165,27 +165,27 @@ namespace BC_frmScanMain
         /// </summary>
         private void buttonSelectExistingReturnBatch_Click(object sender, EventArgs e)
         {
-            DataGrid buttonSelectExistingReturnBatch_Click_dg = dbGridSearchReturn;
-            int buttonSelectExistingReturnBatch_Click_SelectedRow = buttonSelectExistingReturnBatch_Click_dg.CurrentRowIndex;
-            PelbeTor.dm.dmScan.ReturnBatchDataTable buttonSelectExistingReturnBatch_Click_batches = (PelbeTor.dm.dmScan.ReturnBatchDataTable)buttonSelectExistingReturnBatch_Click_dg.DataSource;
+            DataGrid dg = dbGridSearchReturn;
+            int SelectedRow = dg.CurrentRowIndex;
+            PelbeTor.dm.dmScan.ReturnBatchDataTable batches = (PelbeTor.dm.dmScan.ReturnBatchDataTable)dg.DataSource;
 
-            if (buttonSelectExistingReturnBatch_Click_batches.Count > 0)
+            if (batches.Count > 0)
             {
-                object[] buttonSelectExistingReturnBatch_Click_fields = buttonSelectExistingReturnBatch_Click_batches.Rows[buttonSelectExistingReturnBatch_Click_SelectedRow].ItemArray;
+                object[] fields = batches.Rows[SelectedRow].ItemArray;
 
-                FBatchNo = Convert.ToInt32(buttonSelectExistingReturnBatch_Click_fields[4]);
+                FBatchNo = Convert.ToInt32(fields[4]);
                 FTypeNo = BatchType.btReturnProduct;
-                FSupNo = Convert.ToInt32(buttonSelectExistingReturnBatch_Click_fields[0]);
+                FSupNo = Convert.ToInt32(fields[0]);
                 // FTypeDesc is set the same way as in buttonSelectReturnBatch_Click.
-                if (Convert.ToString(buttonSelectExistingReturnBatch_Click_fields[2]) == "RT-P")
+                if (Convert.ToString(fields[2]) == "RT-P")
                 {
                     FTypeDesc = "Product";
                 }
-                else if (Convert.ToString(buttonSelectExistingReturnBatch_Click_fields[2]) == "RT-C")
+                else if (Convert.ToString(fields[2]) == "RT-C")
                 {
                     FTypeDesc = "Core";
                 }
-                else if (Convert.ToString(buttonSelectExistingReturnBatch_Click_fields[2]) == "RT-D")
+                else if (Convert.ToString(fields[2]) == "RT-D")
                 {
                     FTypeDesc = "Defect";
                 }
@@ -196,7 +196,7 @@ namespace BC_frmScanMain
                 }
                 labRetQty.Visible = false;
                 labLastRetScan.Text = "";
-                FRGA = Convert.ToString(buttonSelectExistingReturnBatch_Click_fields[1]);
+                FRGA = Convert.ToString(fields[1]);
                 SetHeaderVariableInfo(FUserName);
                 DownloadTreeView(tViewParts);
                 SetPageForm(PAGE_TREE);
@@ -205,9 +205,9 @@ namespace BC_frmScanMain
 
         private void toolBarSearchReturnBatches_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
         {
-            DataGrid bEnableDataGrid = dbGridSearchReturn;
-            int SelectedRow = bEnableDataGrid.CurrentRowIndex;
-            PelbeTor.dm.dmScan.ReturnBatchDataTable batches = (PelbeTor.dm.dmScan.ReturnBatchDataTable)bEnableDataGrid.DataSource;
+            DataGrid dg = dbGridSearchReturn;
+            int SelectedRow = dg.CurrentRowIndex;
+            PelbeTor.dm.dmScan.ReturnBatchDataTable batches = (PelbeTor.dm.dmScan.ReturnBatchDataTable)dg.DataSource;
 
             switch (toolBarSearchReturnBatches.Buttons.IndexOf(e.Button))
             {
@@ -257,9 +257,9 @@ namespace BC_frmScanMain
 
         private void toolBarReturnMenu_ButtonClick(object sender, ToolBarButtonClickEventArgs e)
         {
-            DataGrid bEnableDataGrid = dataGridReturns;
-            int SelectedRow = bEnableDataGrid.CurrentRowIndex;
-            PelbeTor.dm.dmScan.ReturnBatchDataTable batches = (PelbeTor.dm.dmScan.ReturnBatchDataTable)bEnableDataGrid.DataSource;
+            DataGrid dg = dataGridReturns;
+            int SelectedRow = dg.CurrentRowIndex;
+            PelbeTor.dm.dmScan.ReturnBatchDataTable batches = (PelbeTor.dm.dmScan.ReturnBatchDataTable)dg.DataSource;
 
             switch (toolBarReturnMenu.Buttons.IndexOf(e.Button))
             {

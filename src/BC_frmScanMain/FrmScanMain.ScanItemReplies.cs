@@ -26,16 +26,16 @@ namespace BC_frmScanMain
         private string execGetScanItemResp(XmlDocument DocReceived, string pType)
         {
             int batchNo = 0;
-            int FSeqNo = 0;
-            int FStatus = 0;
-            int FLocation = 0;
-            int FLocBuildings = 0;
-            int FLocRows = 0;
+            int seqNo = 0;
+            int status = 0;
+            int location = 0;
+            int locBuildings = 0;
+            int locRows = 0;
 
-            int showwarning = 1;
+            int clearManualFields = 1;
             int VQtyScan = 1;
 
-            int showSKUWarning = 0;
+            int VTotalQty = 0;
 
             string Description = "";
 
@@ -45,8 +45,8 @@ namespace BC_frmScanMain
             {
                 // Fills BatchDetailTable and MultiProdSelTable from the reply. DRCopy may come
                 // back null.
-                _upcscanReceived = BCXmlTrx.ReceiveScanItemXml(DocReceived, BatchDetailTable, out batchNo, out FSeqNo, out FStatus,
-                                                            out FLocation, out FLocBuildings, out FLocRows,
+                _upcscanReceived = BCXmlTrx.ReceiveScanItemXml(DocReceived, BatchDetailTable, out batchNo, out seqNo, out status,
+                                                            out location, out locBuildings, out locRows,
                                                             MultiProdSelTable, out Description, pType, out DRCopy);
                 // More than one row means the UPC matched several products and the user must pick
                 // one.
@@ -57,7 +57,7 @@ namespace BC_frmScanMain
                         if (FTypeNo == BatchType.btReception)
                             BcSound.PlayNotFoundInOrderSound();
 
-                    int FProdNo = 0;
+                    int prodNo = 0;
                     bool newProd = true;
 
                     using (frmSelectProd FrmSelectProd = new frmSelectProd())
@@ -86,7 +86,7 @@ namespace BC_frmScanMain
                             FManualDesc = FrmSelectProd.FDescription;
                             FManualQty = FrmSelectProd.FQty;
 
-                            FProdNo = FrmSelectProd.FProdNo;
+                            prodNo = FrmSelectProd.FProdNo;
 
                             newProd = FrmSelectProd.FNewProd;
                         }
@@ -115,15 +115,15 @@ namespace BC_frmScanMain
 
                             // These fields must be set before AddTreeViewItem and GetAddItemXml,
                             // which both read the row.
-                            DRCopy["PROD_NO"] = FProdNo;
+                            DRCopy["PROD_NO"] = prodNo;
                             DRCopy["LINE_CODE"] = FManualLine;
                             DRCopy["ITEM_CODE"] = FManualItem;
                             DRCopy["DESCRIPTION_AUTO"] = FManualDesc;
                             DRCopy["QTY_SCAN"] = FManualQty;
 
-                            TreeViewUtils.AddTreeViewItem(DRCopy, true, tViewParts, batchNo, FSeqNo, FStatus, BatchDetailTable, FTypeNo);
+                            TreeViewUtils.AddTreeViewItem(DRCopy, true, tViewParts, batchNo, seqNo, status, BatchDetailTable, FTypeNo);
 
-                            List<string> TrxList_tmp = BCXmlTrx.GetAddItemXml(DRCopy, batchNo, FSeqNo, FGunNo,
+                            List<string> TrxList_tmp = BCXmlTrx.GetAddItemXml(DRCopy, batchNo, seqNo, FGunNo,
                                                     FStoreSelected, FLastUpc, FUserName, FLng, BatchDetailTable, FManualLine, FManualItem, FManualDesc, FManualQty, newProd);
                             SendXmlTrx(TrxList_tmp);
 
@@ -158,19 +158,19 @@ namespace BC_frmScanMain
                         {
                             // The second parse applies the chosen line, item, description and
                             // quantity to the reply.
-                            _upcscanReceived = BCXmlTrx.ReceiveScanItemXml(DocReceived, BatchDetailTable, out batchNo, out FSeqNo, out FStatus,
-                                                        out FLocation, out FLocBuildings, out FLocRows, MultiProdSelTable, out Description, FManualLine, FManualItem, FManualDesc, FManualQty, pType, out DRCopy);
+                            _upcscanReceived = BCXmlTrx.ReceiveScanItemXml(DocReceived, BatchDetailTable, out batchNo, out seqNo, out status,
+                                                        out location, out locBuildings, out locRows, MultiProdSelTable, out Description, FManualLine, FManualItem, FManualDesc, FManualQty, pType, out DRCopy);
                             // An empty UPC in the reply falls back to the last scanned one.
                             if (_upcscanReceived == "")
                                 _upcscanReceived = FLastUpc;
                             // The sequence from the parse is replaced by a lookup on the UPC. Zero
                             // or less leads to a new detail row below.
-                            FSeqNo = FindBatchDetSeqByUpc(_upcscanReceived, BatchDetailTable);
+                            seqNo = FindBatchDetSeqByUpc(_upcscanReceived, BatchDetailTable);
 
-                            if (FSeqNo > 0)
+                            if (seqNo > 0)
                             {
                                 VQtyScan = FManualQty;
-                                List<string> TrxList_tmp = BCXmlTrx.GetAddItemXml(DRCopy, FBatchNo, FSeqNo, FGunNo, FStoreSelected, _upcscanReceived, FUserName, FLng, BatchDetailTable,
+                                List<string> TrxList_tmp = BCXmlTrx.GetAddItemXml(DRCopy, FBatchNo, seqNo, FGunNo, FStoreSelected, _upcscanReceived, FUserName, FLng, BatchDetailTable,
                                                           !(DRCopy == null || Convert.ToInt32(DRCopy["PROD_NO"]) == 0));
                                 SendXmlTrx(TrxList_tmp);
 
@@ -193,10 +193,10 @@ namespace BC_frmScanMain
                                 }
 
                                 //Envoi du scan o le serveur -> On le MAJ
-                                TrxList_tmp = BCXmlTrx.GetSetTreeItemQtyXml(FBatchNo, FSeqNo, FGunNo, FUserName, FLng, VQtyScan);
+                                TrxList_tmp = BCXmlTrx.GetSetTreeItemQtyXml(FBatchNo, seqNo, FGunNo, FUserName, FLng, VQtyScan);
                                 SendXmlTrx(TrxList_tmp);
 
-                                TreeViewUtils.RefreshTreeViewItem(DRCopy, true, tViewParts, FBatchNo, FSeqNo, BatchDetailTable, FLastUpc, FTypeNo);
+                                TreeViewUtils.RefreshTreeViewItem(DRCopy, true, tViewParts, FBatchNo, seqNo, BatchDetailTable, FLastUpc, FTypeNo);
 
                                 edScanQty.Text = "";
                                 edTotalQty.Text = Convert.ToString(VQtyScan);
@@ -211,7 +211,7 @@ namespace BC_frmScanMain
                                 // fields, quantity.
                                 string upcscan = "";
 
-                                DRCopy = BCXmlTrx.InsertNewBatchDetailRow(FBatchNo, FSeqNo, FStatus, FStoreSelected,
+                                DRCopy = BCXmlTrx.InsertNewBatchDetailRow(FBatchNo, seqNo, status, FStoreSelected,
                                                                     FLastUpc, FManualLine, FManualItem, FManualDesc, BatchDetailTable, out upcscan, false);
 
                                 DRCopy["QTY_SCAN"] = FManualQty;
@@ -232,13 +232,13 @@ namespace BC_frmScanMain
                                                                      FGunNo, FUserName, FLng, FManualQty);
                                 SendXmlTrx(TrxList_tmp);
 
-                                bool v = TreeViewUtils.RefreshTreeViewItem(DRCopy, true, tViewParts, FBatchNo, Convert.ToInt32(DRCopy["SEQ_NO"]), BatchDetailTable,
+                                bool nodeRefreshed = TreeViewUtils.RefreshTreeViewItem(DRCopy, true, tViewParts, FBatchNo, Convert.ToInt32(DRCopy["SEQ_NO"]), BatchDetailTable,
                                                                     FLastUpc, FTypeNo);
                                 // RefreshTreeViewItem returns false when no node shows the row,
                                 // and the node is then added.
-                                if (!v)
+                                if (!nodeRefreshed)
                                 {
-                                    TreeViewUtils.AddTreeViewItem(DRCopy, true, tViewParts, batchNo, FSeqNo, FStatus,
+                                    TreeViewUtils.AddTreeViewItem(DRCopy, true, tViewParts, batchNo, seqNo, status,
                                                                 BatchDetailTable, FTypeNo);
                                 }
                             }
@@ -259,22 +259,22 @@ namespace BC_frmScanMain
                 else
                 {
                     // An existing detail row was matched.
-                    if ((batchNo > 0) && (FSeqNo > 0))
+                    if ((batchNo > 0) && (seqNo > 0))
                     {
                         // A typed quantity replaces the default of one for both this scan and the
                         // total.
                         if (FManualQty > 0)
                         {
                             VQtyScan = FManualQty;
-                            showSKUWarning = FManualQty;
+                            VTotalQty = FManualQty;
                         }
                         else
                         {
                             VQtyScan = 1;
-                            showSKUWarning = 1;
+                            VTotalQty = 1;
                         }
 
-                        // VQtyScan is this scan's count and showSKUWarning is the row total sent
+                        // VQtyScan is this scan's count and VTotalQty is the row total sent
                         // to the server. Only values above 1 override. With package 12 and row
                         // total 5, the scan counts 12 and the total is raised to 12 below. With
                         // row total 30, the total stays 30.
@@ -287,7 +287,7 @@ namespace BC_frmScanMain
 
                             if (Convert.ToInt32(DRCopy["NEW_QTY_SCAN"]) > 1)
                             {
-                                showSKUWarning = Convert.ToInt32(DRCopy["NEW_QTY_SCAN"]);
+                                VTotalQty = Convert.ToInt32(DRCopy["NEW_QTY_SCAN"]);
                             }
                         }
 
@@ -296,33 +296,33 @@ namespace BC_frmScanMain
                             VQtyScan = 1;
 
                         // The total never falls below this scan's count.
-                        if (showSKUWarning < VQtyScan)
-                            showSKUWarning = VQtyScan;
+                        if (VTotalQty < VQtyScan)
+                            VTotalQty = VQtyScan;
 
                         // QTY_SCAN keeps this scan's count and NEW_QTY_SCAN keeps the total. The
                         // quantity transaction sends the total.
                         if (DRCopy != null)
                         {
                             DRCopy["QTY_SCAN"] = VQtyScan;
-                            DRCopy["NEW_QTY_SCAN"] = showSKUWarning;
+                            DRCopy["NEW_QTY_SCAN"] = VTotalQty;
                         }
 
-                        List<string> TrxList_tmp = BCXmlTrx.GetSetTreeItemQtyXml(batchNo, FSeqNo, FGunNo, FUserName, FLng, showSKUWarning);
+                        List<string> TrxList_tmp = BCXmlTrx.GetSetTreeItemQtyXml(batchNo, seqNo, FGunNo, FUserName, FLng, VTotalQty);
                         SendXmlTrx(TrxList_tmp);
 
-                        TreeViewUtils.RefreshTreeViewItem(DRCopy, true, tViewParts, batchNo, FSeqNo, BatchDetailTable, _upcscanReceived, FTypeNo);
+                        TreeViewUtils.RefreshTreeViewItem(DRCopy, true, tViewParts, batchNo, seqNo, BatchDetailTable, _upcscanReceived, FTypeNo);
 
                         // A reply with no location rows plays the not-found-in-order sound,
                         // whatever the batch type.
-                        if (FLocRows == 0)
+                        if (locRows == 0)
                         {
                             BcSound.PlayNotFoundInOrderSound();
                         }
 
                         edScanQty.Text = "";
-                        edTotalQty.Text = Convert.ToString(showSKUWarning);
+                        edTotalQty.Text = Convert.ToString(VTotalQty);
                         textBoxScanQtyReturn.Text = "";
-                        textBoxTotalReturnQty.Text = Convert.ToString(showSKUWarning);
+                        textBoxTotalReturnQty.Text = Convert.ToString(VTotalQty);
 
                         // In reception mode the quantity box takes the focus further down instead.
                         if (FScanMode != ScanMode.smReception)
@@ -335,11 +335,11 @@ namespace BC_frmScanMain
                         ToggleScanMode(true);
                         RestartRead();
                     }
-                    else if ((batchNo > 0) && (FSeqNo == 0) && (FStatus == 0))
+                    else if ((batchNo > 0) && (seqNo == 0) && (status == 0))
                     {
                         // Defect and Core batches never play this sound.
                         if ((pType == "GET_SCAN_ITEM-RESP") || (pType == "GET_SCAN_ITEM_REC-RESP"))
-                            if ((FTypeNo == BatchType.btReception) && (FLocRows == 0) && (FTypeDesc != "Defect") && (FTypeDesc != "Core"))
+                            if ((FTypeNo == BatchType.btReception) && (locRows == 0) && (FTypeDesc != "Defect") && (FTypeDesc != "Core"))
                                 BcSound.PlayNotFoundInOrderSound();
 
                         if (DRCopy != null)
@@ -352,11 +352,11 @@ namespace BC_frmScanMain
                             {
                                 VQtyScan = Convert.ToInt32(DRCopy["QTY_SCAN"]);
                             }
-                            FSeqNo = Convert.ToInt32(DRCopy["SEQ_NO"]);
+                            seqNo = Convert.ToInt32(DRCopy["SEQ_NO"]);
                         }
                         else
                         {
-                            FSeqNo = 0;
+                            seqNo = 0;
                         }
 
                         // Only a typed quantity above 1 overrides the package or row value. A
@@ -377,8 +377,8 @@ namespace BC_frmScanMain
                         }
 
                         // The last argument is true only when the row carries a nonzero sequence.
-                        List<string> TrxList_tmp = BCXmlTrx.GetAddItemXml(DRCopy, batchNo, FSeqNo, FGunNo, FStoreSelected, _upcscanReceived, FUserName, FLng, BatchDetailTable, "", "", "",
-                                                 VQtyScan, !(FSeqNo == 0));
+                        List<string> TrxList_tmp = BCXmlTrx.GetAddItemXml(DRCopy, batchNo, seqNo, FGunNo, FStoreSelected, _upcscanReceived, FUserName, FLng, BatchDetailTable, "", "", "",
+                                                 VQtyScan, !(seqNo == 0));
                         SendXmlTrx(TrxList_tmp);
 
                         SetStatusBarTxt("Product Found in JMS");
@@ -391,13 +391,13 @@ namespace BC_frmScanMain
                         ToggleScanMode(true);
                         RestartRead();
                     }
-                    else if ((batchNo > 0) && (FSeqNo == 0) && (FStatus != 0) && (pType != "GET_SCAN_ITEM_REC-RESP"))
+                    else if ((batchNo > 0) && (seqNo == 0) && (status != 0) && (pType != "GET_SCAN_ITEM_REC-RESP"))
                     {
-                        FSeqNo = FindBatchDetSeqByUpc(_upcscanReceived, BatchDetailTable);
+                        seqNo = FindBatchDetSeqByUpc(_upcscanReceived, BatchDetailTable);
 
                         // The scanned UPC was not the last one, so DRCopy is not the row pointing to this UPC anymore.
-                        if ((DRCopy == null) || (DRCopy != null && Convert.ToInt32(DRCopy["SEQ_NO"]) != FSeqNo))
-                            DRCopy = BatchDetailTable.Rows.Find(new object[] { batchNo, FSeqNo });
+                        if ((DRCopy == null) || (DRCopy != null && Convert.ToInt32(DRCopy["SEQ_NO"]) != seqNo))
+                            DRCopy = BatchDetailTable.Rows.Find(new object[] { batchNo, seqNo });
 
                         if (DRCopy != null)
                         {
@@ -409,7 +409,7 @@ namespace BC_frmScanMain
                             DRCopy["NEW_QTY_SCAN"] = FManualQty;
                         }
 
-                        TreeViewUtils.AddTreeViewItem(DRCopy, true, tViewParts, FBatchNo, FSeqNo, FStatus,
+                        TreeViewUtils.AddTreeViewItem(DRCopy, true, tViewParts, FBatchNo, seqNo, status,
                                                        BatchDetailTable, FTypeNo);
 
                         // With all three manual fields empty there is nothing to apply. The error
@@ -428,13 +428,13 @@ namespace BC_frmScanMain
                         else
                         {
                             if ((pType == "GET_SCAN_ITEM-RESP") || (pType == "GET_SCAN_ITEM_REC-RESP"))
-                                if ((FTypeNo == BatchType.btReception) && (FLocRows == 0) && (FTypeDesc != "Defect") && (FTypeDesc != "Core"))
+                                if ((FTypeNo == BatchType.btReception) && (locRows == 0) && (FTypeDesc != "Defect") && (FTypeDesc != "Core"))
                                     BcSound.PlayNotFoundInOrderSound();
 
                             if (DRCopy != null)
                             {
                                 //The Prod. was found in JMS. So, we here add it as a new item in Reception/in Returned Item
-                                List<string> TrxList_tmp = BCXmlTrx.GetAddItemXml(DRCopy, FBatchNo, FSeqNo, FGunNo, FStoreSelected, _upcscanReceived, FUserName, FLng, BatchDetailTable,
+                                List<string> TrxList_tmp = BCXmlTrx.GetAddItemXml(DRCopy, FBatchNo, seqNo, FGunNo, FStoreSelected, _upcscanReceived, FUserName, FLng, BatchDetailTable,
                                                       !(Convert.ToInt32(DRCopy["PROD_NO"]) == 0));
                                 SendXmlTrx(TrxList_tmp);
 
@@ -443,13 +443,13 @@ namespace BC_frmScanMain
                                 textBoxScanQtyReturn.Text = "";
                                 textBoxTotalReturnQty.Text = Convert.ToString(FManualQty);
 
-                                TrxList_tmp = BCXmlTrx.GetSetTreeItemManXml(FBatchNo, FSeqNo, FGunNo, FUserName, FLng, FManualDesc, FManualLine, FManualItem);
+                                TrxList_tmp = BCXmlTrx.GetSetTreeItemManXml(FBatchNo, seqNo, FGunNo, FUserName, FLng, FManualDesc, FManualLine, FManualItem);
                                 SendXmlTrx(TrxList_tmp);
 
-                                TrxList_tmp = BCXmlTrx.GetSetTreeItemQtyXml(FBatchNo, FSeqNo, FGunNo, FUserName, FLng, FManualQty);
+                                TrxList_tmp = BCXmlTrx.GetSetTreeItemQtyXml(FBatchNo, seqNo, FGunNo, FUserName, FLng, FManualQty);
                                 SendXmlTrx(TrxList_tmp);
 
-                                TreeViewUtils.RefreshTreeViewItem(DRCopy, true, tViewParts, FBatchNo, FSeqNo, BatchDetailTable,
+                                TreeViewUtils.RefreshTreeViewItem(DRCopy, true, tViewParts, FBatchNo, seqNo, BatchDetailTable,
                                                                    Convert.ToString(DRCopy["UPC_SCAN"]), FTypeNo);
 
                                 if (FTypeNo == BatchType.btReturnProduct)
@@ -465,19 +465,19 @@ namespace BC_frmScanMain
                             RestartRead();
                         }
                     }
-                    else if ((batchNo > 0) && (FSeqNo == 0) && (FStatus != 0) && (pType == "GET_SCAN_ITEM_REC-RESP"))
+                    else if ((batchNo > 0) && (seqNo == 0) && (status != 0) && (pType == "GET_SCAN_ITEM_REC-RESP"))
                     {
-                        // Only this branch sets showwarning to 0. The finally then keeps the
+                        // Only this branch sets clearManualFields to 0. The finally then keeps the
                         // manual line, item, description and quantity for the reply to the scan
                         // request sent below, instead of clearing them.
-                        showwarning = 0;
+                        clearManualFields = 0;
                         List<string> TrxList_tmp = BCXmlTrx.GetScanItemXml(FBatchNo, FLastUpc, FGunNo, FUserName, FLng, FTypeNo, FStoreSelected);
                         SendXmlTrx(TrxList_tmp);
                     }
 
                     // This is checked after every single-product branch. Defect and Core batches
                     // never get the back-order sound or status.
-                    if ((FLocation > 0) && (FLocRows != 0) && (FTypeDesc != "Defect") && (FTypeDesc != "Core"))
+                    if ((location > 0) && (locRows != 0) && (FTypeDesc != "Defect") && (FTypeDesc != "Core"))
                     {
                         BcSound.PlayProdInBoSound();
                         SetStatusBarTxt("Product Is BO");
@@ -548,7 +548,7 @@ namespace BC_frmScanMain
             }
             finally
             {
-                if (showwarning == 1)
+                if (clearManualFields == 1)
                 {
                     FManualLine = "";
                     FManualItem = "";
@@ -594,8 +594,8 @@ namespace BC_frmScanMain
                 }
                 else
                 {
-                    bool v = TreeViewUtils.RefreshTreeViewItem(DR, true, tViewParts, FBatchNo, batchSeq, BatchDetailTable, FLastUpc, FTypeNo);
-                    if (!v)
+                    bool nodeRefreshed = TreeViewUtils.RefreshTreeViewItem(DR, true, tViewParts, FBatchNo, batchSeq, BatchDetailTable, FLastUpc, FTypeNo);
+                    if (!nodeRefreshed)
                     {
                         TreeViewUtils.addNewPartNode(tViewParts, DR, FTypeNo);
                     }
@@ -744,9 +744,9 @@ namespace BC_frmScanMain
                 DRCopy = BatchDetailTable.Rows.Find(new object[] { FBatchNo, batchSeq });
                 if (DRCopy != null)
                 {
-                    bool v = TreeViewUtils.RefreshTreeViewItem(DRCopy, true, tViewParts, FBatchNo, Convert.ToInt32(DRCopy["SEQ_NO"]), BatchDetailTable,
+                    bool nodeRefreshed = TreeViewUtils.RefreshTreeViewItem(DRCopy, true, tViewParts, FBatchNo, Convert.ToInt32(DRCopy["SEQ_NO"]), BatchDetailTable,
                                                                 Convert.ToString(DRCopy["UPC_SCAN"]), FTypeNo);
-                    if (!v)
+                    if (!nodeRefreshed)
                     {
                         TreeViewUtils.AddTreeViewItem(DRCopy, true, tViewParts, FBatchNo, Convert.ToInt32(DRCopy["SEQ_NO"]), Convert.ToInt32(DRCopy["STATUS_NO"]),
                                                        BatchDetailTable, FTypeNo);
