@@ -120,11 +120,11 @@ namespace BC_frmScanMain
                                     BC_frmShowPickItemsBO.frmShowPickingBO frm = new BC_frmShowPickItemsBO.frmShowPickingBO(PickDetailTable);
                                     frm.ShowPartialPickingDescription = true;
                                     // X = cancel close, Y_Create BO, N Create Invoice
-                                    lDoCreateInvoice = (Int32)(frm.ShowDialog() == DialogResult.Yes ? 1 : -1);
+                                    lDoCreateInvoice = frm.ShowDialog() == DialogResult.Yes ? 1 : -1;
                                     if (lDoCreateInvoice == 1)
                                     {
                                         frm.ShowPartialPickingDescription = false;
-                                        lDoCreateInvoice = (Int32)(frm.ShowDialog() == DialogResult.Yes ? 1 : 0);
+                                        lDoCreateInvoice = frm.ShowDialog() == DialogResult.Yes ? 1 : 0;
                                     }
                                     frm.Dispose();
                                 }
@@ -587,8 +587,8 @@ namespace BC_frmScanMain
         {
             // Return batches use their own entry and total boxes; every other type uses the
             // standard ones.
-            TextBox edQtyScan2 = FTypeNo == BatchType.btReturnProduct ? this.textBoxScanQtyReturn : this.edScanQty;
-            TextBox edTotal2 = FTypeNo == BatchType.btReturnProduct ? this.textBoxTotalReturnQty : this.edTotalQty;
+            TextBox lQtyBox = FTypeNo == BatchType.btReturnProduct ? this.textBoxScanQtyReturn : this.edScanQty;
+            TextBox lTotalBox = FTypeNo == BatchType.btReturnProduct ? this.textBoxTotalReturnQty : this.edTotalQty;
 
             DataRow row = null;
             try
@@ -606,11 +606,11 @@ namespace BC_frmScanMain
 
             if (row != null)
             {
-                if (edQtyScan2.Text.Trim() != "")
+                if (lQtyBox.Text.Trim() != "")
                 {
                     // Text that does not parse becomes 0, so the total is unchanged but the
                     // quantity message is still sent.
-                    Int32 lQty = Utils.StrToInt32Def(edQtyScan2.Text.Trim(), 0);
+                    Int32 lQty = Utils.StrToInt32Def(lQtyBox.Text.Trim(), 0);
                     Int32 lNewScanQty = -1;
                     Int32 lPrevQty = Convert.ToInt32(row["NEW_QTY_SCAN"]);
 
@@ -665,14 +665,14 @@ namespace BC_frmScanMain
                         }
                         if (lDisplayQty != "0")
                         {
-                            edTotal2.Text = lDisplayQty;
+                            lTotalBox.Text = lDisplayQty;
                         }
                     }
                     else
                     {
                         ShowMessage("Invalid Value", "", BC_frmShowMessage.MessageTypeEnum.MsgWarning);
-                        edQtyScan2.Focus();
-                        edQtyScan2.SelectAll();
+                        lQtyBox.Focus();
+                        lQtyBox.SelectAll();
                         RestartRead();
                     }
 
@@ -681,7 +681,7 @@ namespace BC_frmScanMain
                 }
             }
             // The entry box is cleared on every exit, including when no row was found.
-            edQtyScan2.Text = "";
+            lQtyBox.Text = "";
         }
 
         private void ToggleScanMode(Boolean pEnabledScan)

@@ -459,7 +459,7 @@ namespace BC_frmScanMain
         {
 
 
-            TreeViewUtils.NodeObj nodeObj = (TreeViewUtils.NodeObj)(this.tViewParts.SelectedNode.Tag as TreeViewUtils.NodeObj);
+            TreeViewUtils.NodeObj nodeObj = this.tViewParts.SelectedNode.Tag as TreeViewUtils.NodeObj;
             if (nodeObj != null)
             {
                 object[] afindValues = { nodeObj.BatchNo, nodeObj.SeqNo };
@@ -603,14 +603,12 @@ namespace BC_frmScanMain
         /// </summary>
         private DataRow FindBatchDetRowByUpc(string pUPC, dmScan.UpcBatchDetailDataTable treeItemsTable)
         {
-            DataRow TreeItem;
             foreach (DataRow row in treeItemsTable.Rows)
             {
                 if (Convert.ToString(row["UPC_SCAN"]) == pUPC
                     || Convert.ToString(row["UPC_PKG_SCAN"]) == pUPC)
                 {
-                    TreeItem = row;
-                    return TreeItem;
+                    return row;
                 }
             }
             return null;
@@ -621,13 +619,11 @@ namespace BC_frmScanMain
         /// </summary>
         private DataRow FindBatchDetRowByLineItemCodeStatus(string pLine, string pItem, dmScan.UpcBatchDetailDataTable treeItemsTable, int pStatus)
         {
-            DataRow TreeItem;
             foreach (DataRow row in treeItemsTable.Rows)
             {
                 if ((Convert.ToString(row["LINE_CODE"]) == pLine) && (Convert.ToString(row["ITEM_CODE"]) == pItem) && (Convert.ToInt32(row["STATUS_NO"]) == pStatus))
                 {
-                    TreeItem = row;
-                    return TreeItem;
+                    return row;
                 }
             }
             return null;

@@ -331,7 +331,7 @@ namespace BC_frmScanMain
                                 string LDBPath = "";
                                 string LScanInfoMessage = "";
                                 FUserStoreNo = BC_XmlTrx.BCXmlTrx.ReceiveGetScanInfoRespXml(LxdMyDocument, out LBatchInvCap, out LBatchInvCyc, out LDBPath, out LScanInfoMessage, out FPickingListSorting, out lMessage);
-                                string AssemblyPath = FUserName + " - v22.2" + "\n";
+                                string AssemblyPath = FUserName + " - v" + JScanVersion + "\n";
                                 // Only the last backslash-separated part of the database path is
                                 // shown. "C:\data\store\db" gives "db". A path without a
                                 // backslash, or an empty one, is shown whole, because Split always
@@ -488,8 +488,7 @@ namespace BC_frmScanMain
                                 if (LProdref > 0 && LSeq > 0)
                                 {
                                     // Refresh one item from Batch Detail in treeview, update nodes data
-                                    DataRow LBatchDetailRow = null;
-                                    LBatchDetailRow = BC_treeViewUtils.TreeViewUtils.RefreshCurTreeViewHeader(tViewParts, BatchDetailTable, FTypeNo, LProdref, LSeq);
+                                    DataRow LBatchDetailRow = BC_treeViewUtils.TreeViewUtils.RefreshCurTreeViewHeader(tViewParts, BatchDetailTable, FTypeNo, LProdref, LSeq);
                                     // Display for inventory
                                     if (tabCtrlMain.SelectedIndex == PAGE_TREE)
                                         setInvQtyCumul(LBatchDetailRow);
@@ -838,15 +837,15 @@ namespace BC_frmScanMain
                                     {
                                         // code ajout option dual batch pour reception
                                         FBatchNo = LBatchNo;
-                                        List<string> ptchSleList = new List<string>();
+                                        List<string> LPurchNoList = new List<string>();
                                         foreach (DataRow oDttblRow in OrderSelectTable.Rows)
                                         {
                                             if (Convert.ToInt32(oDttblRow["PURCH_NO"]) > 0)
                                             {
-                                                ptchSleList.Add(Convert.ToString(oDttblRow["PURCH_NO"]));
+                                                LPurchNoList.Add(Convert.ToString(oDttblRow["PURCH_NO"]));
                                             }
                                         }
-                                        List<string> xmlMsgST = BC_XmlTrx.BCXmlTrx.GetAssignMultiPurchXml(FBatchNo, FLng, FUserName, FGunNo, ptchSleList);
+                                        List<string> xmlMsgST = BC_XmlTrx.BCXmlTrx.GetAssignMultiPurchXml(FBatchNo, FLng, FUserName, FGunNo, LPurchNoList);
                                         SendXmlTrx(xmlMsgST);
                                     }
 
@@ -934,7 +933,7 @@ namespace BC_frmScanMain
                                 // The sequence returned is the tree line the item was stored
                                 // under. Negative means the product was already in the batch, and
                                 // zero or less on return means there is nothing more to do.
-                                LSeq = BC_XmlTrx.BCXmlTrx.ReceiveAddItemXml(LxdMyDocument, BatchDetailTable, FBatchNo, Convert.ToInt32(0), out lMessage);
+                                LSeq = BC_XmlTrx.BCXmlTrx.ReceiveAddItemXml(LxdMyDocument, BatchDetailTable, FBatchNo, 0, out lMessage);
                                 if (LSeq < 0) // The module was sending the link order and it returned a <0 value meaning the product was already there
                                 {
                                     // For example, -7 becomes 7. Line 7 is requested again, and
