@@ -21,23 +21,23 @@ namespace BC_frmScanMain
         /// <summary>
         /// Handles a scan reply for reception and return batches. Several matching products open a
         /// selection dialog. A single match updates the batch detail row, the tree and the server.
-        /// Returns the description from the most recent parse of the reply.
+        /// Returns the error text from the most recent parse of the reply.
         /// </summary>
         private string execGetScanItemResp(XmlDocument DocReceived, string pType)
         {
             int batchNo = 0;
             int seqNo = 0;
             int status = 0;
-            int location = 0;
-            int locBuildings = 0;
-            int locRows = 0;
+            int backOrder = 0;
+            int qtyOrder = 0;
+            int purchNo = 0;
 
             int clearManualFields = 1;
             int VQtyScan = 1;
 
             int VTotalQty = 0;
 
-            string Description = "";
+            string errMsg = "";
 
             DataRow DRCopy = null;
             string _upcscanReceived = "";
@@ -46,8 +46,8 @@ namespace BC_frmScanMain
                 // Fills BatchDetailTable and MultiProdSelTable from the reply. DRCopy may come
                 // back null.
                 _upcscanReceived = BCXmlTrx.ReceiveScanItemXml(DocReceived, BatchDetailTable, out batchNo, out seqNo, out status,
-                                                            out location, out locBuildings, out locRows,
-                                                            MultiProdSelTable, out Description, pType, out DRCopy);
+                                                            out backOrder, out qtyOrder, out purchNo,
+                                                            MultiProdSelTable, out errMsg, pType, out DRCopy);
                 // More than one row means the UPC matched several products and the user must pick
                 // one.
                 if (MultiProdSelTable.Count > 1)
@@ -159,7 +159,7 @@ namespace BC_frmScanMain
                             // The second parse applies the chosen line, item, description and
                             // quantity to the reply.
                             _upcscanReceived = BCXmlTrx.ReceiveScanItemXml(DocReceived, BatchDetailTable, out batchNo, out seqNo, out status,
-                                                        out location, out locBuildings, out locRows, MultiProdSelTable, out Description, FManualLine, FManualItem, FManualDesc, FManualQty, pType, out DRCopy);
+                                                        out backOrder, out qtyOrder, out purchNo, MultiProdSelTable, out errMsg, FManualLine, FManualItem, FManualDesc, FManualQty, pType, out DRCopy);
                             // An empty UPC in the reply falls back to the last scanned one.
                             if (_upcscanReceived == "")
                                 _upcscanReceived = FLastUpc;
@@ -312,9 +312,9 @@ namespace BC_frmScanMain
 
                         TreeViewUtils.RefreshTreeViewItem(DRCopy, true, tViewParts, batchNo, seqNo, BatchDetailTable, _upcscanReceived, FTypeNo);
 
-                        // A reply with no location rows plays the not-found-in-order sound,
+                        // A reply with no purchase order plays the not-found-in-order sound,
                         // whatever the batch type.
-                        if (locRows == 0)
+                        if (purchNo == 0)
                         {
                             BcSound.PlayNotFoundInOrderSound();
                         }
@@ -339,7 +339,7 @@ namespace BC_frmScanMain
                     {
                         // Defect and Core batches never play this sound.
                         if ((pType == "GET_SCAN_ITEM-RESP") || (pType == "GET_SCAN_ITEM_REC-RESP"))
-                            if ((FTypeNo == BatchType.btReception) && (locRows == 0) && (FTypeDesc != "Defect") && (FTypeDesc != "Core"))
+                            if ((FTypeNo == BatchType.btReception) && (purchNo == 0) && (FTypeDesc != "Defect") && (FTypeDesc != "Core"))
                                 BcSound.PlayNotFoundInOrderSound();
 
                         if (DRCopy != null)
@@ -428,7 +428,7 @@ namespace BC_frmScanMain
                         else
                         {
                             if ((pType == "GET_SCAN_ITEM-RESP") || (pType == "GET_SCAN_ITEM_REC-RESP"))
-                                if ((FTypeNo == BatchType.btReception) && (locRows == 0) && (FTypeDesc != "Defect") && (FTypeDesc != "Core"))
+                                if ((FTypeNo == BatchType.btReception) && (purchNo == 0) && (FTypeDesc != "Defect") && (FTypeDesc != "Core"))
                                     BcSound.PlayNotFoundInOrderSound();
 
                             if (DRCopy != null)
@@ -477,7 +477,7 @@ namespace BC_frmScanMain
 
                     // This is checked after every single-product branch. Defect and Core batches
                     // never get the back-order sound or status.
-                    if ((location > 0) && (locRows != 0) && (FTypeDesc != "Defect") && (FTypeDesc != "Core"))
+                    if ((backOrder > 0) && (purchNo != 0) && (FTypeDesc != "Defect") && (FTypeDesc != "Core"))
                     {
                         BcSound.PlayProdInBoSound();
                         SetStatusBarTxt("Product Is BO");
@@ -562,7 +562,7 @@ namespace BC_frmScanMain
                 MultiProdSelTable.Clear();
             }
 
-            return Description;
+            return errMsg;
         }
 
         /// <summary>
@@ -573,9 +573,9 @@ namespace BC_frmScanMain
         private string execInitTreeItemResp(XmlDocument DocReceived)
         {
             int batchSeq = 0;
-            string CalculItem = "";
+            string errMsg = "";
 
-            BCXmlTrx.ReceiveInitTreeItemXml(DocReceived, out batchSeq, out CalculItem, BatchDetailTable);
+            BCXmlTrx.ReceiveInitTreeItemXml(DocReceived, out batchSeq, out errMsg, BatchDetailTable);
 
             // Zero or less means the reply carried no sequence, so only the page switch and
             // restart below run.
@@ -669,13 +669,13 @@ namespace BC_frmScanMain
             // forced.
             ToggleScanMode(true);
             RestartRead();
-            return CalculItem;
+            return errMsg;
         }
 
         /// <summary>
         /// Handles the reply to an inventory increment. Depending on the reply, it opens product
         /// selection, asks for the tree item, adds a new inventory product, asks to create the tree
-        /// item, or refreshes the newest detail row. Returns the UPC from the reply.
+        /// item, or refreshes the newest detail row. Returns the reply's error text.
         /// </summary>
         private string execIncTreeItemResp(XmlDocument DocReceived)
         {
@@ -683,22 +683,22 @@ namespace BC_frmScanMain
             int batchSeq = 0;
             int status = 0;
 
-            string renomUpc = "";
-            string prodNo = "";
+            string errMsg = "";
             string lineCode = "";
-            string itemCode = "";
             string description = "";
-            string upcDescription = "";
-            int stockResult = 1;
-            int prodStatus = 0;
+            string altKey = "";
+            string itemCode = "";
+            string upc = "";
+            int scanQty = 1;
+            int prodNo = 0;
 
             // Cleared before parsing so the count below reflects only this reply.
             MultiProdSearchTable.Clear();
 
             DataRow DRCopy = null;
             BCXmlTrx.ReceiveIncTreeItemXml(DocReceived, BatchDetailTable, out batchNo, out batchSeq, out status,
-                                              MultiProdSearchTable, out renomUpc, out stockResult,
-                                              out prodNo, out description, out prodStatus, out lineCode, out itemCode, out upcDescription);
+                                              MultiProdSearchTable, out errMsg, out scanQty,
+                                              out lineCode, out itemCode, out prodNo, out description, out altKey, out upc);
 
             // Several products share the UPC. The inventory controls are hidden and the search
             // page lists the choices, labelled with the UPC of the first row.
@@ -722,19 +722,19 @@ namespace BC_frmScanMain
                 labProd.Text = "Choose a Product";
                 labProd.Size = new System.Drawing.Size(150, 18);
             }
-            else if (prodStatus == -1)
+            else if (prodNo == -1)
             {
                 List<string> TrxList_tmp = BCXmlTrx.GetTreeItemXml(FBatchNo, batchSeq, FGunNo, FUserName, FLng);
                 SendXmlTrx(TrxList_tmp);
             }
-            else if (prodStatus == 0)
+            else if (prodNo == 0)
             {
                 addNewInventoryProd(FLastUpc);
             }
             else if (batchSeq <= 0)
             {
-                List<string> TrxList_tmp = BCXmlTrx.GetInitTreeItemXml(FBatchNo, FStoreSelected, prodNo, description, prodStatus, lineCode, itemCode, upcDescription,
-                                        stockResult, FLng, FUserName, FGunNo);
+                List<string> TrxList_tmp = BCXmlTrx.GetInitTreeItemXml(FBatchNo, FStoreSelected, lineCode, itemCode, prodNo, description, altKey, upc,
+                                        scanQty, FLng, FUserName, FGunNo);
                 SendXmlTrx(TrxList_tmp);
             }
             else
@@ -790,7 +790,7 @@ namespace BC_frmScanMain
                 }
             }
 
-            return renomUpc;
+            return errMsg;
         }
 
     }

@@ -67,7 +67,7 @@ namespace BC_frmScanMain
                             LMsgType = "";
                         }
                         // All cases share one scope for locals. A variable declared in one case is
-                        // used by later cases (LRemainingQty, LLoginResult, LSeq,
+                        // used by later cases (LStoreNo, LLoginResult, LSeq,
                         // LBatchListIsUpdated, LBatchNo), so moving or renaming it breaks those
                         // cases. A name declared at case level cannot be reused by a nested block
                         // anywhere in the switch, which is why some names carry suffixes and some
@@ -83,27 +83,27 @@ namespace BC_frmScanMain
                             case "STOCK_CHECK-RESP":
                             case "BIN_LOAD_STATUS-RESP":
                                 Boolean LFound = false;
-                                int LRemainingQty = 0;
-                                int LReservedQty = 0;
-                                LFound = BC_XmlTrx.BCXmlTrx.ReceiveStockCheckRespXml(LxdMyDocument, UpcProdInvTable, out lMessage, out LRemainingQty, out LReservedQty);
+                                int LStoreNo = 0;
+                                int LProdNo = 0;
+                                LFound = BC_XmlTrx.BCXmlTrx.ReceiveStockCheckRespXml(LxdMyDocument, UpcProdInvTable, out lMessage, out LStoreNo, out LProdNo);
 
                                 // Request using stock_check dans Items Location (case of BIN_LOAD_STATUS-RESP)
                                 if (LMsgType == "STOCK_CHECK-RESP" && tabCtrlMain.SelectedIndex == PAGE_BIN_TRANSFER)
                                 {
-                                    LoadBinTransferItem(LFound, LRemainingQty, LReservedQty);
+                                    LoadBinTransferItem(LFound, LStoreNo, LProdNo);
                                 }
                                 else if (LMsgType == "BIN_LOAD_STATUS-RESP" && tabCtrlMain.SelectedIndex == PAGE_BIN_TRANSFER)
                                 {
-                                    LoadBinTransferItem(LFound, LRemainingQty, LReservedQty);
+                                    LoadBinTransferItem(LFound, LStoreNo, LProdNo);
                                 }
                                 else if (LMsgType == "BIN_LOAD_STATUS-RESP" && tabCtrlMain.SelectedIndex == PAGE_BIN_ASSIGN)
                                 {
-                                    LoadBinAssignItem(LFound, LRemainingQty, LReservedQty);
+                                    LoadBinAssignItem(LFound, LStoreNo, LProdNo);
                                 }
                                 // Request using stock check
                                 else if (LMsgType == "STOCK_CHECK-RESP")
                                 {
-                                    LoadStockCheckItem(LFound, LRemainingQty, LReservedQty);
+                                    LoadStockCheckItem(LFound, LStoreNo, LProdNo);
                                 }
 
                                 // With a bin assignment pending, every row of the stock check
@@ -178,32 +178,32 @@ namespace BC_frmScanMain
                             case "SEND_INV_ORD_WARNING-RESP":
                                 if (StoreAcc.PickupOrder)
                                 {
-                                    // LRemainingQty is the variable declared in the stock check
-                                    // case. The out argument assigns it before WarnUser reads it.
-                                    int LMessageType = BC_XmlTrx.BCXmlTrx.ReceiveSendWarningRespXml(LxdMyDocument, "INVOICE_NO", out LRemainingQty, out lMessage);
+                                    // LStoreNo is the variable declared in the stock check case; here it carries the
+                                    // invoice number. The out argument assigns it before WarnUser reads it.
+                                    int LMessageType = BC_XmlTrx.BCXmlTrx.ReceiveSendWarningRespXml(LxdMyDocument, "INVOICE_NO", out LStoreNo, out lMessage);
                                     if (LMessageType == 0)
                                     {
-                                        WarnUser(1, LRemainingQty);
+                                        WarnUser(1, LStoreNo);
                                     }
                                 }
                                 break;
                             case "SEND_RETURN_WARNING-RESP":
                                 if (StoreAcc.PickupReturn)
                                 {
-                                    int LMessageType = BC_XmlTrx.BCXmlTrx.ReceiveSendWarningRespXml(LxdMyDocument, "PURCH_NO", out LRemainingQty, out lMessage);
+                                    int LMessageType = BC_XmlTrx.BCXmlTrx.ReceiveSendWarningRespXml(LxdMyDocument, "PURCH_NO", out LStoreNo, out lMessage);
                                     if (LMessageType == 0)
                                     {
-                                        WarnUser(2, LRemainingQty);
+                                        WarnUser(2, LStoreNo);
                                     }
                                 }
                                 break;
                             case "SEND_XFER_WARNING-RESP":
                                 if (StoreAcc.PickupTransfer)
                                 {
-                                    int LMessageType = BC_XmlTrx.BCXmlTrx.ReceiveSendWarningRespXml(LxdMyDocument, "TRANSFERT_NO", out LRemainingQty, out lMessage);
+                                    int LMessageType = BC_XmlTrx.BCXmlTrx.ReceiveSendWarningRespXml(LxdMyDocument, "TRANSFERT_NO", out LStoreNo, out lMessage);
                                     if (LMessageType == 0)
                                     {
-                                        WarnUser(3, LRemainingQty);
+                                        WarnUser(3, LStoreNo);
                                     }
                                 }
                                 break;
@@ -263,8 +263,8 @@ namespace BC_frmScanMain
                             // the returned list.
                             case "USER_ACCESS-RESP":
                                 List<Int32> LAccess = new List<int>();
-                                string LLogName = "";
-                                BC_XmlTrx.BCXmlTrx.ReceiveUserAccessRespXml(LxdMyDocument, out LLoginResult, LAccess, out LLogName);
+                                string LAccessError = "";
+                                BC_XmlTrx.BCXmlTrx.ReceiveUserAccessRespXml(LxdMyDocument, out LLoginResult, LAccess, out LAccessError);
                                 if (LAccess.Contains(12005)) // need to set modules options (Reception, Inventory, Picking, Return)
                                 {
                                     UserModAcc.SetModulesAccess(LLoginResult);
@@ -326,11 +326,11 @@ namespace BC_frmScanMain
                             // filled through out, this reply sets FPickingListSorting.
                             case "SCAN_INFO-RESP":
                                 // Get User access (module, store)
-                                string LBatchInvCap = "";
-                                string LBatchInvCyc = "";
+                                string LDesc1 = "";
+                                string LDesc2 = "";
                                 string LDBPath = "";
-                                string LScanInfoMessage = "";
-                                FUserStoreNo = BC_XmlTrx.BCXmlTrx.ReceiveGetScanInfoRespXml(LxdMyDocument, out LBatchInvCap, out LBatchInvCyc, out LDBPath, out LScanInfoMessage, out FPickingListSorting, out lMessage);
+                                string LExtDBName = "";
+                                FUserStoreNo = BC_XmlTrx.BCXmlTrx.ReceiveGetScanInfoRespXml(LxdMyDocument, out LDesc1, out LDesc2, out LDBPath, out LExtDBName, out FPickingListSorting, out lMessage);
                                 string AssemblyPath = FUserName + " - v" + JScanVersion + "\n";
                                 // Only the last backslash-separated part of the database path is
                                 // shown. "C:\data\store\db" gives "db". A path without a
@@ -480,15 +480,15 @@ namespace BC_frmScanMain
                                 break;
                             case "CLOSE_ACTIVE_TREE_ITEM-RESP":
                                 Int32 LSeq = 0;
-                                Int32 LProdref = BC_XmlTrx.BCXmlTrx.ReceiveCloseActiveTreeItemXml(LxdMyDocument, out lMessage, BatchDetailTable, out LSeq);
-                                // With a valid product and sequence, only that item's header node
+                                Int32 LClosedBatchNo = BC_XmlTrx.BCXmlTrx.ReceiveCloseActiveTreeItemXml(LxdMyDocument, out lMessage, BatchDetailTable, out LSeq);
+                                // With a valid batch and sequence, only that item's header node
                                 // is refreshed. Otherwise the last detail row gets status 0. Tab 3
                                 // is the inventory page, and only there are the running totals
                                 // shown.
-                                if (LProdref > 0 && LSeq > 0)
+                                if (LClosedBatchNo > 0 && LSeq > 0)
                                 {
                                     // Refresh one item from Batch Detail in treeview, update nodes data
-                                    DataRow LBatchDetailRow = BC_treeViewUtils.TreeViewUtils.RefreshCurTreeViewHeader(tViewParts, BatchDetailTable, FTypeNo, LProdref, LSeq);
+                                    DataRow LBatchDetailRow = BC_treeViewUtils.TreeViewUtils.RefreshCurTreeViewHeader(tViewParts, BatchDetailTable, FTypeNo, LClosedBatchNo, LSeq);
                                     // Display for inventory
                                     if (tabCtrlMain.SelectedIndex == PAGE_TREE)
                                         setInvQtyCumul(LBatchDetailRow);
@@ -547,7 +547,7 @@ namespace BC_frmScanMain
                             // requests the next sequence. Otherwise a single reply refreshes one
                             // item, and only on the inventory tab.
                             case "TREE_ITEM-RESP":
-                                String LMessageToDisplay = "";
+                                String LUpc = "";
                                 if (FLoadFullTree == true)
                                 {
                                     // The chain ends on the first reply whose sequence is above
@@ -557,7 +557,7 @@ namespace BC_frmScanMain
                                     // of 0, the first reply finishes it.
                                     if (FLoadFullTreeSeq <= FLoadFullTreeMaxSeq && FLoadFullTreeMaxSeq > 0)
                                     {
-                                        BC_XmlTrx.BCXmlTrx.ReceiveTreeItemXml(LxdMyDocument, BatchDetailTable, true, out lMessage, out LMessageToDisplay);
+                                        BC_XmlTrx.BCXmlTrx.ReceiveTreeItemXml(LxdMyDocument, BatchDetailTable, true, out lMessage, out LUpc);
                                         // With sequence 2 of 10 the label reads "2 / 10...".
                                         frmWait.SetLabelProgress(String.Format("{0} / {1}...", FLoadFullTreeSeq, FLoadFullTreeMaxSeq));
                                         FLoadFullTreeSeq++;
@@ -609,7 +609,7 @@ namespace BC_frmScanMain
                                         {
                                             // Reading with false stores a single item and returns
                                             // its sequence, which then drives the tree update.
-                                            LSeq = BC_XmlTrx.BCXmlTrx.ReceiveTreeItemXml(LxdMyDocument, BatchDetailTable, false, out lMessage, out LMessageToDisplay);
+                                            LSeq = BC_XmlTrx.BCXmlTrx.ReceiveTreeItemXml(LxdMyDocument, BatchDetailTable, false, out lMessage, out LUpc);
                                             FillAndDisplayTreeView(tViewParts, FBatchNo, LSeq, FLastUpc, FTypeNo, false);
                                             // Display totals for inventory
                                             if (FTypeNo == BatchType.btFreeCount || FTypeNo == BatchType.btCycleCount || FTypeNo == BatchType.btPartialCycleCount)
@@ -755,14 +755,14 @@ namespace BC_frmScanMain
                                 // Compare equivalent on LTreeNodes...
                                 // If exists then not found, message
                                 LSeq = 0;
-                                Int32 LProdCode = 0;
+                                Int32 LStatusNo = 0;
                                 // LBatchListIsUpdated is the variable from the batch list cases.
                                 // The node is added only when the reply updated the table and gave
                                 // a positive sequence.
-                                LBatchListIsUpdated = BC_XmlTrx.BCXmlTrx.ReceiveScanNodeXml(LxdMyDocument, BatchDetailTable, out LSeq, out LProdCode, out lMessage);
+                                LBatchListIsUpdated = BC_XmlTrx.BCXmlTrx.ReceiveScanNodeXml(LxdMyDocument, BatchDetailTable, out LSeq, out LStatusNo, out lMessage);
                                 if (LBatchListIsUpdated && LSeq > 0)
                                 {
-                                    BC_treeViewUtils.TreeViewUtils.AddTreeViewItem(null, false, tViewParts, FBatchNo, LSeq, LProdCode, BatchDetailTable, FTypeNo);
+                                    BC_treeViewUtils.TreeViewUtils.AddTreeViewItem(null, false, tViewParts, FBatchNo, LSeq, LStatusNo, BatchDetailTable, FTypeNo);
                                 }
                                 break;
                             // A positive batch number means the batch was created, and it becomes
@@ -910,9 +910,9 @@ namespace BC_frmScanMain
                                     break;
                                 }
                             case "BATCH_INFO-RESP":
-                                string LFirstName = "";
-                                string LLastName = "";
-                                BC_XmlTrx.BCXmlTrx.ReceiveGetBatchInfoXml(LxdMyDocument, UpcBatchTable, out LFirstName, out LLastName);
+                                string LBatchInfoError = "";
+                                string LBatchDisplay = "";
+                                BC_XmlTrx.BCXmlTrx.ReceiveGetBatchInfoXml(LxdMyDocument, UpcBatchTable, out LBatchInfoError, out LBatchDisplay);
                                 BC_frmBatchInfo.frmBatchInfo oForm2 = new BC_frmBatchInfo.frmBatchInfo(UpcBatchTable);
                                 // Set the position of the form
                                 oForm2.Location = new Point((Screen.PrimaryScreen.WorkingArea.Width - oForm2.Size.Width) / 2, (Screen.PrimaryScreen.WorkingArea.Height - oForm2.Size.Height) / 2);
@@ -1082,27 +1082,27 @@ namespace BC_frmScanMain
                                 SetPageForm(PAGE_SELECT_SUP); // Select Supplier Page
                                 break;
                             case "VALID_PURCH-RESP":
-                                Int32 LPurchNoOut = 0;
                                 Int32 LSupNoOut = 0;
+                                Int32 LPurchNoOut = 0;
                                 try
                                 {
-                                    LPurchNoOut = Convert.ToInt32(edRecSup.Text.Trim());
+                                    LSupNoOut = Convert.ToInt32(edRecSup.Text.Trim());
                                 }
                                 catch
                                 {
-                                    LPurchNoOut = 0;
+                                    LSupNoOut = 0;
                                 }
                                 // On success the supplier box is filled from the reply only when
-                                // it is blank. The orders for the supplier in the reply are then
+                                // it is blank. The order in the reply is then
                                 // requested.
-                                if (BC_XmlTrx.BCXmlTrx.ReceiveValidPurchXml(LxdMyDocument, out lMessage, out LPurchNoOut, out LSupNoOut))
+                                if (BC_XmlTrx.BCXmlTrx.ReceiveValidPurchXml(LxdMyDocument, out lMessage, out LSupNoOut, out LPurchNoOut))
                                 {
                                     if (edRecSup.Text.Trim().Equals(""))
-                                        edRecSup.Text = Convert.ToString(LPurchNoOut);
+                                        edRecSup.Text = Convert.ToString(LSupNoOut);
                                     tBtnOkOrders.Visible = false;
                                     tBtnOkSup.Visible = false;
                                     tBtnClearOrders.Visible = false;
-                                    List<string> xmlMsg2 = BC_XmlTrx.BCXmlTrx.GetPurchXml(LSupNoOut, FLng, FUserName, FGunNo, FStoreSelected);
+                                    List<string> xmlMsg2 = BC_XmlTrx.BCXmlTrx.GetPurchXml(LPurchNoOut, FLng, FUserName, FGunNo, FStoreSelected);
                                     SendXmlTrx(xmlMsg2);
                                 }
                                 else
@@ -1416,12 +1416,12 @@ namespace BC_frmScanMain
                             // progress label updated every 25 sequences.
                             case "ACTIVE_RETURN_BATCHES-RESP":
                                 // Message may be large so refresh windows with a Thread
-                                string LMessageToDisplay2 = "";
+                                string LUpc2 = "";
                                 if (FLoadFullTree == true)
                                 {
                                     if (FLoadFullTreeSeq <= FLoadFullTreeMaxSeq && FLoadFullTreeMaxSeq > 0)
                                     {
-                                        BC_XmlTrx.BCXmlTrx.ReceiveTreeItemXml(LxdMyDocument, BatchDetailTable, true, out lMessage, out LMessageToDisplay2);
+                                        BC_XmlTrx.BCXmlTrx.ReceiveTreeItemXml(LxdMyDocument, BatchDetailTable, true, out lMessage, out LUpc2);
                                         if (FLoadFullTreeSeq % 25 == 0) frmWait.SetLabelProgress(String.Format("{0} / {1}...", FLoadFullTreeSeq, FLoadFullTreeMaxSeq));
                                         FLoadFullTreeSeq++;
                                         List<string> xmlMsg2 = BC_XmlTrx.BCXmlTrx.GetTreeItemXml(FBatchNo, FLoadFullTreeSeq, FGunNo, FUserName, FLng);
@@ -1463,7 +1463,7 @@ namespace BC_frmScanMain
                                         FInternTreeBuild = true;
                                         if (tabCtrlMain.SelectedIndex == PAGE_TREE)
                                         {
-                                            LSeq = BC_XmlTrx.BCXmlTrx.ReceiveTreeItemXml(LxdMyDocument, BatchDetailTable, false, out lMessage, out LMessageToDisplay2);
+                                            LSeq = BC_XmlTrx.BCXmlTrx.ReceiveTreeItemXml(LxdMyDocument, BatchDetailTable, false, out lMessage, out LUpc2);
                                             FillAndDisplayTreeView(tViewParts, FBatchNo, LSeq, FLastUpc, FTypeNo, false);
                                             // Display totals for inventory
                                             if (FTypeNo == BatchType.btFreeCount || FTypeNo == BatchType.btCycleCount || FTypeNo == BatchType.btPartialCycleCount)
@@ -1495,14 +1495,14 @@ namespace BC_frmScanMain
                                 break;
                             case "BIN_TO_NEW_BIN-RESP":
                                 {
-                                    // Action 1 to 3 chooses which product bin box (and bin of the
+                                    // Bin 1 to 3 chooses which product bin box (and bin of the
                                     // current list row) receives the new bin and which scanned bin
                                     // box is cleared. Any other value changes nothing. The reader
                                     // is restarted here only on the error path.
-                                    Int32 LBinAction = 1;
-                                    string LBin = "";
-                                    string LTheBin = "";
-                                    BC_XmlTrx.BCXmlTrx.ReceiveBinToNewBinResp(LxdMyDocument, out LBinAction, out LBin, out LTheBin, out lMessage);
+                                    Int32 LBinNo = 1;
+                                    string LOldBin = "";
+                                    string LNewBin = "";
+                                    BC_XmlTrx.BCXmlTrx.ReceiveBinToNewBinResp(LxdMyDocument, out LBinNo, out LOldBin, out LNewBin, out lMessage);
                                     if (lMessage != "")
                                     {
                                         ShowMessage(lMessage, "Error In Bin Localisation Transfer", BC_frmShowMessage.MessageTypeEnum.MsgError);
@@ -1511,22 +1511,22 @@ namespace BC_frmScanMain
                                     }
                                     else
                                     {
-                                        if (LBinAction == 1)
+                                        if (LBinNo == 1)
                                         {
-                                            txtBoxTrxProdBin1.Text = LTheBin;
-                                            ((DataRowView)BindingSourceStockCheck.Current)["BIN1"] = LTheBin;
+                                            txtBoxTrxProdBin1.Text = LNewBin;
+                                            ((DataRowView)BindingSourceStockCheck.Current)["BIN1"] = LNewBin;
                                             txtBoxTrxBin1.Text = "";
                                         }
-                                        else if (LBinAction == 2)
+                                        else if (LBinNo == 2)
                                         {
-                                            txtBoxTrxProdBin2.Text = LTheBin;
-                                            ((DataRowView)BindingSourceStockCheck.Current)["BIN2"] = LTheBin;
+                                            txtBoxTrxProdBin2.Text = LNewBin;
+                                            ((DataRowView)BindingSourceStockCheck.Current)["BIN2"] = LNewBin;
                                             txtBoxTrxBin2.Text = "";
                                         }
-                                        else if (LBinAction == 3)
+                                        else if (LBinNo == 3)
                                         {
-                                            txtBoxTrxProdBin3.Text = LTheBin;
-                                            ((DataRowView)BindingSourceStockCheck.Current)["BIN3"] = LTheBin;
+                                            txtBoxTrxProdBin3.Text = LNewBin;
+                                            ((DataRowView)BindingSourceStockCheck.Current)["BIN3"] = LNewBin;
                                             txtBoxTrxBin3.Text = "";
                                         }
                                     }
