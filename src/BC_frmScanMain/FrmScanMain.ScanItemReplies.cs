@@ -209,10 +209,10 @@ namespace BC_frmScanMain
                                 // No detail row holds this UPC, so one is inserted from the manual
                                 // choice. It is announced to the server in order: add item, manual
                                 // fields, quantity.
-                                string upcscan = "";
+                                string insertErrMsg = "";
 
                                 DRCopy = BCXmlTrx.InsertNewBatchDetailRow(FBatchNo, seqNo, status, FStoreSelected,
-                                                                    FLastUpc, FManualLine, FManualItem, FManualDesc, BatchDetailTable, out upcscan, false);
+                                                                    FLastUpc, FManualLine, FManualItem, FManualDesc, BatchDetailTable, out insertErrMsg, false);
 
                                 DRCopy["QTY_SCAN"] = FManualQty;
                                 DRCopy["NEW_QTY_SCAN"] = FManualQty;

@@ -363,8 +363,8 @@ namespace BC_frmScanMain
                             // scan section. The header page then shows a fresh active batch list
                             // for the same batch type.
                             case "CLOSE_BATCH-RESP":
-                                Int32 Lcr = BC_XmlTrx.BCXmlTrx.ReceiveCloseBatchXml(LxdMyDocument, out lMessage);
-                                if (Lcr == 0)
+                                Int32 LCloseBatch = BC_XmlTrx.BCXmlTrx.ReceiveCloseBatchXml(LxdMyDocument, out lMessage);
+                                if (LCloseBatch == 0)
                                 {
                                     // go back to header
                                     if (FTypeNo == BatchType.btGeneral || FTypeNo == BatchType.btReception)
