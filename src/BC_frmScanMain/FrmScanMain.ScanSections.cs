@@ -42,7 +42,7 @@ namespace BC_frmScanMain
                         panTreeView.Size = new Size(232, tabCtrlTView.Location.Y + 60);
                     else
                         panTreeView.Size = new Size(232, tabCtrlTView.Location.Y + 100);
-                    tabCtrlTView.SelectedIndex = 0;
+                    tabCtrlTView.SelectedIndex = (int)DisplaySectionEnum.SecDefault;
 
                     lblProdIDLabel.Visible = false;
                     labRetQty.Visible = false;
@@ -65,7 +65,7 @@ namespace BC_frmScanMain
                     // The panel ends 5 pixels above the tab control, so the input tab below it is
                     // not covered.
                     panTreeView.Size = new Size(232, tabCtrlTView.Location.Y - 5);
-                    tabCtrlTView.SelectedIndex = 1;
+                    tabCtrlTView.SelectedIndex = (int)DisplaySectionEnum.SecEdit;
 
                     fRow = null;
                     // The row is looked up only when the tree has nodes. Otherwise fRow stays null
@@ -143,7 +143,7 @@ namespace BC_frmScanMain
                     edNewUpc.Text = "";
 
                     panTreeView.Size = new Size(232, tabCtrlTView.Location.Y - 5);
-                    tabCtrlTView.SelectedIndex = 2;
+                    tabCtrlTView.SelectedIndex = (int)DisplaySectionEnum.SecNew;
 
                     if (tViewParts.Nodes.Count > 0)
                     {
@@ -183,7 +183,7 @@ namespace BC_frmScanMain
                         panTreeView.Size = new Size(232, tabCtrlTView.Location.Y + 60);
                     else
                         panTreeView.Size = new Size(232, tabCtrlTView.Location.Y + 75);
-                    tabCtrlTView.SelectedIndex = 3;
+                    tabCtrlTView.SelectedIndex = (int)DisplaySectionEnum.SecInv;
 
                     lavInvLastScan.Visible = false;
                     lavInvLastScanItem.Text = "";
@@ -203,7 +203,7 @@ namespace BC_frmScanMain
                     toolBarTreeVOpt.Buttons[(int)TreeVOptModes.btnEdit].Visible = true;
 
                     panTreeView.Size = new Size(232, tabCtrlTView.Location.Y + 25);
-                    tabCtrlTView.SelectedIndex = 4;
+                    tabCtrlTView.SelectedIndex = (int)DisplaySectionEnum.SecReturn;
                     break;
                 default:
                     tViewParts.Enabled = true;
@@ -219,7 +219,7 @@ namespace BC_frmScanMain
                     toolBarTreeVOpt.Buttons[(int)TreeVOptModes.btnEdit].Visible = true;
 
                     panTreeView.Size = new Size(232, tabCtrlTView.Location.Y + 75);
-                    tabCtrlTView.SelectedIndex = 0;
+                    tabCtrlTView.SelectedIndex = (int)DisplaySectionEnum.SecDefault;
                     break;
             }
         }
