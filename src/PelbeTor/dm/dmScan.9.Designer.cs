@@ -1584,13 +1584,13 @@ namespace PelbeTor.dm {
             
             private global::System.Data.DataColumn columnNB_ORDERS;
             
-            private SupSelectRowChangeEventHandler ac;
+            private SupSelectRowChangeEventHandler supSelectRowChanging;
             
-            private SupSelectRowChangeEventHandler ad;
+            private SupSelectRowChangeEventHandler supSelectRowChanged;
             
-            private SupSelectRowChangeEventHandler ae;
+            private SupSelectRowChangeEventHandler supSelectRowDeleting;
             
-            private SupSelectRowChangeEventHandler af;
+            private SupSelectRowChangeEventHandler supSelectRowDeleted;
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public SupSelectDataTable() {
@@ -1654,44 +1654,44 @@ namespace PelbeTor.dm {
             public event SupSelectRowChangeEventHandler SupSelectRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.ac = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Combine(this.ac, value)));
+                    this.supSelectRowChanging = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Combine(this.supSelectRowChanging, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.ac = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Remove(this.ac, value)));
+                    this.supSelectRowChanging = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Remove(this.supSelectRowChanging, value)));
                 }
             }
             
             public event SupSelectRowChangeEventHandler SupSelectRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.ad = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Combine(this.ad, value)));
+                    this.supSelectRowChanged = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Combine(this.supSelectRowChanged, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.ad = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Remove(this.ad, value)));
+                    this.supSelectRowChanged = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Remove(this.supSelectRowChanged, value)));
                 }
             }
             
             public event SupSelectRowChangeEventHandler SupSelectRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.ae = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Combine(this.ae, value)));
+                    this.supSelectRowDeleting = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Combine(this.supSelectRowDeleting, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.ae = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Remove(this.ae, value)));
+                    this.supSelectRowDeleting = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Remove(this.supSelectRowDeleting, value)));
                 }
             }
             
             public event SupSelectRowChangeEventHandler SupSelectRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.af = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Combine(this.af, value)));
+                    this.supSelectRowDeleted = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Combine(this.supSelectRowDeleted, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.af = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Remove(this.af, value)));
+                    this.supSelectRowDeleted = ((SupSelectRowChangeEventHandler)(global::System.Delegate.Remove(this.supSelectRowDeleted, value)));
                 }
             }
             

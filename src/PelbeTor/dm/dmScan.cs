@@ -68,29 +68,29 @@ namespace PelbeTor.dm {
             [DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.ad != null)) {
-                    this.ad(this, new SupSelectRowChangeEvent(((SupSelectRow)(e.Row)), e.Action));
+                if ((this.supSelectRowChanged != null)) {
+                    this.supSelectRowChanged(this, new SupSelectRowChangeEvent(((SupSelectRow)(e.Row)), e.Action));
                 }
             }
             [DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.ac != null)) {
-                    this.ac(this, new SupSelectRowChangeEvent(((SupSelectRow)(e.Row)), e.Action));
+                if ((this.supSelectRowChanging != null)) {
+                    this.supSelectRowChanging(this, new SupSelectRowChangeEvent(((SupSelectRow)(e.Row)), e.Action));
                 }
             }
             [DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.af != null)) {
-                    this.af(this, new SupSelectRowChangeEvent(((SupSelectRow)(e.Row)), e.Action));
+                if ((this.supSelectRowDeleted != null)) {
+                    this.supSelectRowDeleted(this, new SupSelectRowChangeEvent(((SupSelectRow)(e.Row)), e.Action));
                 }
             }
             [DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.ae != null)) {
-                    this.ae(this, new SupSelectRowChangeEvent(((SupSelectRow)(e.Row)), e.Action));
+                if ((this.supSelectRowDeleting != null)) {
+                    this.supSelectRowDeleting(this, new SupSelectRowChangeEvent(((SupSelectRow)(e.Row)), e.Action));
                 }
             }
             [DebuggerNonUserCodeAttribute()]
