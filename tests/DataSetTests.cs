@@ -15,14 +15,14 @@ namespace LandavelScan.Tests
 		public static IEnumerable<object[]> PositionalRows()
 		{
 			yield return new object[] { "ReturnBatch", new object[] { 1234, "RGA-9", "RT-P", 5, 77, "bob", "2024-03-05 14:30" } };	// BCXmlTrx.cs:371
-			yield return new object[] { "OrderSelect", new object[] { "X", 12, 3456, D, 4, 99.5 } };	// BCXmlTrx.3.cs:536
-			yield return new object[] { "UpcBatch", new object[] { 88, 2, 1, 3, "PK-1", (short)1, 7, 12, 40, 6, D, D, 2, 5, 901, "ann", D, "bob", D, "88 - PK-1" } };	// BCXmltrx.4.cs:381
+			yield return new object[] { "OrderSelect", new object[] { "X", 12, 3456, D, 4, 99.5 } };	// BCXmlTrx.BatchReplies.cs:536
+			yield return new object[] { "UpcBatch", new object[] { 88, 2, 1, 3, "PK-1", (short)1, 7, 12, 40, 6, D, D, 2, 5, 901, "ann", D, "bob", D, "88 - PK-1" } };	// BCXmlTrx.LoginAndValidation.cs:381
 			yield return new object[] { "MultiProdSel", new object[] { "ABC", "123-45", "Widget", "3", "0123456789012", "42" } };	// BCXmlTrx.cs:857 (text)
-			yield return new object[] { "MultiProdSel", new object[] { "ABC", "123-45", "Widget", 1, "0123456789012", 42 } };	// BCXmlTrxSingle.cs:223
+			yield return new object[] { "MultiProdSel", new object[] { "ABC", "123-45", "Widget", 1, "0123456789012", 42 } };	// BCXmlTrx.ScanItemReplies.cs:223
 			yield return new object[] { "DbList", new object[] { 2, "Main", "10.0.0.5", (short)4242 } };	// FrmScanMain.ScanHandling.cs:846
 			yield return new object[] { "DbList", new object[] { 1, "Default Database", "localhost", 4242 } };	// FrmScanMain.ScanHandling.cs:860
-			yield return new object[] { "SupSelect", new object[] { 31, "Acme", 4 } };	// BCXmlTrx.3.cs:451
-			yield return new object[] { "StoreList", new object[] { (short)1, "Main store", (short)2 } };	// BCXmlTrx.3.cs:488
+			yield return new object[] { "SupSelect", new object[] { 31, "Acme", 4 } };	// BCXmlTrx.BatchReplies.cs:451
+			yield return new object[] { "StoreList", new object[] { (short)1, "Main store", (short)2 } };	// BCXmlTrx.BatchReplies.cs:488
 		}
 
 		[Theory]

@@ -10,7 +10,7 @@ namespace LandavelScan.Tests
 	// Bin locations on the back-office server stand-in (stubs/Server/Tx.Bins.cs) with its own ServerData.xml.
 	public class ServerBinTests
 	{
-		// The lines of the bin builders of BCXmlTrx.7.cs (Header order and Info fields as there), joined with "\n\r".
+		// The lines of the bin builders of BCXmlTrx.StockAndBins.cs (Header order and Info fields as there), joined with "\n\r".
 		static string Trx(string type, params string[] info)
 		{
 			var lines = new[] { "<?xml version=\"1.0\" encoding=\"UTF-16\" standalone=\"yes\" ?>", "<Transaction>", " <Header>",

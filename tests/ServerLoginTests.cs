@@ -10,7 +10,7 @@ namespace LandavelScan.Tests
 	// The back-office server stand-in (stubs/Server) with its own ServerData.xml.
 	public class ServerLoginTests
 	{
-		// The lines of the client's GetLoginXml (BCXmltrx.4.cs), joined with "\n\r" as SendXmlTrx does.
+		// The lines of the client's GetLoginXml (BCXmlTrx.LoginAndValidation.cs), joined with "\n\r" as SendXmlTrx does.
 		static string LoginXml(string user, string password, int storeNo)
 		{
 			return string.Join("\n\r", new[] {
