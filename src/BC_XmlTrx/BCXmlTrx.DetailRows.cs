@@ -370,11 +370,11 @@ namespace BC_XmlTrx
             int res = 0; pRefNo = 0; pErrorMsg = "";
             try
             {
-                XmlNode willRoot = pDocReceived.DocumentElement;
-                XmlNode xn2 = willRoot.SelectSingleNode("Result");
+                XmlNode docElt = pDocReceived.DocumentElement;
+                XmlNode xnResult = docElt.SelectSingleNode("Result");
                 // The field to read is chosen by the caller. It is read from the "Result" element
                 // under the document root.
-                pRefNo = Convert.ToInt32(xn2.SelectSingleNode(pXmlFieldName).InnerText);
+                pRefNo = Convert.ToInt32(xnResult.SelectSingleNode(pXmlFieldName).InnerText);
             }
             catch (Exception e) { res = 1; pErrorMsg = e.Message; }
             return res;
@@ -585,10 +585,10 @@ namespace BC_XmlTrx
             bool res = false; string stErr = "";
             try
             {
-                XmlNode willRoot = pDocReceived.DocumentElement;
-                XmlNode xn2 = willRoot.SelectSingleNode("Result");
+                XmlNode docElt = pDocReceived.DocumentElement;
+                XmlNode xnResult = docElt.SelectSingleNode("Result");
                 object[] resItem =new object[7];
-                resItem[0] = Convert.ToInt32(xn2.SelectSingleNode("BATCH_NO").InnerText);
+                resItem[0] = Convert.ToInt32(xnResult.SelectSingleNode("BATCH_NO").InnerText);
                 // Every batch created this way gets the fixed type code "GEN".
                 resItem[1] = "GEN";
                 resItem[2] = "";
@@ -613,9 +613,9 @@ namespace BC_XmlTrx
             int res = -1; string stErr = "";
             try
             {
-                XmlNode willRoot = pDocReceived.DocumentElement;
-                XmlNode xn2 = willRoot.SelectSingleNode("Result");
-                res = Convert.ToInt32(xn2.SelectSingleNode("SEQ_NO").InnerText);
+                XmlNode docElt = pDocReceived.DocumentElement;
+                XmlNode xnResult = docElt.SelectSingleNode("Result");
+                res = Convert.ToInt32(xnResult.SelectSingleNode("SEQ_NO").InnerText);
             }
             catch (Exception e) { stErr = e.Message; }
             pErrMsg = stErr;
