@@ -96,15 +96,14 @@ namespace BC_XmlTrx
                     dr["MAX_QTY"] = Convert.ToInt32(pXnode.SelectSingleNode("MAX_QTY").InnerText);
                     // A value in BO that is not a number throws here. That skips the remaining
                     // fields, and the message goes to pErrMsg.
-                    int sqb = Convert.ToInt32(pXnode.SelectSingleNode("BO").InnerText);
-                    dr["BO"] = sqb;
+                    dr["BO"] = Convert.ToInt32(pXnode.SelectSingleNode("BO").InnerText);
                     dr["MTH_SOLD"] = Convert.ToInt32(pXnode.SelectSingleNode("MTH_SOLD").InnerText);
                     dr["YTD_SOLD"] = Convert.ToInt32(pXnode.SelectSingleNode("YTD_SOLD").InnerText);
                     dr["MESSAGE_SYS"] = pXnode.SelectSingleNode("MESSAGE_SYS").InnerText;
                     dr["CREATEDBYUSER"] = pXnode.SelectSingleNode("CREATEDBYUSER").InnerText;
                     dr["CREATEDON"] = FormatStrToDateTime(pXnode.SelectSingleNode("CREATEDON").InnerText);
                     // The local modifier is always cleared when the server copy is applied.
-                    dr["MODIFIEDBYUSER"] = Convert.ToString("");
+                    dr["MODIFIEDBYUSER"] = "";
                     dr["MODIFIEDON"] = FormatStrToDateTime(pXnode.SelectSingleNode("MODIFIEDON").InnerText);
                     //Now updating Physical Inventory fields
                     try
@@ -197,14 +196,13 @@ namespace BC_XmlTrx
                     resItem[26] = Convert.ToInt32(pXnode.SelectSingleNode("QTY_STOCK").InnerText);
                     resItem[27] = Convert.ToInt32(pXnode.SelectSingleNode("MIN_QTY").InnerText);
                     resItem[28] = Convert.ToInt32(pXnode.SelectSingleNode("MAX_QTY").InnerText);
-                    int sqb = Convert.ToInt32(pXnode.SelectSingleNode("BO").InnerText);
-                    resItem[29] = sqb;
+                    resItem[29] = Convert.ToInt32(pXnode.SelectSingleNode("BO").InnerText);
                     resItem[30] = Convert.ToInt32(pXnode.SelectSingleNode("MTH_SOLD").InnerText);
                     resItem[31] = Convert.ToInt32(pXnode.SelectSingleNode("YTD_SOLD").InnerText);
                     resItem[32] = pXnode.SelectSingleNode("MESSAGE_SYS").InnerText;
                     resItem[33] = pXnode.SelectSingleNode("CREATEDBYUSER").InnerText;
                     resItem[34] = FormatStrToDateTime(pXnode.SelectSingleNode("CREATEDON").InnerText);
-                    resItem[35] = Convert.ToString("");
+                    resItem[35] = "";
                     resItem[36] = FormatStrToDateTime(pXnode.SelectSingleNode("MODIFIEDON").InnerText);
                     //try to increase quantity to previous.It can be zero
                     try
@@ -489,12 +487,12 @@ namespace BC_XmlTrx
                 resItem[29] = 0;
                 resItem[30] = 0;
                 resItem[31] = 0;
-                resItem[32] = Convert.ToString("");
-                resItem[33] = Convert.ToString("");
+                resItem[32] = "";
+                resItem[33] = "";
                 // A local line is stamped with today's date, without a time, for both created and
                 // modified.
                 resItem[34] = DateTime.Today;
-                resItem[35] = Convert.ToString("");
+                resItem[35] = "";
                 resItem[36] = DateTime.Today;
                 // This row has only 38 slots. The physical-inventory columns after slot 37 are
                 // left for the table to fill.

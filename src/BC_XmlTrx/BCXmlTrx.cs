@@ -607,7 +607,7 @@ namespace BC_XmlTrx
                 aRecord[34] = FormatStrToDateTime(returnNode.SelectSingleNode("CREATEDON").InnerText);
                 // The modifying user is always blanked for a freshly scanned node, whatever the
                 // reply holds. MODIFIEDBYUSER is not read here.
-                aRecord[35] = Convert.ToString("");
+                aRecord[35] = "";
                 aRecord[36] = FormatStrToDateTime(returnNode.SelectSingleNode("MODIFIEDON").InnerText);
                 // NEW_QTY_SCAN overrides QTY_SCAN for slot 37 only when it is nonzero. A value of
                 // 0 falls back to the plain scanned quantity.
