@@ -63,22 +63,22 @@ namespace BC_XmlTrx
                 // value is returned with an empty message, as if accepted.
                 switch (userId)
                 {
-                    case 0: 
+                    case (int)BC_AppLogin.LoginResult.loginOk: 
                         retMsg = ""; 
                         break;
-                    case 1:
+                    case (int)BC_AppLogin.LoginResult.loginInvalidUser:
                         retMsg = "User Code is Invalid"; 
                         break;
-                    case 2:
+                    case (int)BC_AppLogin.LoginResult.loginInvalidPassword:
                         retMsg = "Password is Invalid"; 
                         break;
-                    case 3:
+                    case (int)BC_AppLogin.LoginResult.loginNoStoreAccess:
                         retMsg = "User doesn't have Bar Code Store Access"; 
                         break;
-                    case 4:
+                    case (int)BC_AppLogin.LoginResult.loginNoBarCodeAccess:
                         retMsg = "User doesn't have Bar Code Access"; 
                         break;
-                    case 5:
+                    case (int)BC_AppLogin.LoginResult.loginError:
                         retMsg = "Login Error; please contact Jalvabex Technologies"; 
                         break;
                 }
