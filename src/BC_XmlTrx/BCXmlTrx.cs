@@ -740,30 +740,30 @@ namespace BC_XmlTrx
                 {
                     try
                     {
-                        XmlNode returnNode2;
-                        returnNode2 = returnNode.SelectSingleNode("Record");
+                        XmlNode recordNode;
+                        recordNode = returnNode.SelectSingleNode("Record");
 
-                        retbatchNo = Convert.ToInt32(returnNode2.SelectSingleNode("BATCH_NO").InnerText);
-                        retSeqNo = Convert.ToInt32(returnNode2.SelectSingleNode("SEQ_NO").InnerText);
-                        retStatusNo = Convert.ToInt32(returnNode2.SelectSingleNode("STATUS_NO").InnerText);
+                        retbatchNo = Convert.ToInt32(recordNode.SelectSingleNode("BATCH_NO").InnerText);
+                        retSeqNo = Convert.ToInt32(recordNode.SelectSingleNode("SEQ_NO").InnerText);
+                        retStatusNo = Convert.ToInt32(recordNode.SelectSingleNode("STATUS_NO").InnerText);
                         // The package UPC is returned in preference to the unit UPC. The unit UPC
                         // is used only when the package one is empty.
-                        if (Convert.ToString(returnNode2.SelectSingleNode("UPC_PKG_SCAN").InnerText) != "")
+                        if (Convert.ToString(recordNode.SelectSingleNode("UPC_PKG_SCAN").InnerText) != "")
                         {
-                            upc = Convert.ToString(returnNode2.SelectSingleNode("UPC_PKG_SCAN").InnerText);
+                            upc = Convert.ToString(recordNode.SelectSingleNode("UPC_PKG_SCAN").InnerText);
                         }
                         else
                         {
-                            upc = Convert.ToString(returnNode2.SelectSingleNode("UPC_SCAN").InnerText);
+                            upc = Convert.ToString(recordNode.SelectSingleNode("UPC_SCAN").InnerText);
                         }
-                        backOrder = Convert.ToInt32(returnNode2.SelectSingleNode("BO").InnerText);
-                        qtyOrder = Convert.ToInt32(returnNode2.SelectSingleNode("QTY_ORDER").InnerText);
-                        purchNo = Convert.ToInt32(returnNode2.SelectSingleNode("PURCH_NO").InnerText);
+                        backOrder = Convert.ToInt32(recordNode.SelectSingleNode("BO").InnerText);
+                        qtyOrder = Convert.ToInt32(recordNode.SelectSingleNode("QTY_ORDER").InnerText);
+                        purchNo = Convert.ToInt32(recordNode.SelectSingleNode("PURCH_NO").InnerText);
 
                         // The final false argument and the error text are handled by
                         // UpdateOrInsertBatchDetailRow. Its message replaces any earlier one.
                         pRowInsUpd = UpdateOrInsertBatchDetailRow(retbatchNo, retSeqNo, retStatusNo,
-                                                                  returnNode2, pTreeItemsTable, false, out retMsg);
+                                                                  recordNode, pTreeItemsTable, false, out retMsg);
                     }
                     catch (Exception er)
                     {
