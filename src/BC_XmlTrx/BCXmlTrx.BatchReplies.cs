@@ -121,27 +121,27 @@ namespace BC_XmlTrx
 
         public static int ReceiveAddPickQty(XmlDocument pDocReceived,  out string pErrorMessage)
         {
-            int vBatchNo = 0;
+            int vErrorCode = 0;
             pErrorMessage = "";
             try
             {
                  XmlNode vDocElem = pDocReceived.DocumentElement;
                  XmlNode vResult = vDocElem.SelectSingleNode("Result");
-                 vBatchNo = Convert.ToInt32(vResult.SelectSingleNode("ERROR_CODE").InnerText);
+                 vErrorCode = Convert.ToInt32(vResult.SelectSingleNode("ERROR_CODE").InnerText);
 
-                // Here the "batch number" is the server's ERROR_CODE: zero is success, a positive
-                // value carries a message, and -1 is set below for a local failure.
-                if (vBatchNo > 0)
+                // The server's ERROR_CODE: zero is success, a positive value carries a message,
+                // and -1 is set below for a local failure.
+                if (vErrorCode > 0)
                 {
                     pErrorMessage = Convert.ToString(vResult.SelectSingleNode("ERROR_MSG").InnerText);
                 }
             }
             catch (Exception err)
             {
-                vBatchNo = -1;
+                vErrorCode = -1;
                 pErrorMessage = err.Message;
             }
-            return vBatchNo;
+            return vErrorCode;
         }
         
         public static int ReceivePickScanItem(XmlDocument pDocReceived, BindingSource pSourcePicking, out int pPosNo, out string pErrorMessage)
@@ -359,21 +359,21 @@ namespace BC_XmlTrx
 
         public static int ReceiveTreeOrderInfoXml(XmlDocument pDocReceived, TreeView ptView, out string pErrMsg)
         {
-            int vResult = 0;
+            int vBatchNo = 0;
             int vPo = 0;
             int vTo = 0;
             int vQty =0;
             int vSeqNo = 0;
 
-            string v_vErrMsg = "";
+            string vErrMsg = "";
             try
             {
                 XmlNode vDocElem = pDocReceived.DocumentElement;
                 XmlNode vNodeResult = vDocElem.SelectSingleNode("Result");
-                vResult = Convert.ToInt32(vNodeResult.SelectSingleNode("BATCH_NO").InnerText);
+                vBatchNo = Convert.ToInt32(vNodeResult.SelectSingleNode("BATCH_NO").InnerText);
                 vSeqNo = Convert.ToInt32(vNodeResult.SelectSingleNode("SEQ_NO").InnerText);
                 XmlNodeList vNodeRecords = vNodeResult.SelectNodes("Record");
-                if (vResult > 0 && vSeqNo > 0)
+                if (vBatchNo > 0 && vSeqNo > 0)
                 {
                     // Each node visited becomes the SelectedNode, so selection moves through the
                     // tree as it is searched; on success it ends on the rebuilt ORDER node.
@@ -381,7 +381,7 @@ namespace BC_XmlTrx
                     {
                         ptView.SelectedNode = vCurrentTreeNode;
                         TreeViewUtils.NodeObj vCurrentNode = (TreeViewUtils.NodeObj)vCurrentTreeNode.Tag;
-                        if (vCurrentNode.BatchNo == vResult && vCurrentNode.SeqNo == vSeqNo)
+                        if (vCurrentNode.BatchNo == vBatchNo && vCurrentNode.SeqNo == vSeqNo)
                         {
                             foreach (TreeNode vChildPendingTreeNode in vCurrentTreeNode.Nodes)
                             {
@@ -407,7 +407,7 @@ namespace BC_XmlTrx
                                                 TreeViewUtils.CreateTransfertDetailNode(vChildPendingTreeNode, vTo, vQty);
                                     }
                                     ptView.SelectedNode = vChildPendingTreeNode;
-                                    pErrMsg = v_vErrMsg;
+                                    pErrMsg = vErrMsg;
                                     // Only the first ORDER child under the matching batch and
                                     // sequence node is rebuilt.
                                     return vSeqNo;
@@ -419,9 +419,9 @@ namespace BC_XmlTrx
             }
             catch (Exception err)
             {
-                v_vErrMsg = err.Message;
+                vErrMsg = err.Message;
             }
-            pErrMsg = v_vErrMsg;
+            pErrMsg = vErrMsg;
             return vSeqNo;
         }
         #endregion
@@ -480,14 +480,14 @@ namespace BC_XmlTrx
                 XmlNode vNodeResult = vDocElem.SelectSingleNode("Result");
                 XmlNodeList vNodeRecords = vNodeResult.SelectNodes("Record");
                 pStoreSelectTable.Clear();
-                foreach (XmlNode xSupplier in vNodeRecords)
+                foreach (XmlNode xStore in vNodeRecords)
                 {
                     vCount++;
                     // Store and company numbers are parsed as 16-bit, so values above 32767 throw
                     // and end the load.
-                    vStoreNo = Convert.ToInt16(xSupplier.SelectSingleNode("STORE_NO").InnerText);
-                    vStoreName = xSupplier.SelectSingleNode("STORE_NAME").InnerText;
-                    vStoreComp = Convert.ToInt16(xSupplier.SelectSingleNode("COMP_NO").InnerText);
+                    vStoreNo = Convert.ToInt16(xStore.SelectSingleNode("STORE_NO").InnerText);
+                    vStoreName = xStore.SelectSingleNode("STORE_NAME").InnerText;
+                    vStoreComp = Convert.ToInt16(xStore.SelectSingleNode("COMP_NO").InnerText);
                     pStoreSelectTable.Rows.Add(vStoreNo, vStoreName, vStoreComp);
 
                 }
@@ -559,24 +559,24 @@ namespace BC_XmlTrx
         public static int ReceiveGetPurchXml(XmlDocument pDocReceived, dmScan.OrderSelectDataTable pOrderSelectTable, out string pErrMsg)
         {
             string vErrMsg = "";
-            int vRecTot = 0;
+            int vPurchNo = 0;
             try
             {
                 XmlNode vDocElem = pDocReceived.DocumentElement;
                 XmlNode vNodeResult = vDocElem.SelectSingleNode("Result");
-                vRecTot = Convert.ToInt32(vNodeResult.SelectSingleNode("PURCH_NO").InnerText);
+                vPurchNo = Convert.ToInt32(vNodeResult.SelectSingleNode("PURCH_NO").InnerText);
                 int vSupNo = Convert.ToInt32(vNodeResult.SelectSingleNode("SUP_NO").InnerText);
                 int vQtyItems = Convert.ToInt32(vNodeResult.SelectSingleNode("QTY_ITEMS").InnerText);
                 double vTotalDol = Convert.ToDouble(vNodeResult.SelectSingleNode("TOTAL_DOL").InnerText);
                 DateTime vDateRec = FormatStrToDateTime(vNodeResult.SelectSingleNode("DATE_REC").InnerText);
                 // All fields are parsed before this test, so a reply with PURCH_NO 0 still has to
                 // carry well-formed values or the parse fails.
-                if (vRecTot > 0)
+                if (vPurchNo > 0)
                 {
                     object[] vColumn = new object[6];
                     vColumn[0] = " ";
                     vColumn[1] = vSupNo;
-                    vColumn[2] = vRecTot;
+                    vColumn[2] = vPurchNo;
                     vColumn[3] = vDateRec;
                     vColumn[4] = vQtyItems;
                     vColumn[5] = vTotalDol;
@@ -592,7 +592,7 @@ namespace BC_XmlTrx
 
             }
             pErrMsg = vErrMsg;
-            return vRecTot;
+            return vPurchNo;
         }
 
         #endregion
@@ -600,7 +600,7 @@ namespace BC_XmlTrx
         #region Loading Batch
         public static int ReceiveTreePhysGetTrxXml(XmlDocument pDocReceived, TreeView ptView, out string pErrMsg)
         {
-            int vResult = 0;
+            int vBatchNo = 0;
             string vErrMsg = "";
             int vRefNo = 0;
             int vRefType = 0;
@@ -610,10 +610,10 @@ int vSeqNo = 0;
             {
                 XmlNode vDocElem = pDocReceived.DocumentElement;
                 XmlNode vNodeResult = vDocElem.SelectSingleNode("Result");
-                vResult = Convert.ToInt32(vNodeResult.SelectSingleNode("BATCH_NO").InnerText);
+                vBatchNo = Convert.ToInt32(vNodeResult.SelectSingleNode("BATCH_NO").InnerText);
                 vSeqNo = Convert.ToInt32(vNodeResult.SelectSingleNode("SEQ_NO").InnerText);
                 XmlNodeList vNodeRecords = vNodeResult.SelectNodes("Record");
-                if (vResult > 0 && vSeqNo > 0)
+                if (vBatchNo > 0 && vSeqNo > 0)
                 {
                     // With no selection, the last root node is used; an empty tree would throw
                     // here and come back as the error text.
@@ -621,7 +621,7 @@ int vSeqNo = 0;
                         ptView.SelectedNode = ptView.Nodes[ptView.Nodes.Count-1];
                     TreeNode vCurrentTreeNode = ptView.SelectedNode;
                     TreeViewUtils.NodeObj vCurrentNode = (TreeViewUtils.NodeObj)vCurrentTreeNode.Tag;
-                    if (vCurrentNode.BatchNo == vResult && vCurrentNode.SeqNo == vSeqNo)
+                    if (vCurrentNode.BatchNo == vBatchNo && vCurrentNode.SeqNo == vSeqNo)
                     {
                         foreach (TreeNode vChildPendingTreeNode in vCurrentTreeNode.Nodes)
                         {
@@ -648,7 +648,7 @@ int vSeqNo = 0;
                                         || (vRefType.Equals(6)) || (vRefType.Equals(7)) || (vRefType.Equals(8))
                                         || (vRefType.Equals(11)) || (vRefType.Equals(12)))// if not (INVOICE,PO,TRANSFERT) 
                                     {
-                                        TreeViewUtils.CreateOtherTrxDetailNode(ptView.SelectedNode, vRefNo, vQty, vRefType, vResult, vSeqNo);
+                                        TreeViewUtils.CreateOtherTrxDetailNode(ptView.SelectedNode, vRefNo, vQty, vRefType, vBatchNo, vSeqNo);
                                     }
                                     else if (vRefNo > 0)
                                     {
@@ -685,26 +685,26 @@ int vSeqNo = 0;
 
         public static int ReceiveTreeBoInfoXml(XmlDocument pDocReceived, TreeView ptView, out string pErrMsg)
         {
-            int vResult = 0;
-            int vPo = 0;
+            int vBatchNo = 0;
+            int vInvoiceNo = 0;
             int vTo = 0;
             int vQty = 0;
 int vSeqNo= 0;
-            string v_vErrMsg = "";
+            string vErrMsg = "";
             try
             {
                 XmlNode vDocElem = pDocReceived.DocumentElement;
                 XmlNode vNodeResult = vDocElem.SelectSingleNode("Result");
-                vResult = Convert.ToInt32(vNodeResult.SelectSingleNode("BATCH_NO").InnerText);
+                vBatchNo = Convert.ToInt32(vNodeResult.SelectSingleNode("BATCH_NO").InnerText);
                 vSeqNo = Convert.ToInt32(vNodeResult.SelectSingleNode("SEQ_NO").InnerText);
                 XmlNodeList vNodeRecords = vNodeResult.SelectNodes("Record");
-                if (vResult > 0 && vSeqNo > 0)
+                if (vBatchNo > 0 && vSeqNo > 0)
                 {
                     foreach (TreeNode vCurrentTreeNode in ptView.Nodes)
                     {
                         ptView.SelectedNode = vCurrentTreeNode;
                         TreeViewUtils.NodeObj vCurrentNode = (TreeViewUtils.NodeObj)vCurrentTreeNode.Tag;
-                        if (vCurrentNode.BatchNo == vResult && vCurrentNode.SeqNo == vSeqNo)
+                        if (vCurrentNode.BatchNo == vBatchNo && vCurrentNode.SeqNo == vSeqNo)
                         {
                             foreach (TreeNode vChildPendingTreeNode in vCurrentTreeNode.Nodes)
                             {
@@ -716,19 +716,19 @@ int vSeqNo= 0;
                                     vChildPendingTreeNode.Nodes.Clear();
                                     foreach (XmlNode xTRX in vNodeRecords)
                                     {
-                                        vPo = Convert.ToInt32(xTRX.SelectSingleNode("INVOICE_NO").InnerText);
+                                        vInvoiceNo = Convert.ToInt32(xTRX.SelectSingleNode("INVOICE_NO").InnerText);
                                         vTo = Convert.ToInt32(xTRX.SelectSingleNode("TRANSFERT_NO").InnerText);
                                         vQty = Convert.ToInt32(xTRX.SelectSingleNode("QTY_BO").InnerText);
 
                                         // The invoice number takes priority over the transfer
                                         // number, just as the PO does in the order reader.
-                                        if (vPo > 0)
-                                            TreeViewUtils.CreateInvoiceDetailNode(vChildPendingTreeNode, vPo , vQty);
+                                        if (vInvoiceNo > 0)
+                                            TreeViewUtils.CreateInvoiceDetailNode(vChildPendingTreeNode, vInvoiceNo , vQty);
                                         else if (vTo > 0)
                                                 TreeViewUtils.CreateTransfertDetailNode(vChildPendingTreeNode, vTo, vQty);
                                     }
                                     ptView.SelectedNode = vChildPendingTreeNode;
-                                    pErrMsg = v_vErrMsg;
+                                    pErrMsg = vErrMsg;
                                     return vSeqNo;
                                 }
                             }
@@ -738,9 +738,9 @@ int vSeqNo= 0;
             }
             catch (Exception err)
             {
-                v_vErrMsg = err.Message;
+                vErrMsg = err.Message;
             }
-            pErrMsg = v_vErrMsg;
+            pErrMsg = vErrMsg;
             return vSeqNo;
         }
         #endregion
