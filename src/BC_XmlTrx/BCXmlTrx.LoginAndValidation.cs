@@ -15,7 +15,7 @@ namespace BC_XmlTrx
         public static int ReceiveAddLineXml(XmlDocument pDocReceived, out string pErrMsg)
         {
             String msgErr = "";
-            int addLineComplete = 0;
+            int errCode = 0;
             try
             {
                 XmlNode docElt = pDocReceived.DocumentElement;
@@ -25,20 +25,20 @@ namespace BC_XmlTrx
                     // path, or a bare Error element under the root. Any failure here (missing
                     // Result, missing ERROR_CODE, non-numeric text) drops to the second shape.
                     XmlNode xnResult = docElt.SelectSingleNode("Result");
-                    addLineComplete = Convert.ToInt32(xnResult.SelectSingleNode("ERROR_CODE").InnerText);
+                    errCode = Convert.ToInt32(xnResult.SelectSingleNode("ERROR_CODE").InnerText);
                 }
                 catch
                 {
                     // If this fallback also fails, the outer catch sets the message but
-                    // addLineComplete stays 0, so callers must check pErrMsg and not only the
+                    // errCode stays 0, so callers must check pErrMsg and not only the
                     // return value to spot a failed read.
-                    addLineComplete = Convert.ToInt32(docElt.SelectSingleNode("Error").InnerText);
+                    errCode = Convert.ToInt32(docElt.SelectSingleNode("Error").InnerText);
                 }
                 // Only positive codes count as errors; zero and negative values leave the message
                 // empty.
-                if (addLineComplete > 0)
+                if (errCode > 0)
                 {
-                    msgErr = "Problem While Adding Line, Error: " + Convert.ToString(addLineComplete);
+                    msgErr = "Problem While Adding Line, Error: " + Convert.ToString(errCode);
                 }
             }
             catch (Exception pExc)
@@ -46,7 +46,7 @@ namespace BC_XmlTrx
                 msgErr = "Problem While Adding Line - " + pExc.Message;
             }
             pErrMsg = msgErr;
-            return addLineComplete;
+            return errCode;
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace BC_XmlTrx
         public static int ReceiveCancelBatchXml(XmlDocument pDocReceived, out string pErrMsg)
         {
             String msgErr = "";
-            int cancelComplete = 0;
+            int errCode = 0;
             try
             {
                 XmlNode docElt = pDocReceived.DocumentElement;
@@ -286,17 +286,17 @@ namespace BC_XmlTrx
                     // The Result/ERROR_CODE read and the fallback to a top-level Error element
                     // must stay in separate try blocks: a reply without Result throws here and is
                     // then read as the alternate error format. If both are missing, the outer
-                    // catch keeps cancelComplete at 0 and only the message reports the failure.
+                    // catch keeps errCode at 0 and only the message reports the failure.
                     XmlNode xnResult = docElt.SelectSingleNode("Result");
-                    cancelComplete = Convert.ToInt32(xnResult.SelectSingleNode("ERROR_CODE").InnerText);
+                    errCode = Convert.ToInt32(xnResult.SelectSingleNode("ERROR_CODE").InnerText);
                 }
                 catch
                 {
-                    cancelComplete = Convert.ToInt32(docElt.SelectSingleNode("Error").InnerText);
+                    errCode = Convert.ToInt32(docElt.SelectSingleNode("Error").InnerText);
                 }
-                if (cancelComplete > 0)
+                if (errCode > 0)
                 {
-                    msgErr = "Problem While Cancelling Batch, Error: " + Convert.ToString(cancelComplete);
+                    msgErr = "Problem While Cancelling Batch, Error: " + Convert.ToString(errCode);
                 }
             }
             catch (Exception pExc)
@@ -304,7 +304,7 @@ namespace BC_XmlTrx
                 msgErr = "Problem While Cancelling Batch - " + pExc.Message;
             }
             pErrMsg = msgErr;
-            return cancelComplete;
+            return errCode;
         }
 
         /// <summary>
@@ -350,7 +350,7 @@ namespace BC_XmlTrx
         {
             String msgErr = "";
             string batchDisplay = "";
-            int inserted = 0;
+            int batchNo = 0;
 
             // Searching BatchInfo
             XmlNode batchEl;
@@ -360,7 +360,7 @@ namespace BC_XmlTrx
                 docElt = pDocReceived.DocumentElement;
                 batchEl = docElt.SelectSingleNode("Result");
 
-                inserted = Convert.ToInt32(batchEl.SelectSingleNode("BATCH_NO").InnerText);
+                batchNo = Convert.ToInt32(batchEl.SelectSingleNode("BATCH_NO").InnerText);
                 if (Convert.ToString(batchEl.SelectSingleNode("BATCH_DISPLAY").InnerText) != "")
                 {
                     batchDisplay = Convert.ToString(batchEl.SelectSingleNode("BATCH_DISPLAY").InnerText);
@@ -371,7 +371,7 @@ namespace BC_XmlTrx
                 }
                 // The table is cleared and refilled only when the server returns a batch number
                 // above zero, so a reply with no batch leaves any previous batch row in place.
-                if (inserted > 0)
+                if (batchNo > 0)
                 {
                     BatchInfoTable.Clear();
                     // The values must stay in the column order of UpcBatchDataTable. A missing or
@@ -379,7 +379,7 @@ namespace BC_XmlTrx
                     // that exception text goes to msgErr, unless the error-code pass below
                     // overwrites it.
                     BatchInfoTable.Rows.Add(new object[] { 
-                    inserted,
+                    batchNo,
                     Convert.ToInt32(batchEl.SelectSingleNode("BATCH_TYPE").InnerText), 
                     Convert.ToInt32(batchEl.SelectSingleNode("STORE_NO").InnerText),
                     Convert.ToInt32(batchEl.SelectSingleNode("STATUS_NO").InnerText),
