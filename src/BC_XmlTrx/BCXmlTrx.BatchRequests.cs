@@ -38,7 +38,7 @@ namespace BC_XmlTrx
         getAddItemList.Add("    <LNG>" + Convert.ToString(pLng) + "</LNG>");
         // BC_MODE carries the enum's underlying integer, not its name. Renumbering or reordering
         // BatchType members changes what the server receives, even though renaming them does not.
-        getAddItemList.Add("    <BC_MODE>" + Convert.ToString(Convert.ToInt32((Enum)pTypeNo))  + "</BC_MODE>");
+        getAddItemList.Add("    <BC_MODE>" + Convert.ToString(Convert.ToInt32(pTypeNo))  + "</BC_MODE>");
         getAddItemList.Add("    <STORE_NO>" + Convert.ToString(pStoreNo)  + "</STORE_NO>");
         getAddItemList.Add("</Info>");
         getAddItemList.Add("</Transaction>");

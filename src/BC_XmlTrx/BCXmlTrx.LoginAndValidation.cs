@@ -771,9 +771,9 @@ namespace BC_XmlTrx
             mStrList.Add("    <UserName>" + XmlText(pUserName) + "</UserName>");
             mStrList.Add("  </Header>");
             mStrList.Add("  <Info>");
-            // The cast to object makes Convert.ToInt32 go through IConvertible on the boxed enum,
-            // so the enum's numeric value is sent, not its name.
-            mStrList.Add("    <BATCH_TYPE>" + Convert.ToString(Convert.ToInt32((object)pTypeNo)) + "</BATCH_TYPE>");
+            // Convert.ToInt32 goes through IConvertible on the boxed enum, so the enum's numeric
+            // value is sent, not its name.
+            mStrList.Add("    <BATCH_TYPE>" + Convert.ToString(Convert.ToInt32(pTypeNo)) + "</BATCH_TYPE>");
             mStrList.Add("    <STORE_NO>" + Convert.ToString(pStoreNo) + "</STORE_NO>");
             mStrList.Add("  </Info>");
             mStrList.Add("</Transaction>");
@@ -857,9 +857,6 @@ namespace BC_XmlTrx
             return mStrList;
         }
 
-        /// <summary>
-        /// The Convert.ToInt32 calls on values that are already int do not change them.
-        /// </summary>
         public static System.Collections.Generic.List<string> GetCreateBatchPickingXml(string pScanNo, string pUserName,
         int pTypeNo, int pRefNo)
         {
@@ -874,8 +871,8 @@ namespace BC_XmlTrx
             mStrList.Add("    <UserName>" + XmlText(pUserName) + "</UserName>");
             mStrList.Add("  </Header>");
             mStrList.Add("<Info>");
-            mStrList.Add("    <TYPE_NO>" + Convert.ToString(Convert.ToInt32(pTypeNo)) + "</TYPE_NO>");
-            mStrList.Add("    <REF_NO>" + Convert.ToString(Convert.ToInt32(pRefNo)) + "</REF_NO>");
+            mStrList.Add("    <TYPE_NO>" + Convert.ToString(pTypeNo) + "</TYPE_NO>");
+            mStrList.Add("    <REF_NO>" + Convert.ToString(pRefNo) + "</REF_NO>");
             mStrList.Add("</Info>");
             mStrList.Add("</Transaction>");
             return mStrList;
