@@ -595,7 +595,7 @@ namespace BC_XmlTrx
             mStrList.Add("    <GUN_NO>" + XmlText(pScanNo) + "</GUN_NO>");
             // Batch type values below 7 request the normal active-batch list; 7 and above request
             // the return list. TYPE_NO below still sends the raw numeric value in both cases.
-            if ((int)pTypeNo < 7)
+            if (pTypeNo < BC_frmScanMain.BatchType.btReturnProduct)
             {
                 mStrList.Add("    <Type>ACTIVE_BATCHES</Type>");
             }
