@@ -241,14 +241,14 @@ namespace BC_XmlTrx
       try
       {
         XmlNode receipt = pDocReceived.DocumentElement;
-        // A reply without a Result element makes root null here, which throws and is reported
+        // A reply without a Result element makes result null here, which throws and is reported
         // through pErrMsg with false returned.
-        XmlNode root = receipt.SelectSingleNode("Result");
-        XmlNodeList nodes = root.SelectNodes("Record");
+        XmlNode result = receipt.SelectSingleNode("Result");
+        XmlNodeList nodes = result.SelectNodes("Record");
 
         //Process the first element, catch the key data
         bool found = false;
-        XmlNode FirstRecord = root.SelectSingleNode("Record");
+        XmlNode FirstRecord = result.SelectSingleNode("Record");
         // An empty Result leaves both keys at 0, so the table lookup is skipped and the loop below
         // adds nothing, returning false with no error message.
         if (FirstRecord != null)
@@ -446,14 +446,14 @@ namespace BC_XmlTrx
       try
       {
         XmlNode receipt = pDocReceived.DocumentElement;
-        XmlNode root = receipt.SelectSingleNode("Result");
+        XmlNode result = receipt.SelectSingleNode("Result");
 
         // The fields are read in order, so a missing OLD_BIN leaves STATUS_NO and BIN_NO already
         // filled in when the error is reported.
-        vStatusNo = Convert.ToInt32(root.SelectSingleNode("STATUS_NO").InnerText);
-        pBinNo = Convert.ToInt32(root.SelectSingleNode("BIN_NO").InnerText);
-        pOldBin = root.SelectSingleNode("OLD_BIN").InnerText;
-        pNewBin = root.SelectSingleNode("NEW_BIN").InnerText;
+        vStatusNo = Convert.ToInt32(result.SelectSingleNode("STATUS_NO").InnerText);
+        pBinNo = Convert.ToInt32(result.SelectSingleNode("BIN_NO").InnerText);
+        pOldBin = result.SelectSingleNode("OLD_BIN").InnerText;
+        pNewBin = result.SelectSingleNode("NEW_BIN").InnerText;
 
         // Only -2 and -1 get a message. Every other status leaves pErrorMessage empty, and the
         // caller has to interpret the number.
