@@ -43,8 +43,8 @@ namespace BC_XmlTrx
             try //Main Try
             {
                 //Load Reply XML
-                XmlNode lPara = pDocReceived.DocumentElement;
-                XmlNode lResult = lPara.SelectSingleNode("Result");
+                XmlNode lDocElem = pDocReceived.DocumentElement;
+                XmlNode lResult = lDocElem.SelectSingleNode("Result");
 
                 // parse xml data to row's value.
                 XmlNodeList lRecordList;
@@ -70,9 +70,9 @@ namespace BC_XmlTrx
                 }
                 // A first pass over all records decides the multi-record branch. blnIsSameLCandIC
                 // stays true only if every record has the first record's trimmed line and item
-                // codes. blnIs9OR10LC turns true if any record has STATUS_NO 9.
+                // codes. blnHasStatus9 turns true if any record has STATUS_NO 9.
                 Boolean blnIsSameLCandIC = true;
-                Boolean blnIs9OR10LC = false;
+                Boolean blnHasStatus9 = false;
                 string strMLC = "";
                 string strMIC = "";
                 foreach (XmlNode node in lRecordList)
@@ -88,7 +88,7 @@ namespace BC_XmlTrx
                     // Every record must have a numeric STATUS_NO here. One missing or non-numeric
                     // value throws into the main catch before any table is touched.
                     if (Convert.ToInt32(node.SelectSingleNode("STATUS_NO").InnerText) == 9)
-                        blnIs9OR10LC = true;
+                        blnHasStatus9 = true;
                     if (strMLC != Convert.ToString(node.SelectSingleNode("LINE_CODE").InnerText).Trim() ||
                         strMIC != Convert.ToString(node.SelectSingleNode("ITEM_CODE").InnerText).Trim())
                         blnIsSameLCandIC = false;
@@ -213,7 +213,7 @@ namespace BC_XmlTrx
                     // Several records that share one line and item, or any record with status 9,
                     // go to the product selection table for the user to choose from. Existing rows
                     // in that table are kept, not cleared.
-                    if (blnIsSameLCandIC || blnIs9OR10LC)
+                    if (blnIsSameLCandIC || blnHasStatus9)
                     {
                         //Add the row into table: MultiProdSelTable
                         foreach (XmlNode node in lRecordList)
@@ -394,8 +394,8 @@ namespace BC_XmlTrx
             try //Main Try
             {
                 //Load Reply XML
-                XmlNode lPara = pDocReceived.DocumentElement;
-                XmlNode lResult = lPara.SelectSingleNode("Result");
+                XmlNode lDocElem = pDocReceived.DocumentElement;
+                XmlNode lResult = lDocElem.SelectSingleNode("Result");
                 
                 //Get the result data from xml, and update the new record to DB.
                 liBatchNo = Convert.ToInt32(lResult.SelectSingleNode("BATCH_NO").InnerText);
@@ -436,8 +436,8 @@ namespace BC_XmlTrx
             try //Main Try
             {
                 //Load Reply XML
-                XmlNode lPara = pDocReceived.DocumentElement;
-                XmlNode lResult = lPara.SelectSingleNode("Result");
+                XmlNode lDocElem = pDocReceived.DocumentElement;
+                XmlNode lResult = lDocElem.SelectSingleNode("Result");
 
                 // The server's ERROR_CODE is returned as it is. A missing or non-numeric field
                 // gives 1, with the exception message as the error text.
@@ -465,8 +465,8 @@ namespace BC_XmlTrx
             try //Main Try
             {
                 //Load Reply XML
-                XmlNode lPara = pDocReceived.DocumentElement;
-                XmlNode lResult = lPara.SelectSingleNode("Result");
+                XmlNode lDocElem = pDocReceived.DocumentElement;
+                XmlNode lResult = lDocElem.SelectSingleNode("Result");
 
                 // parse xml data to row's value.
                 XmlNodeList lRecordList;
@@ -549,8 +549,8 @@ namespace BC_XmlTrx
             try //Main Try
             {
                 //Load Reply XML
-                XmlNode lPara = pDocReceived.DocumentElement;
-                XmlNode lResult = lPara.SelectSingleNode("Result");
+                XmlNode lDocElem = pDocReceived.DocumentElement;
+                XmlNode lResult = lDocElem.SelectSingleNode("Result");
 
                 // parse xml data to row's value.
                 XmlNodeList lRecordList;
