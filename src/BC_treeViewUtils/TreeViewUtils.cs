@@ -58,37 +58,26 @@ namespace BC_treeViewUtils {
                     ptView.BeginUpdate();
                 }
             }
-                TreeNode ltSubNode = new TreeNode();
+                TreeNode ltSubNode = CreatePartNode(pRow, pTypeNo);
 
-               // The node created just above is replaced here, so that instance is never used.
-               ltSubNode = CreatePartNode(pRow, pTypeNo);
-
-               TreeNode ltSubNode2 = CreateBarcodeNode(pRow);
-
-               ltSubNode.Nodes.Add(ltSubNode2);
-               TreeNode ltSubNode3 = CreateDescNode(pRow);
-               ltSubNode.Nodes.Add(ltSubNode3);
-               TreeNode ltSubNode4 = CreateStockNode(pRow);
-               ltSubNode.Nodes.Add(ltSubNode4);
+               ltSubNode.Nodes.Add(CreateBarcodeNode(pRow));
+               ltSubNode.Nodes.Add(CreateDescNode(pRow));
+               ltSubNode.Nodes.Add(CreateStockNode(pRow));
 
                     // General and receiving batches show backorder and order entries; the count
                     // batch types show cost and, only when the transaction count is non-zero, a
                     // transactions entry. Any other batch type gets only barcode, description and
                     // stock.
                     if (pTypeNo == BatchType.btGeneral || pTypeNo == BatchType.btReception) {
-                        TreeNode ltSubNode5 = CreateBoNode(pRow);
-                        ltSubNode.Nodes.Add(ltSubNode5);
+                        ltSubNode.Nodes.Add(CreateBoNode(pRow));
 
-                        TreeNode ltSubNode6 = CreateOrderNode(pRow);
-                        ltSubNode.Nodes.Add(ltSubNode6);
+                        ltSubNode.Nodes.Add(CreateOrderNode(pRow));
                     } else {
                         if (pTypeNo == BatchType.btCycleCount || pTypeNo == BatchType.btFreeCount || pTypeNo == BatchType.btPartialCycleCount) {
-                            TreeNode ltSubNode7 = CreateCostNode(pRow);
-                            ltSubNode.Nodes.Add(ltSubNode7);
+                            ltSubNode.Nodes.Add(CreateCostNode(pRow));
 
                             if (Convert.ToInt32(pRow["PHYS_TRX_NINJA"]) != 0) {
-                                TreeNode ltSubNode8 = CreateTrxNode(pRow);
-                                ltSubNode.Nodes.Add(ltSubNode8);
+                                ltSubNode.Nodes.Add(CreateTrxNode(pRow));
                             }
                         }
                     }
@@ -226,8 +215,7 @@ namespace BC_treeViewUtils {
                     }
                     ltSubNode.SelectedImageIndex = 0;
                     ltSubNode.Checked = false;
-                    Color ltColor = System.Drawing.Color.Blue;
-                    ltSubNode.ForeColor = ltColor;
+                    ltSubNode.ForeColor = Color.Blue;
                     NodeObj ltNodeObj = new NodeObj();
                     ltNodeObj.BatchNo = Convert.ToInt32(pRow["BATCH_NO"]);
                     ltNodeObj.SeqNo = Convert.ToInt32(pRow["SEQ_NO"]);
@@ -255,8 +243,7 @@ namespace BC_treeViewUtils {
             ltSubNode.ImageIndex = 17;
             ltSubNode.SelectedImageIndex = 0;
             ltSubNode.Checked = false;
-            Color ltColor = System.Drawing.Color.Navy;
-            ltSubNode.ForeColor = ltColor;
+            ltSubNode.ForeColor = Color.Navy;
 
             if (Convert.ToString(pRow["UPC_SCAN"]) != "") {
                 ltSubNode.Text = Convert.ToString(pRow["UPC_SCAN"]);
@@ -299,8 +286,7 @@ namespace BC_treeViewUtils {
             ltSubNode.ImageIndex = 18;
             ltSubNode.SelectedImageIndex = 0;
             ltSubNode.Checked = false;
-            Color ltColor = System.Drawing.Color.Navy;
-            ltSubNode.ForeColor = ltColor;
+            ltSubNode.ForeColor = Color.Navy;
 
             if (Convert.ToString(pRow["DESCRIPTION_AUTO"]) != "")
             {
@@ -338,8 +324,7 @@ namespace BC_treeViewUtils {
             ltSubNode.ImageIndex = 18;
             ltSubNode.SelectedImageIndex = 0;
             ltSubNode.Checked = false;
-            Color ltColor = System.Drawing.Color.Navy;
-            ltSubNode.ForeColor = ltColor;
+            ltSubNode.ForeColor = Color.Navy;
 
             if (Convert.ToInt32(pRow["PROD_NO"]) != 0) {
                 ltSubNode.Text = "Stock=" + Convert.ToString(pRow["QTY_STOCK"]);
@@ -377,8 +362,7 @@ namespace BC_treeViewUtils {
             ltSubNode.SelectedImageIndex = 0;
             ltSubNode.Checked = false;
 
-            Color ltColor = System.Drawing.Color.Navy;
-            ltSubNode.ForeColor = ltColor;
+            ltSubNode.ForeColor = Color.Navy;
 
             if (Convert.ToInt32(pRow["PHYS_TRX_NINJA"]) != 0) {
                 ltSubNode.Text = "Transactions (" + Convert.ToString(pRow["PHYS_TRX_NINJA"]) + ")";
@@ -419,8 +403,7 @@ namespace BC_treeViewUtils {
             ltSubNode.ImageIndex = 18;
             ltSubNode.SelectedImageIndex = 0;
             ltSubNode.Checked = false;
-            Color ltColor = System.Drawing.Color.Navy;
-            ltSubNode.ForeColor = ltColor;
+            ltSubNode.ForeColor = Color.Navy;
 
             try {
                 ltSubNode.Text = "Cost=" + Convert.ToString(pRow["Cost"]);
@@ -459,8 +442,7 @@ namespace BC_treeViewUtils {
             ltSubNode.ImageIndex = 18;
             ltSubNode.SelectedImageIndex = 0;
             ltSubNode.Checked = false;
-            Color ltColor = System.Drawing.Color.Navy;
-            ltSubNode.ForeColor = ltColor;
+            ltSubNode.ForeColor = Color.Navy;
 
             if (Convert.ToInt32(pRow["PROD_NO"]) != 0) {
                 ltSubNode.Text = "BO=[" + Convert.ToString(pRow["BO"]) + "]";
@@ -503,8 +485,7 @@ namespace BC_treeViewUtils {
             ltSubNode.ImageIndex = 18;
             ltSubNode.SelectedImageIndex = 0;
             ltSubNode.Checked = false;
-            Color ltColor = System.Drawing.Color.Navy;
-            ltSubNode.ForeColor = ltColor;
+            ltSubNode.ForeColor = Color.Navy;
 
             if (Convert.ToInt32(pRow["PROD_NO"]) != 0) {
                 ltSubNode.Text = "Order=[" + Convert.ToString(pRow["QTY_ORDER"]) + "]";
@@ -537,8 +518,7 @@ namespace BC_treeViewUtils {
             ltSubNode.ImageIndex = 18;
             ltSubNode.SelectedImageIndex = 0;
             ltSubNode.Checked = false;
-            Color ltColor = System.Drawing.Color.Navy;
-            ltSubNode.ForeColor = ltColor;
+            ltSubNode.ForeColor = Color.Navy;
             ltSubNode.Text = " ";
 
             NodeObj ltNodeObj = new NodeObj();
@@ -559,8 +539,7 @@ namespace BC_treeViewUtils {
             ltNode.ImageIndex = 27;
             ltNode.SelectedImageIndex = 0;
             ltNode.Checked = false;
-            Color ltColor = System.Drawing.Color.Navy;
-            ltNode.ForeColor = ltColor;
+            ltNode.ForeColor = Color.Navy;
             ltNode.Text = Convert.ToString(pPurchNo);
             if (pPurchNo > 9) {
                 ltNode.Text = ltNode.Text + "=[" + Convert.ToString(pQty) + "]";
@@ -583,8 +562,7 @@ namespace BC_treeViewUtils {
             ltNode.ImageIndex = 28;
             ltNode.SelectedImageIndex = 0;
             ltNode.Checked = false;
-            Color ltColor = System.Drawing.Color.Navy;
-            ltNode.ForeColor = ltColor;
+            ltNode.ForeColor = Color.Navy;
             ltNode.Text = Convert.ToString(pTrxNo);
             if (pTrxNo > 9) {
                 ltNode.Text = ltNode.Text + "=[" + Convert.ToString(pQty) + "]";
@@ -608,8 +586,7 @@ namespace BC_treeViewUtils {
             ltNode.ImageIndex = 30;
             ltNode.SelectedImageIndex = 0;
             ltNode.Checked = false;
-            Color ltColor = System.Drawing.Color.Navy;
-            ltNode.ForeColor = ltColor;
+            ltNode.ForeColor = Color.Navy;
             switch (pRefType) {
                 case 2: ltNode.Text="Div.=[" + Convert.ToString(pQty) + "]"; 
                         break;
@@ -645,8 +622,7 @@ namespace BC_treeViewUtils {
             ltNode.ImageIndex = 29;
             ltNode.SelectedImageIndex = 0;
             ltNode.Checked = false;
-            Color ltColor = System.Drawing.Color.Navy;
-            ltNode.ForeColor = ltColor;
+            ltNode.ForeColor = Color.Navy;
             ltNode.Text = Convert.ToString(pInvoiceNo);
             if (pInvoiceNo > 9) {
                 ltNode.Text = ltNode.Text + "=[" + Convert.ToString(pQty) + "]";
@@ -678,7 +654,6 @@ namespace BC_treeViewUtils {
             ptView.EndUpdate();
             ptView.ResumeLayout();
             ptView.Refresh();
-            int ltCount = ptView.Nodes.Count;
             ptView.Focus();
         }
 
@@ -867,7 +842,7 @@ namespace BC_treeViewUtils {
                 ptView.SelectedNode.Collapse();
                 NodeObj ltS = (NodeObj)ptView.SelectedNode.Tag;
                 if (ltS.NodeType == "MAIN") {
-                    TreeNode ltSubNode = CreatePartNode(pRow, ptView.SelectedNode, pTypeNo);
+                    CreatePartNode(pRow, ptView.SelectedNode, pTypeNo);
                 }
             }
         }
@@ -885,7 +860,7 @@ namespace BC_treeViewUtils {
                 // This relies on a node being selected whenever the row is found.
                 NodeObj ltS = (NodeObj)(ptView.SelectedNode.Tag);
                 if (ltS.NodeType == "MAIN") {
-                    TreeNode ltSubNode = CreatePartNode(ltObj, ptView.SelectedNode, pTypeNo);
+                    CreatePartNode(ltObj, ptView.SelectedNode, pTypeNo);
                 }
             }
             return ltObj;
