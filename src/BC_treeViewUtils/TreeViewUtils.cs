@@ -668,12 +668,12 @@ namespace BC_treeViewUtils {
             }
             // Midpoint computed as an offset from pMin; for 0..9 it is 4.
             int index = ((pMax - pMin) / 2) + pMin;
-            NodeObj tNode = (NodeObj)pView.Nodes[index].Tag;
-            if (tNode.SeqNo > pSeqNo) {
+            NodeObj ltNodeObj = (NodeObj)pView.Nodes[index].Tag;
+            if (ltNodeObj.SeqNo > pSeqNo) {
                 return FindNodeSeqNo(pView, pMin, index - 1, pSeqNo);
             }
             else {
-                if (tNode.SeqNo < pSeqNo) {
+                if (ltNodeObj.SeqNo < pSeqNo) {
                     return FindNodeSeqNo(pView, index + 1, pMax, pSeqNo);
                 }
                 else {
@@ -787,33 +787,33 @@ namespace BC_treeViewUtils {
                     // Sub-entries are refreshed by tag type. Detail lines with a null Tag would
                     // fail this cast, so it relies on the direct children all being typed entries.
                     foreach (TreeNode subNode in ltNode.Nodes) {
-                        NodeObj NodeId = (NodeObj)subNode.Tag;
+                        NodeObj ltNodeObj = (NodeObj)subNode.Tag;
 
-                        if (NodeId.NodeType == "BC") {
+                        if (ltNodeObj.NodeType == "BC") {
                             CreateBarcodeNode(ltObj, subNode);
                         }
 
-                        if (NodeId.NodeType == "DESC") {
+                        if (ltNodeObj.NodeType == "DESC") {
                             CreateDescNode(ltObj, subNode);
                         }
 
-                        if (NodeId.NodeType == "IVINV") {
+                        if (ltNodeObj.NodeType == "IVINV") {
                             CreateStockNode(ltObj, subNode);
                         }
 
-                        if (NodeId.NodeType == "COST") {
+                        if (ltNodeObj.NodeType == "COST") {
                             CreateCostNode(ltObj, subNode);
                         }
 
-                        if (NodeId.NodeType == "BO") {
+                        if (ltNodeObj.NodeType == "BO") {
                             CreateBoNode(ltObj, subNode);
                         }
 
-                        if (NodeId.NodeType == "ORDER") {
+                        if (ltNodeObj.NodeType == "ORDER") {
                             CreateOrderNode(ltObj, subNode);
                         }
 
-                        if (NodeId.NodeType == "TRX") {
+                        if (ltNodeObj.NodeType == "TRX") {
                             CreateTrxNode(ltObj, subNode);
                             ltHasTrx = true;
                         }
@@ -840,8 +840,8 @@ namespace BC_treeViewUtils {
         public static void RefreshSpecificTreeHeader(TreeView ptView, System.Data.DataRow pRow, BatchType pTypeNo) {
             if (pRow != null) {
                 ptView.SelectedNode.Collapse();
-                NodeObj ltS = (NodeObj)ptView.SelectedNode.Tag;
-                if (ltS.NodeType == "MAIN") {
+                NodeObj ltNodeObj = (NodeObj)ptView.SelectedNode.Tag;
+                if (ltNodeObj.NodeType == "MAIN") {
                     CreatePartNode(pRow, ptView.SelectedNode, pTypeNo);
                 }
             }
@@ -858,8 +858,8 @@ namespace BC_treeViewUtils {
 
             if (ltObj != null) {
                 // This relies on a node being selected whenever the row is found.
-                NodeObj ltS = (NodeObj)(ptView.SelectedNode.Tag);
-                if (ltS.NodeType == "MAIN") {
+                NodeObj ltNodeObj = (NodeObj)(ptView.SelectedNode.Tag);
+                if (ltNodeObj.NodeType == "MAIN") {
                     CreatePartNode(ltObj, ptView.SelectedNode, pTypeNo);
                 }
             }
