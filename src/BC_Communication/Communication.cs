@@ -35,10 +35,10 @@ namespace BC_Communication
             }
         }
 
-        public Communication(string FHost, int FPort ) 
+        public Communication(string pHost, int pPort ) 
         {
-            this.FServerIpAddress = FHost;
-            this.FServerPort = FPort;
+            this.FServerIpAddress = pHost;
+            this.FServerPort = pPort;
         }
 
         /// <summary>
