@@ -55,20 +55,20 @@ namespace BC_frmShowOrders
             //Don't shown on grid
             break;
           default:
-            DataGridTextBoxColumn cs = new DataGridTextBoxColumn();
-            cs.MappingName = dc.ColumnName;
-            cs.HeaderText = dc.Caption;
+            DataGridTextBoxColumn vColStyle = new DataGridTextBoxColumn();
+            vColStyle.MappingName = dc.ColumnName;
+            vColStyle.HeaderText = dc.Caption;
             if (dc.MaxLength > 0)
             {
               // Width is three pixels per allowed character; a MaxLength of 20 gives 60, against
               // the default of 58.
-              cs.Width = dc.MaxLength * 3; // adjust width
+              vColStyle.Width = dc.MaxLength * 3; // adjust width
             }
             else
             {
-              cs.Width = 58; //default width
+              vColStyle.Width = 58; //default width
             }
-                vDgtsUpc.GridColumnStyles.Add(cs);
+                vDgtsUpc.GridColumnStyles.Add(vColStyle);
               break;
         }
 
