@@ -37,11 +37,11 @@ namespace BC_frmShowOrders
     //-------------------
     {
       // set up the source with the new var table, having set up variable columns
-      BindingSource vBSForUpcs = new BindingSource();
-      vBSForUpcs.DataSource = pOrdersTable;
-      dbGridOrders.DataSource = vBSForUpcs;
+      BindingSource vBSForOrders = new BindingSource();
+      vBSForOrders.DataSource = pOrdersTable;
+      dbGridOrders.DataSource = vBSForOrders;
       // Set up datagrid for variable columns.
-      DataGridTableStyle vDgtsUpc = new DataGridTableStyle();
+      DataGridTableStyle vDgtsOrders = new DataGridTableStyle();
       // SELECTED and TOTAL_DOL stay in the bound table but get no column style, so they are hidden
       // in the grid.
       foreach (DataColumn dc in pOrdersTable.Columns)
@@ -68,18 +68,18 @@ namespace BC_frmShowOrders
             {
               vColStyle.Width = 58; //default width
             }
-                vDgtsUpc.GridColumnStyles.Add(vColStyle);
+                vDgtsOrders.GridColumnStyles.Add(vColStyle);
               break;
         }
 
       }
       // The style only applies when MappingName equals the name of the bound table; if it does
       // not, the grid falls back to showing every column.
-      vDgtsUpc.MappingName = pOrdersTable.TableName;
+      vDgtsOrders.MappingName = pOrdersTable.TableName;
 
       // Clearing first keeps an earlier style from taking precedence.
       dbGridOrders.TableStyles.Clear();
-      dbGridOrders.TableStyles.Add(vDgtsUpc);
+      dbGridOrders.TableStyles.Add(vDgtsOrders);
     }
     #endregion
 
