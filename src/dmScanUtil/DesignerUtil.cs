@@ -18,8 +18,8 @@ namespace dmScanUtil
 
         public static bool IsRunTime()
         {
-            Assembly asm2 = typeof(Int32).Assembly;
-            if (asm2 != null && asm2.FullName.ToUpper().EndsWith("969DB8053D3322AC"))
+            Assembly asm = typeof(Int32).Assembly;
+            if (asm != null && asm.FullName.ToUpper().EndsWith("969DB8053D3322AC"))
                 return true;
             return false;
         }
